@@ -1,4 +1,5 @@
 #pragma checksum "/home/devuser/Documentos/Zallator.Indigo.Sinapsis/Zallator.Indigo.Sinapsis.UI.WebAdmin/Views/Category/GridCategory.cshtml" "{ff1816ec-aa5e-4d10-87f7-6f4963833460}" "915e7aeb94d4976899a66287a58b76e81ea9f9f7"
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_Category_GridCategory_cshtml), @"mvc.1.0.view", @"/Views/Category/GridCategory.cshtml")]
 namespace AspNetCore
 {
     using System;

@@ -1,0 +1,172 @@
+// Stand-in for Telerik UI for ASP.NET Core (Kendo.Mvc), written from this project's calls:
+// the builders of a widget's data source (transport, schema, sort, events).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Reflection;
+using Microsoft.AspNetCore.Mvc;
+
+namespace Kendo.Mvc.UI
+{
+    public class DataSourceBuilder<T> : IKendoOptions where T : class
+    {
+        private readonly IUrlHelper url;
+
+        public DataSourceBuilder(IUrlHelper url) { this.url = url; }
+
+        public Dictionary<string, object> Options { get; private set; } = new Dictionary<string, object>();
+
+        public CustomDataSourceBuilder<T> Custom()
+        {
+            var builder = new CustomDataSourceBuilder<T>(url);
+            Options = builder.Options;
+            return builder;
+        }
+    }
+
+    public class CustomDataSourceBuilder<T> : Settings<CustomDataSourceBuilder<T>> where T : class
+    {
+        private readonly IUrlHelper url;
+
+        public CustomDataSourceBuilder(IUrlHelper url)
+        {
+            this.url = url;
+            Set("schema", new Dictionary<string, object> { ["model"] = new Dictionary<string, object> { ["fields"] = ModelFields() } });
+        }
+
+        private Dictionary<string, object> SchemaOptions => (Dictionary<string, object>)Options["schema"];
+
+        public CustomDataSourceBuilder<T> Type(string type) => Set("type", type);
+        public CustomDataSourceBuilder<T> PageSize(int size) => Set("pageSize", size);
+        public CustomDataSourceBuilder<T> ServerPaging(bool value = true) => Set("serverPaging", value);
+        public CustomDataSourceBuilder<T> ServerSorting(bool value = true) => Set("serverSorting", value);
+        public CustomDataSourceBuilder<T> ServerFiltering(bool value = true) => Set("serverFiltering", value);
+
+        public CustomDataSourceBuilder<T> Sort(Action<DataSourceSortDescriptorFactory<T>> configurator)
+        {
+            var factory = new DataSourceSortDescriptorFactory<T>();
+            configurator(factory);
+            return Set("sort", factory.Sorts.ConvertAll(s => s.Options));
+        }
+
+        public CustomDataSourceBuilder<T> Transport(Action<CustomDataSourceTransportBuilder> configurator)
+        {
+            var transport = new CustomDataSourceTransportBuilder(url);
+            configurator(transport);
+            return Set("transport", transport.Options);
+        }
+
+        public CustomDataSourceBuilder<T> Schema(Action<CustomDataSourceSchemaBuilder<T>> configurator)
+        {
+            var schema = new CustomDataSourceSchemaBuilder<T>(SchemaOptions);
+            configurator(schema);
+            return this;
+        }
+
+        public CustomDataSourceBuilder<T> Events(Action<DataSourceEventBuilder> configurator)
+        {
+            var events = new DataSourceEventBuilder();
+            configurator(events);
+            foreach (var e in events.Options) Options[e.Key] = e.Value;
+            return this;
+        }
+
+        /// <summary>The field types of the model, so that filters send numbers, dates and booleans as such.</summary>
+        private static Dictionary<string, object> ModelFields()
+        {
+            var fields = new Dictionary<string, object>();
+            foreach (var p in typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+                var type = t == typeof(string) || t == typeof(Guid) ? "string"
+                    : t == typeof(bool) ? "boolean"
+                    : t == typeof(DateTime) || t == typeof(DateTimeOffset) ? "date"
+                    : t.IsPrimitive || t == typeof(decimal) ? "number" : null;
+                if (type != null) fields[p.Name] = new Dictionary<string, object> { ["type"] = type };
+            }
+            return fields;
+        }
+    }
+
+    public class DataSourceSortDescriptorFactory<T> where T : class
+    {
+        internal List<DataSourceSortDescriptorBuilder<T>> Sorts { get; } = new List<DataSourceSortDescriptorBuilder<T>>();
+
+        public DataSourceSortDescriptorBuilder<T> Add(string member)
+        {
+            var sort = new DataSourceSortDescriptorBuilder<T>(member);
+            Sorts.Add(sort);
+            return sort;
+        }
+    }
+
+    public class DataSourceSortDescriptorBuilder<T> : Settings<DataSourceSortDescriptorBuilder<T>> where T : class
+    {
+        public DataSourceSortDescriptorBuilder(string member) { Set("field", member).Set("dir", "asc"); }
+
+        public DataSourceSortDescriptorBuilder<T> Ascending() => Set("dir", "asc");
+        public DataSourceSortDescriptorBuilder<T> Descending() => Set("dir", "desc");
+    }
+
+    public class CustomDataSourceTransportBuilder : Settings<CustomDataSourceTransportBuilder>
+    {
+        private readonly IUrlHelper url;
+
+        public CustomDataSourceTransportBuilder(IUrlHelper url) { this.url = url; }
+
+        private CustomDataSourceTransportBuilder Operation(string name, Action<CustomCrudOperationBuilder> configurator)
+        {
+            var operation = new CustomCrudOperationBuilder(url);
+            configurator(operation);
+            return Set(name, operation.Options);
+        }
+
+        public CustomDataSourceTransportBuilder Read(Action<CustomCrudOperationBuilder> configurator) => Operation("read", configurator);
+        public CustomDataSourceTransportBuilder Destroy(Action<CustomCrudOperationBuilder> configurator) => Operation("destroy", configurator);
+    }
+
+    public class CustomCrudOperationBuilder : Settings<CustomCrudOperationBuilder>
+    {
+        private readonly IUrlHelper url;
+
+        public CustomCrudOperationBuilder(IUrlHelper url) { this.url = url; }
+
+        public CustomCrudOperationBuilder Action(string action, string controller) => Set("url", url.Action(action, controller));
+    }
+
+    public class CustomDataSourceSchemaBuilder<T> where T : class
+    {
+        private readonly Dictionary<string, object> schema;
+
+        public CustomDataSourceSchemaBuilder(Dictionary<string, object> schema) { this.schema = schema; }
+
+        public CustomDataSourceSchemaBuilder<T> Data(string field) { schema["data"] = field; return this; }
+        public CustomDataSourceSchemaBuilder<T> Total(string field) { schema["total"] = field; return this; }
+        public CustomDataSourceSchemaBuilder<T> Errors(string field) { schema["errors"] = field; return this; }
+
+        public CustomDataSourceSchemaBuilder<T> Model(Action<CustomDataSourceModelDescriptorFactory<T>> configurator)
+        {
+            configurator(new CustomDataSourceModelDescriptorFactory<T>((Dictionary<string, object>)schema["model"]));
+            return this;
+        }
+    }
+
+    public class CustomDataSourceModelDescriptorFactory<T> : Settings<CustomDataSourceModelDescriptorFactory<T>> where T : class
+    {
+        private readonly Dictionary<string, object> model;
+
+        public CustomDataSourceModelDescriptorFactory(Dictionary<string, object> model) { this.model = model; }
+
+        public CustomDataSourceModelDescriptorFactory<T> Id<TValue>(Expression<Func<T, TValue>> expression)
+        {
+            model["id"] = MemberPath(expression);
+            return this;
+        }
+    }
+
+    public class DataSourceEventBuilder : Settings<DataSourceEventBuilder>
+    {
+        public DataSourceEventBuilder Error(string handler) => Set("error", Handler(handler));
+    }
+}

@@ -1,0 +1,140 @@
+// Stand-in for Telerik UI for ASP.NET Core (Kendo.Mvc), written from this project's calls:
+// the Grid builder and its column, command and settings builders.
+using System;
+using System.Collections.Generic;
+using System.Linq.Expressions;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
+
+namespace Kendo.Mvc.UI
+{
+    public class GridBuilder<T> : WidgetBuilder<GridBuilder<T>> where T : class
+    {
+        public GridBuilder(ViewContext viewContext) : base(viewContext, "kendoGrid") { }
+
+        public GridBuilder<T> Columns(Action<GridColumnFactory<T>> configurator)
+        {
+            var factory = new GridColumnFactory<T>();
+            configurator(factory);
+            return Set("columns", factory.Columns.FindAll(c => !c.IsHidden).ConvertAll(c => c.Options));
+        }
+
+        public GridBuilder<T> Reorderable(Action<GridReorderableSettingsBuilder> configurator) => Set("reorderable", configurator);
+        public GridBuilder<T> Resizable(Action<GridResizingSettingsBuilder> configurator) => Set("resizable", configurator);
+        public GridBuilder<T> Filterable(Action<GridFilterableSettingsBuilder> configurator) => Set("filterable", configurator);
+        public GridBuilder<T> Sortable() => Set("sortable", true);
+        public GridBuilder<T> Pageable() => Set("pageable", true);
+        public GridBuilder<T> Scrollable() => Set("scrollable", true);
+
+        public GridBuilder<T> DataSource(Action<DataSourceBuilder<T>> configurator)
+        {
+            var builder = new DataSourceBuilder<T>(Url);
+            configurator(builder);
+            return Set("dataSource", builder.Options);
+        }
+    }
+
+    public class GridReorderableSettingsBuilder : Settings<GridReorderableSettingsBuilder>
+    {
+        public GridReorderableSettingsBuilder Columns(bool value) => Set("columns", value);
+    }
+
+    public class GridResizingSettingsBuilder : Settings<GridResizingSettingsBuilder>
+    {
+        public GridResizingSettingsBuilder Columns(bool value) => Set("columns", value);
+    }
+
+    public class GridFilterableSettingsBuilder : Settings<GridFilterableSettingsBuilder>
+    {
+        public GridFilterableSettingsBuilder Mode(GridFilterMode mode) => Set("mode", mode.ToString().ToLowerInvariant());
+    }
+
+    public abstract class GridColumnBuilder<TSelf> : Settings<TSelf> where TSelf : GridColumnBuilder<TSelf>
+    {
+        /// <summary>A column that is not visible is not written at all.</summary>
+        public bool IsHidden { get; private set; }
+
+        public TSelf Visible(bool value) { IsHidden = !value; return (TSelf)this; }
+        public TSelf Title(string title) => Set("title", title);
+        public TSelf Width(int width) => Set("width", width);
+        public TSelf HtmlAttributes(object attributes) => Set("attributes", HtmlHelper.AnonymousObjectToHtmlAttributes(attributes));
+    }
+
+    public class GridColumnFactory<T> where T : class
+    {
+        internal List<IGridColumn> Columns { get; } = new List<IGridColumn>();
+
+        public GridBoundColumnBuilder<T> Bound<TValue>(Expression<Func<T, TValue>> expression)
+        {
+            var column = new GridBoundColumnBuilder<T>(expression);
+            Columns.Add(column);
+            return column;
+        }
+
+        public GridActionColumnBuilder Command(Action<GridActionCommandFactory<T>> configurator)
+        {
+            var factory = new GridActionCommandFactory<T>();
+            configurator(factory);
+            var column = new GridActionColumnBuilder(factory.Commands.ConvertAll(c => c.Options));
+            Columns.Add(column);
+            return column;
+        }
+    }
+
+    internal interface IGridColumn : IKendoOptions
+    {
+        bool IsHidden { get; }
+    }
+
+    public class GridBoundColumnBuilder<T> : GridColumnBuilder<GridBoundColumnBuilder<T>>, IGridColumn
+    {
+        public GridBoundColumnBuilder(LambdaExpression expression)
+        {
+            var member = MemberPath(expression);
+            Set("field", member).Set("title", member.Substring(member.LastIndexOf('.') + 1));
+        }
+
+        public GridBoundColumnBuilder<T> Hidden(bool value = true) => Set("hidden", value);
+        public GridBoundColumnBuilder<T> ClientTemplate(string template) => Set("template", template);
+        public GridBoundColumnBuilder<T> Filterable(Action<GridBoundColumnFilterableBuilder> configurator) => Set("filterable", configurator);
+    }
+
+    public class GridBoundColumnFilterableBuilder : Settings<GridBoundColumnFilterableBuilder>
+    {
+        public GridBoundColumnFilterableBuilder Cell(Action<GridColumnFilterableCellSettingsBuilder> configurator) => Set("cell", configurator);
+    }
+
+    public class GridColumnFilterableCellSettingsBuilder : Settings<GridColumnFilterableCellSettingsBuilder>
+    {
+        public GridColumnFilterableCellSettingsBuilder Operator(string value) => Set("operator", value);
+        public GridColumnFilterableCellSettingsBuilder ShowOperators(bool value) => Set("showOperators", value);
+        public GridColumnFilterableCellSettingsBuilder SuggestionOperator(FilterType value) => Set("suggestionOperator", value.ToString().ToLowerInvariant());
+    }
+
+    public class GridActionColumnBuilder : GridColumnBuilder<GridActionColumnBuilder>, IGridColumn
+    {
+        public GridActionColumnBuilder(List<Dictionary<string, object>> commands) { Set("command", commands).Set("title", " "); }
+    }
+
+    public class GridActionCommandFactory<T> where T : class
+    {
+        internal List<GridCustomActionCommandBuilder<T>> Commands { get; } = new List<GridCustomActionCommandBuilder<T>>();
+
+        public GridCustomActionCommandBuilder<T> Custom(string name)
+        {
+            var command = new GridCustomActionCommandBuilder<T>(name);
+            Commands.Add(command);
+            return command;
+        }
+    }
+
+    public class GridCustomActionCommandBuilder<T> : Settings<GridCustomActionCommandBuilder<T>>
+    {
+        public GridCustomActionCommandBuilder(string name) { Set("name", name); }
+
+        public GridCustomActionCommandBuilder<T> Text(string text) => Set("text", text);
+        public GridCustomActionCommandBuilder<T> Click(string handler) => Set("click", Handler(handler));
+        public GridCustomActionCommandBuilder<T> IconClass(string value) => Set("iconClass", value);
+        public GridCustomActionCommandBuilder<T> HtmlAttributes(object attributes) => Set("attributes", HtmlHelper.AnonymousObjectToHtmlAttributes(attributes));
+    }
+}

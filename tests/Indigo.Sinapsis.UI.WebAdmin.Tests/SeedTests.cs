@@ -1,0 +1,36 @@
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Microsoft.EntityFrameworkCore;
+using Xunit;
+
+namespace Indigo.Sinapsis.UI.WebAdmin.Tests
+{
+    public class SeedTests : IClassFixture<SiteFactory>
+    {
+        private readonly SiteFactory site;
+
+        public SeedTests(SiteFactory site) { this.site = site; }
+
+        private static string Source => Path.GetFullPath(Path.Combine(System.AppContext.BaseDirectory, "../../../../../src"));
+
+        /// <summary>A view throws where it reads a name that its page's membership lacks, so every name
+        /// read by a view in the build is seeded for the administrator under the view's page.</summary>
+        [Fact]
+        public void EveryNameTheJoinedViewsReadIsSeeded()
+        {
+            var removed = File.ReadAllText(Path.Combine(Source, "Indigo.Sinapsis.UI.WebAdmin.csproj"));
+            var seeded = site.Db(db => db.DomainObjectRole.Include(r => r.DomainObject).ThenInclude(o => o.DomainEntity)
+                .Where(r => r.Role.RoleDescription == "Administrador" && r.DomainObjectRoleVisible && r.DomainObjectRoleEnable)
+                .Select(r => r.DomainObject.DomainEntity.DomainEntityAlias + "/" + r.DomainObject.DomainObjectName).ToList());
+            var views = Directory.GetFiles(Source, "*.cs").Where(f => !removed.Contains("\"" + Path.GetFileName(f) + "\""));
+            foreach (var view in views)
+            {
+                var text = File.ReadAllText(view);
+                var page = Regex.Match(text, @"RazorCompiledItemAttribute\(.*?""/(?:Areas/\w+/)?Views/(\w+)/").Groups[1].Value;
+                foreach (Match name in Regex.Matches(text, @"(?:DomainObjectName\.Equals|GetRole)\(""(\w+)""\)"))
+                    Assert.Contains(page + "/" + name.Groups[1].Value, seeded);
+            }
+        }
+    }
+}

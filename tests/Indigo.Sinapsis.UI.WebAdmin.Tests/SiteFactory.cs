@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
+using Newtonsoft.Json.Linq;
+using WebSite.Data;
+
+namespace Indigo.Sinapsis.UI.WebAdmin.Tests
+{
+    /// <summary>The site on its real pipeline, over a fresh SQLite file for each test class.</summary>
+    public class SiteFactory : WebApplicationFactory<Program>
+    {
+        private readonly string database = Path.Combine(Path.GetTempPath(), "sinapsis-test-" + Guid.NewGuid() + ".db");
+
+        protected override void ConfigureWebHost(IWebHostBuilder builder)
+            => builder.UseSetting("ConnectionStrings:Sinapsis", "Data Source=" + database);
+
+        public T Db<T>(Func<SinapsisContext, T> work)
+        {
+            using var scope = Services.CreateScope();
+            return work(scope.ServiceProvider.GetRequiredService<SinapsisContext>());
+        }
+
+        public void Change(Action<SinapsisContext> work) => Db(db => { work(db); db.SaveChanges(); return 0; });
+
+        /// <summary>A client whose requests run under another role (the sign-in stand-in).</summary>
+        public HttpClient ClientAs(string role) => WithWebHostBuilder(b => b.UseSetting("Membership:Role", role)).CreateClient();
+
+        public async Task<JObject> PostJson(string url, params (string Key, string Value)[] form)
+        {
+            var response = await CreateClient().PostAsync(url, new FormUrlEncodedContent(form.Select(f => new KeyValuePair<string, string>(f.Key, f.Value))));
+            response.EnsureSuccessStatusCode();
+            return JObject.Parse(await response.Content.ReadAsStringAsync());
+        }
+    }
+}
