@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_City_GridCity_cshtml), @"mvc.1.0.view", @"/Views/City/GridCity.cshtml")]
 namespace AspNetCore
 {
     #line hidden

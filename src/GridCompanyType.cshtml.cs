@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_CompanyType_GridCompanyType_cshtml), @"mvc.1.0.view", @"/Views/CompanyType/GridCompanyType.cshtml")]
 namespace AspNetCore
 {
     #line hidden

@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_LogisticCompany_GridLogisticCompany_cshtml), @"mvc.1.0.view", @"/Views/LogisticCompany/GridLogisticCompany.cshtml")]
 namespace AspNetCore
 {
     #line hidden
@@ -44,8 +45,8 @@ using Indigo.Sinapsis.UI.Resources;
 
 #line default
 #line hidden
-    [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorSourceChecksumAttribute(@"SHA1", @"23c416b25e844dd0f5ddf488b786a8e6af037e86", @"/LogisticCompany/GridLogisticCompany.cshtml")]
-    [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorSourceChecksumAttribute(@"SHA1", @"e49755f143107c404fb7ef9fb9f4af0c3c39746e", @"/Views/_ViewImports.cshtml")]
+    [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"23c416b25e844dd0f5ddf488b786a8e6af037e86", @"/LogisticCompany/GridLogisticCompany.cshtml")]
+    [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"e49755f143107c404fb7ef9fb9f4af0c3c39746e", @"/Views/_ViewImports.cshtml")]
     public class _Views_LogisticCompany_GridLogisticCompany_cshtml : global::Microsoft.AspNetCore.Mvc.Razor.RazorPage<LogisticCompanyViewModel>
     {
         #pragma warning disable 1998

@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_Manufacturer_GridManufacturer_cshtml), @"mvc.1.0.view", @"/Views/Manufacturer/GridManufacturer.cshtml")]
 namespace AspNetCore
 {
     #line hidden
@@ -33,9 +34,9 @@ using WebSite.Models.Extender
 #nullable disable
     ;
     #nullable restore
-    [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorViewAttribute(@"/Views/Manufacturer/GridManufacturer.cshtml")]
-    [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorSourceChecksumAttribute(@"SHA1", @"4bf4c1495f789393b6ed6fc452a5b7152b145f7d", @"/Views/Manufacturer/GridManufacturer.cshtml")]
-    [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorSourceChecksumAttribute(@"SHA1", @"624a5683f2b0755c9ed0a684ea105dbe3e091c85", @"/Views/_ViewImports.cshtml")]
+    [global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemMetadataAttribute("Identifier", @"/Views/Manufacturer/GridManufacturer.cshtml")]
+    [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"4bf4c1495f789393b6ed6fc452a5b7152b145f7d", @"/Views/Manufacturer/GridManufacturer.cshtml")]
+    [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"624a5683f2b0755c9ed0a684ea105dbe3e091c85", @"/Views/_ViewImports.cshtml")]
     public class _Views_Manufacturer_GridManufacturer_cshtml : global::Microsoft.AspNetCore.Mvc.Razor.RazorPage<ManufacturerViewModel>
     {
         #line hidden

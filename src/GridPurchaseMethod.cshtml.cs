@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_PurchaseMethod_GridPurchaseMethod_cshtml), @"mvc.1.0.view", @"/Views/PurchaseMethod/GridPurchaseMethod.cshtml")]
 namespace AspNetCore
 {
     using System;

@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_PurchaseOrderType_GridPurchaseOrderType_cshtml), @"mvc.1.0.view", @"/Views/PurchaseOrderType/GridPurchaseOrderType.cshtml")]
 namespace AspNetCore
 {
     #pragma warning disable 1591
@@ -75,7 +76,7 @@ Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.IFF.PurchaseOrderType<System
         .Custom()
         .Type("aspnetmvc-ajax")
         .Sort(sort =>sort
-        .Add("PurchaseMethodName")
+        .Add("PurchaseOrderTypeName")
         .Ascending())
         .PageSize(10)
         .ServerPaging(true)

@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_RehabilitateReason_GridRehabilitateReason_cshtml), @"mvc.1.0.view", @"/Views/RehabilitateReason/GridRehabilitateReason.cshtml")]
 namespace AspNetCore
 {
     #line hidden
@@ -104,7 +105,7 @@ Write((Html.Kendo().Grid<RehabilitateReason<Guid>>()
         .DataSource(dataSource => dataSource
             .Custom()
             .Type("aspnetmvc-ajax")
-            .Sort(sort => sort.Add("RehabilitateReasonId").Ascending())      //the sort option sets the initial sort order of the control
+            .Sort(sort => sort.Add("RehabilitateReasonID").Ascending())      //the sort option sets the initial sort order of the control
             .PageSize(10)
             .ServerPaging(true)         //the paging option enables server-side paging. Other server operations should also be enabled
             .ServerSorting(true)        //server-side sorting

@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_RiskLevel_GridRiskLevel_cshtml), @"mvc.1.0.view", @"/Views/RiskLevel/GridRiskLevel.cshtml")]
 namespace AspNetCore
 {
     #line hidden
@@ -35,7 +36,7 @@ namespace AspNetCore
 #line hidden
             BeginContext(302, 3657, false);
 #line 4 "C:\ProjectDotNetCore\GalsavelNotices\Sinapsis\UI\WebAdmin\Views\RiskLevel\GridRiskLevel.cshtml"
-Write(Html.Kendo().Grid<Galsavel.Sinapsis.Core.Domain.IFF.RiskLevel<Guid>>().Name("Grid")
+Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.IFF.RiskLevel<Guid>>().Name("Grid")
     .Columns(columns =>
     {
         columns.Bound(o => o.RiskLevelID).Title("Id").Hidden();

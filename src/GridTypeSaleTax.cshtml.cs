@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_TypeSaleTax_GridTypeSaleTax_cshtml), @"mvc.1.0.view", @"/Views/TypeSaleTax/GridTypeSaleTax.cshtml")]
 namespace AspNetCore
 {
     #line hidden
@@ -24,21 +25,21 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 3 "C:\Users\devuser\Source\Repos\MultiSite_\WebSite\Views\_ViewImports.cshtml"
-    using Indigo.Milefen.Core.Domain
+    using Indigo.Sinapsis.Core.Domain
 
     ;
 
     #line default
     #line hidden
     #line 4 "C:\Users\devuser\Source\Repos\MultiSite_\WebSite\Views\_ViewImports.cshtml"
-    using Indigo.Milefen.Core.Domain.Membership
+    using Indigo.Sinapsis.Core.Domain.Membership
 
     ;
 
     #line default
     #line hidden
     #line 5 "C:\Users\devuser\Source\Repos\MultiSite_\WebSite\Views\_ViewImports.cshtml"
-    using Indigo.Milefen.Core.Domain.IFF
+    using Indigo.Sinapsis.Core.Domain.IFF
 
     ;
 

@@ -16,6 +16,7 @@ using Microsoft.AspNetCore.Razor.Runtime.TagHelpers;
 using Microsoft.AspNetCore.Razor.TagHelpers;
 using WebSite.Models.Extender;
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_PurchaseOrderType_PurchaseOrderTypeGet_cshtml), @"mvc.1.0.view", @"/Views/PurchaseOrderType/PurchaseOrderTypeGet.cshtml")]
 namespace AspNetCore
 {
     public class _Views_PurchaseOrderType_PurchaseOrderTypeGet_cshtml : RazorPage<PurchaseOrderTypeViewModel>

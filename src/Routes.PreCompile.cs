@@ -1,5 +1,6 @@
 #pragma checksum "C:\Proyectos\Recaudaciones\Main\Sinapsis\Sources\Sinapsis\Indigo.Sinapsis.UI.WebAdmin\Areas\IFF\Views\PackageUnit\GridPackageUnit.cshtml" "{ff1816ec-aa5e-4d10-87f7-6f4963833460}" "a509140224a853851c74608490f50c894e909259"
 #pragma warning disable 1591
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_PackageUnit_GridPackageUnit_cshtml), @"mvc.1.0.view", @"/Areas/IFF/Views/PackageUnit/GridPackageUnit.cshtml")]
 namespace AspNetCore
 {
     #line hidden

@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_PurchaseOrderReason_GridPurchaseOrderReason_cshtml), @"mvc.1.0.view", @"/Views/PurchaseOrderReason/GridPurchaseOrderReason.cshtml")]
 namespace AspNetCore
 {
     using System;
@@ -12,10 +13,10 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Html;
     using Microsoft.AspNetCore.Mvc.TagHelpers;
     using Kendo.Mvc.UI;
-    using Galsavel.Sinapsis.Core.Domain.Membership;
-    using Galsavel.Sinapsis.Core.Domain.IFF;
+    using Indigo.Sinapsis.Core.Domain.Membership;
+    using Indigo.Sinapsis.Core.Domain.IFF;
     using WebSite.Models.Extender;
-    using Galsavel.Sinapsis.Core.Domain;
+    using Indigo.Sinapsis.Core.Domain;
     using Kendo.Mvc.UI.Fluent;
     using Kendo.Mvc;
 

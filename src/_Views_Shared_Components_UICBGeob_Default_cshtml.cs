@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_Shared_Components_UICBGeob_Default_cshtml), @"mvc.1.0.view", @"/Views/Shared/Components/UICBGeob/Default.cshtml")]
 namespace AspNetCore
 {
     #line hidden

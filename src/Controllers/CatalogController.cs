@@ -33,6 +33,8 @@ namespace WebSite.Controllers
         /// <summary>The rows the grid reads, with the navigation properties its columns bind.</summary>
         protected virtual IQueryable<TEntity> Query => Db.Set<TEntity>();
 
+        private string KeyName => typeof(TEntity).Name.Split('`')[0] + "ID";
+
         protected TViewModel NewModel(TEntity domain = null) => new TViewModel { MemberShip = Membership.Get(Page), Domain = domain ?? new TEntity() };
 
         public IActionResult Index()
@@ -45,15 +47,15 @@ namespace WebSite.Controllers
         }
 
         /// <summary>The form, empty to add a record or filled with one to update it.</summary>
-        public IActionResult Form(Guid? id) => PartialView(FormView, NewModel(id == null ? null : Db.Set<TEntity>().Find(id)));
+        public IActionResult Form(Guid? id) => PartialView(FormView, NewModel(id == null ? null : Query.FirstOrDefault(e => EF.Property<Guid>(e, KeyName) == id)));
 
-        public IActionResult GetList([DataSourceRequest] DataSourceRequest request) => Json(Query.ToDataSourceResult(request));
+        public virtual IActionResult GetList([DataSourceRequest] DataSourceRequest request) => Json(Query.ToDataSourceResult(request));
 
         [HttpPost]
         public IActionResult Delete([DataSourceRequest] DataSourceRequest request, TEntity entity)
         {
             ModelState.Clear();
-            var key = Db.Model.FindEntityType(typeof(TEntity)).FindPrimaryKey().Properties[0].PropertyInfo.GetValue(entity);
+            var key = typeof(TEntity).GetProperty(KeyName).GetValue(entity);
             var found = Db.Set<TEntity>().Find(key);
             try
             {

@@ -28,8 +28,8 @@ namespace WebSite.Data
                     db.Add(domainObject);
                     db.Add(new DomainObjectRole<Guid> { DomainObjectRoleID = Guid.NewGuid(), DomainObject = domainObject, Role = roles[0], DomainObjectRoleVisible = true, DomainObjectRoleEnable = true });
                 }
-                if (page["Menu"] == null) continue;
-                var menu = new Menu<Guid> { MenuID = Guid.NewGuid(), MenuName = (string)page["Menu"], MenuDescription = (string)page["Description"], MenuURL = (string)page["Url"] };
+                if (page["Url"] == null) continue;
+                var menu = new Menu<Guid> { MenuID = Guid.NewGuid(), MenuName = (string)page["Description"], MenuDescription = (string)page["Description"], MenuURL = (string)page["Url"] };
                 db.Add(new MenuRole<Guid> { MenuRoleID = Guid.NewGuid(), Menu = menu, Role = roles[0], MenuRoleVisible = true, Principal = (string)page["Principal"] });
             }
             foreach (var set in (JObject)seed["Data"])

@@ -17,6 +17,28 @@ namespace WebSite.Data
         public DbSet<Menu<Guid>> Menu { get; set; }
         public DbSet<MenuRole<Guid>> MenuRole { get; set; }
         public DbSet<Category<Guid>> Category { get; set; }
+        public DbSet<Certification<Guid>> Certification { get; set; }
+        public DbSet<Country<Guid>> Country { get; set; }
+        public DbSet<GeographicalState<Guid>> GeographicalState { get; set; }
+        public DbSet<City<Guid>> City { get; set; }
+        public DbSet<CompanyType<Guid>> CompanyType { get; set; }
+        public DbSet<ContactType<Guid>> ContactType { get; set; }
+        public DbSet<CorporateSector<Guid>> CorporateSector { get; set; }
+        public DbSet<LogisticCompany<Guid>> LogisticCompany { get; set; }
+        public DbSet<Manufacturer<Guid>> Manufacturer { get; set; }
+        public DbSet<PackageUnit<Guid>> PackageUnit { get; set; }
+        public DbSet<PaymentCondition<Guid>> PaymentCondition { get; set; }
+        public DbSet<PaymentMethod<Guid>> PaymentMethod { get; set; }
+        public DbSet<PurchaseMethod<Guid>> PurchaseMethod { get; set; }
+        public DbSet<RehabilitateReason<Guid>> RehabilitateReason { get; set; }
+        public DbSet<RiskLevel<Guid>> RiskLevel { get; set; }
+        public DbSet<TypeSaleTax<Guid>> TypeSaleTax { get; set; }
+        public DbSet<ProductType<Guid>> ProductType { get; set; }
+        public DbSet<GenerateContractReason<Guid>> GenerateContractReason { get; set; }
+        public DbSet<TeamFunction<Guid>> TeamFunction { get; set; }
+        public DbSet<PodiumCriteria<Guid>> PodiumCriteria { get; set; }
+        public DbSet<PurchaseOrderReason<Guid>> PurchaseOrderReason { get; set; }
+        public DbSet<PurchaseOrderType<Guid>> PurchaseOrderType { get; set; }
 
         /// <summary>Every entity X&lt;TKey&gt; is keyed by its XID.</summary>
         protected override void OnModelCreating(ModelBuilder modelBuilder)

@@ -133,6 +133,7 @@ namespace Kendo.Mvc.UI
         public CustomCrudOperationBuilder(IUrlHelper url) { this.url = url; }
 
         public CustomCrudOperationBuilder Action(string action, string controller) => Set("url", url.Action(action, controller));
+        public CustomCrudOperationBuilder Data(string handler) => Set("data", Handler(handler));
     }
 
     public class CustomDataSourceSchemaBuilder<T> where T : class

@@ -78,6 +78,8 @@ namespace Kendo.Mvc.UI
 
         public string WidgetName { get; private set; }
 
+        private string Id => TagBuilder.CreateSanitizedId(WidgetName, "_");
+
         protected virtual string Tag => "div";
 
         protected IUrlHelper Url => ViewContext.HttpContext.RequestServices.GetRequiredService<IUrlHelperFactory>().GetUrlHelper(ViewContext);
@@ -97,7 +99,7 @@ namespace Kendo.Mvc.UI
         {
             var tag = new TagBuilder(Tag);
             tag.MergeAttributes(Attributes.ToDictionary(a => a.Key, a => a.Value), true);
-            tag.GenerateId(WidgetName, "_");
+            tag.Attributes["id"] = Id;
             if (Tag == "input") tag.Attributes["name"] = WidgetName;
             tag.TagRenderMode = Tag == "input" ? TagRenderMode.SelfClosing : TagRenderMode.Normal;
             tag.WriteTo(writer, encoder);
@@ -108,7 +110,7 @@ namespace Kendo.Mvc.UI
             var html = new StringWriter();
             WriteElement(html, encoder);
             var options = JsonConvert.SerializeObject(Options);
-            html.Write("<script>kendo.syncReady(function(){jQuery(\"#" + WidgetName + "\")." + plugin + "(" + options + ");});</script>");
+            html.Write("<script>kendo.syncReady(function(){jQuery(\"#" + Id + "\")." + plugin + "(" + options + ");});</script>");
             var text = html.ToString();
             if (template) text = text.Replace("#", "\\#").Replace("</script>", "<\\/script>");
             writer.Write(text);
@@ -122,11 +124,24 @@ namespace Kendo.Mvc.UI
         public WidgetFactory(IHtmlHelper html) { Html = html; }
 
         public GridBuilder<T> Grid<T>() where T : class => new GridBuilder<T>(Html.ViewContext);
+        public ButtonBuilder Button() => new ButtonBuilder(Html.ViewContext);
+        public ComboBoxBuilder ComboBox() => new ComboBoxBuilder(Html.ViewContext);
+    }
+
+    public class WidgetFactory<TModel> : WidgetFactory
+    {
+        public WidgetFactory(IHtmlHelper<TModel> html) : base(html) { }
+
+        private IHtmlHelper<TModel> Typed => (IHtmlHelper<TModel>)Html;
+
+        public TextBoxBuilder TextBoxFor<TValue>(Expression<Func<TModel, TValue>> expression)
+            => new TextBoxBuilder(Html.ViewContext).Name(Typed.NameFor(expression)).Value(Typed.ValueFor(expression));
     }
 
     public static class HtmlHelperExtension
     {
         public static WidgetFactory Kendo(this IHtmlHelper helper) => new WidgetFactory(helper);
+        public static WidgetFactory<TModel> Kendo<TModel>(this IHtmlHelper<TModel> helper) => new WidgetFactory<TModel>(helper);
     }
 
     public enum FilterType { Contains, StartsWith }

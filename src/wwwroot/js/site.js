@@ -49,3 +49,25 @@ function catalogCancel() {
     var form = $("#catalog-form");
     form.load(form.data("url"));
 }
+
+// One ajax call: Proxy(method, url, data, contentType, success, error, dataType).
+function Proxy(type, url, data, contentType, success, error, dataType) {
+    return $.ajax({
+        type: type,
+        url: url,
+        data: data,
+        contentType: contentType || "application/x-www-form-urlencoded; charset=UTF-8",
+        success: success,
+        error: error,
+        dataType: dataType
+    });
+}
+
+// The read data of the cascading pickers (UICBGeob): the chosen country for the states, the chosen state for the cities.
+function filterstates() {
+    return { id: $("#Country").val() };
+}
+
+function filterCity() {
+    return { id: $("#GeographicalState").val() };
+}

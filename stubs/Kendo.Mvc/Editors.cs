@@ -1,0 +1,85 @@
+// Stand-in for Telerik UI for ASP.NET Core (Kendo.Mvc), written from this project's calls:
+// the editor widgets (TextBox, Button, ComboBox) and the read-only data source of a list widget.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text.Encodings.Web;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
+
+namespace Kendo.Mvc.UI
+{
+    public class TextBoxBuilder : WidgetBuilder<TextBoxBuilder>
+    {
+        public TextBoxBuilder(ViewContext viewContext) : base(viewContext, "kendoTextBox") { }
+
+        protected override string Tag => "input";
+
+        public TextBoxBuilder Value(string value) => Set("value", value);
+        public TextBoxBuilder Enable(bool value) => Set("enable", value);
+    }
+
+    public class ButtonBuilder : WidgetBuilder<ButtonBuilder>
+    {
+        private string content;
+
+        public ButtonBuilder(ViewContext viewContext) : base(viewContext, "kendoButton") { }
+
+        protected override string Tag => "button";
+
+        public ButtonBuilder Enable(bool value) => Set("enable", value);
+        public ButtonBuilder Content(string html) { content = html; return this; }
+
+        protected override void WriteElement(TextWriter writer, HtmlEncoder encoder)
+        {
+            var tag = new TagBuilder(Tag);
+            tag.MergeAttributes(Attributes, true);
+            tag.Attributes["id"] = TagBuilder.CreateSanitizedId(WidgetName, "_");
+            tag.InnerHtml.AppendHtml(content ?? "");
+            tag.WriteTo(writer, encoder);
+        }
+    }
+
+    public class ComboBoxBuilder : WidgetBuilder<ComboBoxBuilder>
+    {
+        public ComboBoxBuilder(ViewContext viewContext) : base(viewContext, "kendoComboBox") { }
+
+        protected override string Tag => "input";
+
+        public ComboBoxBuilder Placeholder(string text) => Set("placeholder", text);
+        public ComboBoxBuilder DataTextField(string field) => Set("dataTextField", field);
+        public ComboBoxBuilder DataValueField(string field) => Set("dataValueField", field);
+        public ComboBoxBuilder Filter(FilterType filter) => Set("filter", filter.ToString().ToLowerInvariant());
+        public ComboBoxBuilder Enable(bool value) => Set("enable", value);
+        public ComboBoxBuilder AutoBind(bool value) => Set("autoBind", value);
+        public ComboBoxBuilder CascadeFrom(string name) => Set("cascadeFrom", name);
+
+        public ComboBoxBuilder DataSource(Action<ReadOnlyDataSourceBuilder> configurator)
+        {
+            var source = new ReadOnlyDataSourceBuilder(Url);
+            configurator(source);
+            return Set("dataSource", source.Options);
+        }
+    }
+
+    /// <summary>A list widget's data source: a read through the aspnetmvc-ajax transport.</summary>
+    public class ReadOnlyDataSourceBuilder : Settings<ReadOnlyDataSourceBuilder>
+    {
+        private readonly IUrlHelper url;
+
+        public ReadOnlyDataSourceBuilder(IUrlHelper url)
+        {
+            this.url = url;
+            Set("type", "aspnetmvc-ajax").Set("schema", new Dictionary<string, object> { ["errors"] = "Errors" });
+        }
+
+        public ReadOnlyDataSourceBuilder Read(Action<CustomCrudOperationBuilder> configurator)
+        {
+            var read = new CustomCrudOperationBuilder(url);
+            configurator(read);
+            return Set("transport", new Dictionary<string, object> { ["read"] = read.Options, ["prefix"] = "" });
+        }
+
+        public ReadOnlyDataSourceBuilder ServerFiltering(bool value = true) => Set("serverFiltering", value);
+    }
+}
