@@ -20,6 +20,13 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
         protected override void ConfigureWebHost(IWebHostBuilder builder)
             => builder.UseSetting("ConnectionStrings:Sinapsis", "Data Source=" + database);
 
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+            File.Delete(database);
+        }
+
         public T Db<T>(Func<SinapsisContext, T> work)
         {
             using var scope = Services.CreateScope();
