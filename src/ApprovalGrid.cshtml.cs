@@ -20,6 +20,7 @@ using Indigo.Sinapsis.Core.Infrastructure.Utility;
 using Indigo.Sinapsis.UI.WebAdmin.Extensions;
 using Indigo.Sinapsis.UI.WebAdmin.Models.Extender;
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_SupplierSystem_ApprovalGrid_cshtml), @"mvc.1.0.view", @"/Views/SupplierSystem/ApprovalGrid.cshtml")]
 namespace AspNetCore
 {
     #line hidden
@@ -126,7 +127,7 @@ if (Model.MemberShip.Data.Where(i=>i.DomainObject.DomainObjectName.Equals("GridS
                         .DataSource(dataSource => dataSource
                           .Custom()
                           .Type("aspnetmvc-ajax")
-                          .Sort(sort => sort.Add("SupplierName").Ascending())
+                          .Sort(sort => sort.Add("Supplier.SupplierName").Ascending())
                           .PageSize(10)
                           .ServerPaging(true)
                           .ServerSorting(true)

@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_SupplierSystem_CertificationGrid_cshtml), @"mvc.1.0.view", @"/Views/SupplierSystem/CertificationGrid.cshtml")]
 namespace AspNetCore
 {
     #line hidden
@@ -93,7 +94,7 @@ Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.Supplier.SupplierCertificati
     .Custom()
     .Type("aspnetmvc-ajax")
     .PageSize(10)
-    .Sort(sort => sort.Add("CertificationName").Ascending())
+    .Sort(sort => sort.Add("Certification.CertificationName").Ascending())
     .ServerPaging(true).ServerSorting(true).ServerFiltering(true)
     .Transport(transport =>
     {

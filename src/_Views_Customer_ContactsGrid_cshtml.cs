@@ -11,6 +11,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using WebSite.Models.Extender;
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_Customer_ContactsGrid_cshtml), @"mvc.1.0.view", @"/Views/Customer/ContactsGrid.cshtml")]
 namespace AspNetCore
 {
     public class _Views_Customer_ContactsGrid_cshtml : RazorPage<CustomerContactViewModel>

@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_Document_GridDocument_cshtml), @"mvc.1.0.view", @"/Views/Document/GridDocument.cshtml")]
 namespace AspNetCore
 {
     #line 1 "/Views/Document/GridDocument.cshtml"

@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_SupplierSystem_AddressGrid_cshtml), @"mvc.1.0.view", @"/Views/SupplierSystem/AddressGrid.cshtml")]
 namespace AspNetCore
 {
     #line hidden
@@ -51,7 +52,7 @@ Write(Html.HiddenFor(__h0));
 #line hidden
                             BeginContext(348, 3940, false);
 #line 8 "..\..\Views\SupplierSystem\AddressGrid.cshtml"
-    Write(Html.Kendo().Grid<Indigo.Milefen.Core.Domain.Supplier.SupplierAddress<System.Guid>>()
+    Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.Supplier.SupplierAddress<System.Guid>>()
         .Name("GridSupplierAddress")
         .Columns(columns =>
         {

@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_SupplierSystem_CategoryGrid_cshtml), @"mvc.1.0.view", @"/Views/SupplierSystem/CategoryGrid.cshtml")]
 namespace AspNetCore
 {
     using System;
@@ -10,9 +11,9 @@ namespace AspNetCore
     using Kendo.Mvc.UI;
     using Kendo.Mvc.UI.Fluent;
     using Microsoft.AspNetCore.Mvc.Razor;
-    using Indigo.Milefen.Core.Domain.Membership;
-    using Indigo.Milefen.Core.Domain.IFF;
-    using CORE = Indigo.Milefen.Core.Domain.Supplier;
+    using Indigo.Sinapsis.Core.Domain.Membership;
+    using Indigo.Sinapsis.Core.Domain.IFF;
+    using CORE = Indigo.Sinapsis.Core.Domain.Supplier;
 
     public class _Views_SupplierSystem_CategoryGrid_cshtml : Microsoft.AspNetCore.Mvc.Razor.RazorPage<WebSite.Models.Extender.SupplierCategoryViewModel>
     {
@@ -73,7 +74,7 @@ Write(Html.Kendo().Grid<CORE.SupplierCategory<Guid>>()
                     .Type("aspnetmvc-ajax")
                     .PageSize(10)
                     .Sort(sort => {
-                        sort.Add("CategoryName").Ascending();
+                        sort.Add("Category.CategoryName").Ascending();
                     })
                     .ServerPaging(true)
                     .ServerSorting(true)

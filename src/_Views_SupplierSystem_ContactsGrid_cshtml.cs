@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_SupplierSystem_ContactsGrid_cshtml), @"mvc.1.0.view", @"/Views/SupplierSystem/ContactsGrid.cshtml")]
 namespace AspNetCore
 {
     #line hidden
@@ -12,11 +13,11 @@ namespace AspNetCore
     using Kendo.Mvc;
     using WebSite;
     using WebSite.Models;
-    using Galsavel.Sinapsis.Core.Domain;
-    using Galsavel.Sinapsis.Core.Domain.Supplier;
-    using Galsavel.Sinapsis.Core.Domain.IFF;
-    using Galsavel.Sinapsis.Core.Domain.People;
-    using Galsavel.Sinapsis.Core.Domain.Membership;
+    using Indigo.Sinapsis.Core.Domain;
+    using Indigo.Sinapsis.Core.Domain.Supplier;
+    using Indigo.Sinapsis.Core.Domain.IFF;
+    using Indigo.Sinapsis.Core.Domain.People;
+    using Indigo.Sinapsis.Core.Domain.Membership;
     using WebSite.Models.Extender;
 
     /// <summary>

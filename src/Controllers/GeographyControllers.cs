@@ -25,14 +25,6 @@ namespace WebSite.Controllers
 
         public IActionResult GetGeographicalStateByCountry(Guid id, [DataSourceRequest] DataSourceRequest request)
             => Json(Db.GeographicalState.Where(s => s.CountryID == id).OrderBy(s => s.GeographicalStateName).ToDataSourceResult(request).Data);
-
-        /// <summary>The country comes from the picker's "Country" field; without one, an update keeps the stored country.</summary>
-        protected override IActionResult Save(GeographicalState<Guid> entity, bool add)
-        {
-            entity.CountryID = Guid.TryParse(Request.Form["Country"], out var country) ? country
-                : Db.GeographicalState.AsNoTracking().Where(s => s.GeographicalStateID == entity.GeographicalStateID).Select(s => s.CountryID).FirstOrDefault();
-            return base.Save(entity, add);
-        }
     }
 
     public class CityController(SinapsisContext db, MembershipService membership) : CatalogController<City<Guid>, CityViewModel>(db, membership)
@@ -49,12 +41,5 @@ namespace WebSite.Controllers
 
         public IActionResult GetCityByGeographicalState(Guid id, [DataSourceRequest] DataSourceRequest request)
             => Json(Db.City.Where(c => c.GeographicalStateID == id).OrderBy(c => c.CityName).ToDataSourceResult(request).Data);
-
-        /// <summary>The state comes from the picker's "GeographicalState" field.</summary>
-        protected override IActionResult Save(City<Guid> entity, bool add)
-        {
-            if (Guid.TryParse(Request.Form["GeographicalState"], out var state)) entity.GeographicalStateID = state;
-            return base.Save(entity, add);
-        }
     }
 }

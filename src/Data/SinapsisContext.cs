@@ -1,7 +1,10 @@
 using System;
 using System.Linq;
+using Indigo.Sinapsis.Core.Domain.Company;
+using Indigo.Sinapsis.Core.Domain.Customer;
 using Indigo.Sinapsis.Core.Domain.IFF;
 using Indigo.Sinapsis.Core.Domain.Membership;
+using Indigo.Sinapsis.Core.Domain.Supplier;
 using Microsoft.EntityFrameworkCore;
 
 namespace WebSite.Data
@@ -39,6 +42,20 @@ namespace WebSite.Data
         public DbSet<PodiumCriteria<Guid>> PodiumCriteria { get; set; }
         public DbSet<PurchaseOrderReason<Guid>> PurchaseOrderReason { get; set; }
         public DbSet<PurchaseOrderType<Guid>> PurchaseOrderType { get; set; }
+        public DbSet<Purpose<Guid>> Purpose { get; set; }
+        public DbSet<Document<Guid>> Document { get; set; }
+        public DbSet<Company<Guid>> Company { get; set; }
+        public DbSet<CompanyAddress<Guid>> CompanyAddress { get; set; }
+        public DbSet<CompanySupplier<Guid>> CompanySupplier { get; set; }
+        public DbSet<Supplier<Guid>> Supplier { get; set; }
+        public DbSet<SupplierCertification<Guid>> SupplierCertification { get; set; }
+        public DbSet<SupplierAddress<Guid>> SupplierAddress { get; set; }
+        public DbSet<SupplierCategory<Guid>> SupplierCategory { get; set; }
+        public DbSet<SupplierContact<Guid>> SupplierContact { get; set; }
+        public DbSet<SupplierDocument<Guid>> SupplierDocument { get; set; }
+        public DbSet<Customer<Guid>> Customer { get; set; }
+        public DbSet<CustomerAddress<Guid>> CustomerAddress { get; set; }
+        public DbSet<CustomerContact<Guid>> CustomerContact { get; set; }
 
         /// <summary>Every entity X&lt;TKey&gt; is keyed by its XID.</summary>
         protected override void OnModelCreating(ModelBuilder modelBuilder)

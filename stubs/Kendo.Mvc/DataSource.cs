@@ -89,8 +89,10 @@ namespace Kendo.Mvc.UI
         }
     }
 
-    public class DataSourceSortDescriptorFactory<T> where T : class
+    public class DataSourceSortDescriptorFactory<T> : Settings<DataSourceSortDescriptorFactory<T>> where T : class
     {
+        public DataSourceSortDescriptorBuilder<T> Add<TValue>(Expression<Func<T, TValue>> expression) => Add(MemberPath(expression));
+
         internal List<DataSourceSortDescriptorBuilder<T>> Sorts { get; } = new List<DataSourceSortDescriptorBuilder<T>>();
 
         public DataSourceSortDescriptorBuilder<T> Add(string member)
@@ -132,7 +134,7 @@ namespace Kendo.Mvc.UI
 
         public CustomCrudOperationBuilder(IUrlHelper url) { this.url = url; }
 
-        public CustomCrudOperationBuilder Action(string action, string controller) => Set("url", url.Action(action, controller));
+        public CustomCrudOperationBuilder Action(string action, string controller, object routeValues = null) => Set("url", url.Action(action, controller, routeValues));
         public CustomCrudOperationBuilder Data(string handler) => Set("data", Handler(handler));
     }
 

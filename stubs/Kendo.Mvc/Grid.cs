@@ -97,6 +97,8 @@ namespace Kendo.Mvc.UI
         public GridBoundColumnBuilder<T> Hidden(bool value = true) => Set("hidden", value);
         public GridBoundColumnBuilder<T> ClientTemplate(string template) => Set("template", template);
         public GridBoundColumnBuilder<T> Filterable(Action<GridBoundColumnFilterableBuilder> configurator) => Set("filterable", configurator);
+        public GridBoundColumnBuilder<T> Filterable(bool value) => Set("filterable", value);
+        public GridBoundColumnBuilder<T> Format(string format) => Set("format", format);
     }
 
     public class GridBoundColumnFilterableBuilder : Settings<GridBoundColumnFilterableBuilder>

@@ -126,6 +126,8 @@ namespace Kendo.Mvc.UI
         public GridBuilder<T> Grid<T>() where T : class => new GridBuilder<T>(Html.ViewContext);
         public ButtonBuilder Button() => new ButtonBuilder(Html.ViewContext);
         public ComboBoxBuilder ComboBox() => new ComboBoxBuilder(Html.ViewContext);
+        public WindowBuilder Window() => new WindowBuilder(Html.ViewContext);
+        public TabStripBuilder TabStrip() => new TabStripBuilder(Html.ViewContext);
     }
 
     public class WidgetFactory<TModel> : WidgetFactory

@@ -18,6 +18,7 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
         [InlineData("LogisticCompany"), InlineData("Manufacturer"), InlineData("IFF/PackageUnit"), InlineData("PaymentCondition"), InlineData("PaymentMethod")]
         [InlineData("PurchaseMethod"), InlineData("RehabilitateReason"), InlineData("RiskLevel"), InlineData("TypeSaleTax"), InlineData("ProductType")]
         [InlineData("GenerateContractReason"), InlineData("TeamFunction"), InlineData("PodiumCriteria"), InlineData("PurchaseOrderReason"), InlineData("PurchaseOrderType")]
+        [InlineData("Document")]
         public async Task PageRendersAndTheGridReadsDeletesAndTheFormAdds(string url)
         {
             var name = url.Split('/').Last();
@@ -57,7 +58,7 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             var page = await client.GetStringAsync("/PurchaseOrderType");
             Assert.Contains("id=\"PurchaseOrderTypeForm\"", page);
             Assert.Contains("/js/Apps/IFF/PurchaseOrderType.js?v=", page);
-            Assert.Contains("catalogSave(\"Update\")", await client.GetStringAsync("/js/Apps/IFF/PurchaseOrderType.js"));
+            Assert.Contains("catalogSave(this, \"Update\")", await client.GetStringAsync("/js/Apps/IFF/PurchaseOrderType.js"));
 
             var added = await site.PostJson("/PurchaseOrderType/Add", ("Domain.PurchaseOrderTypeName", "Urgente"));
             var form = await client.GetStringAsync("/PurchaseOrderType/Form/" + added["PurchaseOrderTypeID"]);

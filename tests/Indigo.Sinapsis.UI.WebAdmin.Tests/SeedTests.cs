@@ -24,10 +24,12 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
                 .Where(r => r.Role.RoleDescription == "Administrador" && r.DomainObjectRoleVisible && r.DomainObjectRoleEnable)
                 .Select(r => r.DomainObject.DomainEntity.DomainEntityAlias + "/" + r.DomainObject.DomainObjectName).ToList());
             var views = Directory.GetFiles(Source, "*.cs").Where(f => !removed.Contains("\"" + Path.GetFileName(f) + "\""));
-            foreach (var view in views)
+            var raw = Directory.GetFiles(Source, "*.cshtml", SearchOption.AllDirectories).Where(f => !f.Contains("node_modules") && !removed.Contains(Path.GetRelativePath(Source, f)));
+            foreach (var view in views.Concat(raw))
             {
                 var text = File.ReadAllText(view);
-                var page = Regex.Match(text, @"RazorCompiledItemAttribute\(.*?""/(?:Areas/\w+/)?Views/(\w+)/").Groups[1].Value;
+                var page = view.EndsWith(".cshtml") ? Path.GetFileName(Path.GetDirectoryName(view))
+                    : Regex.Match(text, @"RazorCompiledItemAttribute\(.*?""/(?:Areas/\w+/)?Views/(\w+)/").Groups[1].Value;
                 foreach (Match name in Regex.Matches(text, @"(?:DomainObjectName\.Equals|GetRole)\(""(\w+)""\)"))
                     Assert.Contains(page + "/" + name.Groups[1].Value, seeded);
             }

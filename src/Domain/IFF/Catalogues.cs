@@ -143,4 +143,19 @@ namespace Indigo.Sinapsis.Core.Domain.IFF
         public TKey PurchaseOrderTypeID { get; set; }
         public string PurchaseOrderTypeName { get; set; }
     }
+
+    /// <summary>What an address is for (delivery, billing …).</summary>
+    public class Purpose<TKey>
+    {
+        public TKey PurposeID { get; set; }
+        public string PurposeName { get; set; }
+    }
+
+    /// <summary>A document the company asks its suppliers for.</summary>
+    public class Document<TKey>
+    {
+        public TKey DocumentID { get; set; }
+        public string DocumentName { get; set; }
+        public bool HasTemplate { get; set; }
+    }
 }

@@ -25,18 +25,25 @@ function Delete(e) {
 
 // Loads the clicked row into the page's form.
 function open4Edit(e) {
-    e.preventDefault();
-    var form = $("#catalog-form");
-    form.load(form.data("url") + "/" + this.dataItem($(e.currentTarget).closest("tr")).id);
+    catalogEdit(this, e, "#catalog-form");
 }
 
-// The catalogue form's buttons: add (empty id) or update, then the grid reads again; cancel empties the form.
-function catalogSave(action) {
-    var form = $("#catalog-form");
+// A form's container names the URL of the form (data-url), the query that starts a new record (data-init),
+// the grid it feeds (data-grid, else the page's first grid) and the key of that grid's rows (data-key).
+function catalogEdit(grid, e, container) {
+    e.preventDefault();
+    var form = $(container), item = grid.dataItem($(e.currentTarget).closest("tr"));
+    form.load(form.data("url") + "/" + (form.data("key") ? item[form.data("key")] : item.id));
+}
+
+// The form's buttons: add (empty id) or update, then the grid reads again; cancel starts a new record.
+function catalogSave(button, action) {
+    var form = $(button).closest("[data-url]");
     $.post(form.data("url").replace(/Form$/, action), form.find("form").serialize())
         .done(function () {
-            catalogCancel();
-            $("[data-role=grid]").first().data("kendoGrid").dataSource.read();
+            catalogCancel(button);
+            var grid = form.data("grid") ? $("#" + form.data("grid")) : $("[data-role=grid]").first();
+            grid.data("kendoGrid").dataSource.read();
         })
         .fail(function (xhr) {
             var messages = [];
@@ -45,9 +52,9 @@ function catalogSave(action) {
         });
 }
 
-function catalogCancel() {
-    var form = $("#catalog-form");
-    form.load(form.data("url"));
+function catalogCancel(button) {
+    var form = $(button).closest("[data-url]");
+    form.load(form.data("url") + "?" + (form.data("init") || ""));
 }
 
 // One ajax call: Proxy(method, url, data, contentType, success, error, dataType).
