@@ -73,6 +73,7 @@ namespace Kendo.Mvc.SpreadSheet { }
 namespace Kendo.Mvc.UI.Fluent { }
 namespace Kendo.Mvc.UI.Html { }
 namespace Kendo.Mvc.UI.Kanban { }
+namespace Kendo.Mvc.UI.TagHelpers { }
 namespace Kendo.Mvc.Utils { }
 namespace Microsoft.AspNetCore.Http.Authentication { }
 namespace SecurityBase { }

@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_MembershipSystem_GridMenu_cshtml), @"mvc.1.0.view", @"/Views/MembershipSystem/GridMenu.cshtml")]
 namespace AspNetCore
 {
     using global::System;

@@ -7,7 +7,7 @@ using Newtonsoft.Json.Linq;
 namespace WebSite.Data
 {
     /// <summary>Fills a new database from seed.json: the roles, every page with its objects and menu entry, and sample rows.
-    /// The first role, the administrator, sees and may use every object and menu entry.</summary>
+    /// Every role sees every object and menu entry; the first role, the administrator, alone may use them.</summary>
     public static class Seed
     {
         public static void Run(SinapsisContext db)
@@ -24,13 +24,15 @@ namespace WebSite.Data
                 db.Add(entity);
                 foreach (var name in page["Objects"].Select(o => (string)o))
                 {
-                    var domainObject = new DomainObject<Guid> { DomainObjectID = Guid.NewGuid(), DomainObjectName = name, DomainObjectAlias = name, DomainEntity = entity };
+                    var domainObject = new DomainObject<Guid> { DomainObjectID = Guid.NewGuid(), DomainObjectName = name, DomainObjectAlias = name, DomainObjectDescription = name, DomainEntity = entity };
                     db.Add(domainObject);
-                    db.Add(new DomainObjectRole<Guid> { DomainObjectRoleID = Guid.NewGuid(), DomainObject = domainObject, Role = roles[0], DomainObjectRoleVisible = true, DomainObjectRoleEnable = true });
+                    foreach (var role in roles)
+                        db.Add(new DomainObjectRole<Guid> { DomainObjectRoleID = Guid.NewGuid(), DomainObject = domainObject, Role = role, DomainObjectRoleVisible = true, DomainObjectRoleEnable = role == roles[0] });
                 }
                 if (page["Url"] == null) continue;
                 var menu = new Menu<Guid> { MenuID = Guid.NewGuid(), MenuName = (string)page["Description"], MenuDescription = (string)page["Description"], MenuURL = (string)page["Url"] };
-                db.Add(new MenuRole<Guid> { MenuRoleID = Guid.NewGuid(), Menu = menu, Role = roles[0], MenuRoleVisible = true, Principal = (string)page["Principal"] });
+                foreach (var role in roles)
+                    db.Add(new MenuRole<Guid> { MenuRoleID = Guid.NewGuid(), Menu = menu, Role = role, MenuRoleVisible = true, Principal = (string)page["Principal"] });
             }
             foreach (var set in (JObject)seed["Data"])
             {

@@ -5,6 +5,7 @@ using Indigo.Sinapsis.Core.Domain.Customer;
 using Indigo.Sinapsis.Core.Domain.IFF;
 using Indigo.Sinapsis.Core.Domain.Membership;
 using Indigo.Sinapsis.Core.Domain.Supplier;
+using Indigo.Sinapsis.Core.Domain.Team;
 using Microsoft.EntityFrameworkCore;
 
 namespace WebSite.Data
@@ -56,6 +57,10 @@ namespace WebSite.Data
         public DbSet<Customer<Guid>> Customer { get; set; }
         public DbSet<CustomerAddress<Guid>> CustomerAddress { get; set; }
         public DbSet<CustomerContact<Guid>> CustomerContact { get; set; }
+        public DbSet<FeatureConfiguration<Guid>> FeatureConfiguration { get; set; }
+        public DbSet<FeatureConfigurationCompany<Guid>> FeatureConfigurationCompany { get; set; }
+        public DbSet<Team<Guid>> Team { get; set; }
+        public DbSet<TeamMember<Guid>> TeamMember { get; set; }
 
         /// <summary>Every entity X&lt;TKey&gt; is keyed by its XID.</summary>
         protected override void OnModelCreating(ModelBuilder modelBuilder)

@@ -23,6 +23,14 @@ namespace Kendo.Mvc.UI
             Options = builder.Options;
             return builder;
         }
+
+        /// <summary>The aspnetmvc-ajax data source with its schema (Data, Total, Errors) already set.</summary>
+        public AjaxDataSourceBuilder<T> Ajax()
+        {
+            var builder = new AjaxDataSourceBuilder<T>(url);
+            Options = builder.Options;
+            return builder;
+        }
     }
 
     public class CustomDataSourceBuilder<T> : Settings<CustomDataSourceBuilder<T>> where T : class
@@ -42,6 +50,7 @@ namespace Kendo.Mvc.UI
         public CustomDataSourceBuilder<T> ServerPaging(bool value = true) => Set("serverPaging", value);
         public CustomDataSourceBuilder<T> ServerSorting(bool value = true) => Set("serverSorting", value);
         public CustomDataSourceBuilder<T> ServerFiltering(bool value = true) => Set("serverFiltering", value);
+        public CustomDataSourceBuilder<T> Batch(bool value) => Set("batch", value);
 
         public CustomDataSourceBuilder<T> Sort(Action<DataSourceSortDescriptorFactory<T>> configurator)
         {
@@ -73,7 +82,7 @@ namespace Kendo.Mvc.UI
         }
 
         /// <summary>The field types of the model, so that filters send numbers, dates and booleans as such.</summary>
-        private static Dictionary<string, object> ModelFields()
+        internal static Dictionary<string, object> ModelFields()
         {
             var fields = new Dictionary<string, object>();
             foreach (var p in typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance))
@@ -126,6 +135,7 @@ namespace Kendo.Mvc.UI
 
         public CustomDataSourceTransportBuilder Read(Action<CustomCrudOperationBuilder> configurator) => Operation("read", configurator);
         public CustomDataSourceTransportBuilder Destroy(Action<CustomCrudOperationBuilder> configurator) => Operation("destroy", configurator);
+        public CustomDataSourceTransportBuilder Update(Action<CustomCrudOperationBuilder> configurator) => Operation("update", configurator);
     }
 
     public class CustomCrudOperationBuilder : Settings<CustomCrudOperationBuilder>
@@ -166,6 +176,70 @@ namespace Kendo.Mvc.UI
             model["id"] = MemberPath(expression);
             return this;
         }
+
+        public DataSourceModelFieldBuilder Field<TValue>(Expression<Func<T, TValue>> expression)
+        {
+            var fields = (Dictionary<string, object>)model["fields"];
+            var path = MemberPath(expression);
+            var field = fields.TryGetValue(path, out var known) ? (Dictionary<string, object>)known : new Dictionary<string, object>();
+            fields[path] = field;
+            return new DataSourceModelFieldBuilder(field);
+        }
+    }
+
+    public class DataSourceModelFieldBuilder
+    {
+        private readonly Dictionary<string, object> field;
+
+        public DataSourceModelFieldBuilder(Dictionary<string, object> field) { this.field = field; }
+
+        public DataSourceModelFieldBuilder Editable(bool value) { field["editable"] = value; return this; }
+    }
+
+    /// <summary>The Ajax data source: transport, paging, grouping and model in one builder.</summary>
+    public class AjaxDataSourceBuilder<T> : Settings<AjaxDataSourceBuilder<T>> where T : class
+    {
+        private readonly IUrlHelper url;
+        private readonly Dictionary<string, object> transport = new Dictionary<string, object> { ["prefix"] = "" };
+        private readonly Dictionary<string, object> model = new Dictionary<string, object> { ["fields"] = CustomDataSourceBuilder<T>.ModelFields() };
+
+        public AjaxDataSourceBuilder(IUrlHelper url)
+        {
+            this.url = url;
+            Set("type", "aspnetmvc-ajax").Set("transport", transport)
+                .Set("schema", new Dictionary<string, object> { ["data"] = "Data", ["total"] = "Total", ["errors"] = "Errors", ["model"] = model });
+            ServerOperation(true);
+        }
+
+        public AjaxDataSourceBuilder<T> Batch(bool value) => Set("batch", value);
+        public AjaxDataSourceBuilder<T> PageSize(int size) => Set("pageSize", size);
+
+        public AjaxDataSourceBuilder<T> ServerOperation(bool value)
+            => Set("serverPaging", value).Set("serverSorting", value).Set("serverFiltering", value).Set("serverGrouping", value).Set("serverAggregates", value);
+
+        public AjaxDataSourceBuilder<T> Group(Action<DataSourceSortDescriptorFactory<T>> configurator)
+        {
+            var factory = new DataSourceSortDescriptorFactory<T>();
+            configurator(factory);
+            return Set("group", factory.Sorts.ConvertAll(s => s.Options));
+        }
+
+        public AjaxDataSourceBuilder<T> Model(Action<CustomDataSourceModelDescriptorFactory<T>> configurator)
+        {
+            configurator(new CustomDataSourceModelDescriptorFactory<T>(model));
+            return this;
+        }
+
+        private AjaxDataSourceBuilder<T> Operation(string name, Action<CustomCrudOperationBuilder> configurator)
+        {
+            var operation = new CustomCrudOperationBuilder(url);
+            configurator(operation);
+            transport[name] = operation.Options;
+            return this;
+        }
+
+        public AjaxDataSourceBuilder<T> Read(Action<CustomCrudOperationBuilder> configurator) => Operation("read", configurator);
+        public AjaxDataSourceBuilder<T> Update(Action<CustomCrudOperationBuilder> configurator) => Operation("update", configurator);
     }
 
     public class DataSourceEventBuilder : Settings<DataSourceEventBuilder>

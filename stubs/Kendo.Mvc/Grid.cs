@@ -2,7 +2,9 @@
 // the Grid builder and its column, command and settings builders.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq.Expressions;
+using System.Text.Encodings.Web;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.AspNetCore.Mvc.ViewFeatures;
 
@@ -12,9 +14,12 @@ namespace Kendo.Mvc.UI
     {
         public GridBuilder(ViewContext viewContext) : base(viewContext, "kendoGrid") { }
 
+        /// <summary>The page's helper, which renders the columns' editor templates.</summary>
+        internal IHtmlHelper Html { get; set; }
+
         public GridBuilder<T> Columns(Action<GridColumnFactory<T>> configurator)
         {
-            var factory = new GridColumnFactory<T>();
+            var factory = new GridColumnFactory<T>(Html);
             configurator(factory);
             return Set("columns", factory.Columns.FindAll(c => !c.IsHidden).ConvertAll(c => c.Options));
         }
@@ -25,6 +30,7 @@ namespace Kendo.Mvc.UI
         public GridBuilder<T> Sortable() => Set("sortable", true);
         public GridBuilder<T> Pageable() => Set("pageable", true);
         public GridBuilder<T> Scrollable() => Set("scrollable", true);
+        public GridBuilder<T> Editable(Action<GridEditingSettingsBuilder<T>> configurator) => Set("editable", configurator);
 
         public GridBuilder<T> DataSource(Action<DataSourceBuilder<T>> configurator)
         {
@@ -32,6 +38,11 @@ namespace Kendo.Mvc.UI
             configurator(builder);
             return Set("dataSource", builder.Options);
         }
+    }
+
+    public class GridEditingSettingsBuilder<T> : Settings<GridEditingSettingsBuilder<T>>
+    {
+        public GridEditingSettingsBuilder<T> Mode(GridEditMode mode) => Set("mode", mode.ToString().ToLowerInvariant());
     }
 
     public class GridReorderableSettingsBuilder : Settings<GridReorderableSettingsBuilder>
@@ -62,11 +73,15 @@ namespace Kendo.Mvc.UI
 
     public class GridColumnFactory<T> where T : class
     {
+        private readonly IHtmlHelper html;
+
+        public GridColumnFactory(IHtmlHelper html) { this.html = html; }
+
         internal List<IGridColumn> Columns { get; } = new List<IGridColumn>();
 
         public GridBoundColumnBuilder<T> Bound<TValue>(Expression<Func<T, TValue>> expression)
         {
-            var column = new GridBoundColumnBuilder<T>(expression);
+            var column = new GridBoundColumnBuilder<T>(expression, html);
             Columns.Add(column);
             return column;
         }
@@ -88,10 +103,22 @@ namespace Kendo.Mvc.UI
 
     public class GridBoundColumnBuilder<T> : GridColumnBuilder<GridBoundColumnBuilder<T>>, IGridColumn
     {
-        public GridBoundColumnBuilder(LambdaExpression expression)
+        private readonly IHtmlHelper html;
+        private readonly string member;
+
+        public GridBoundColumnBuilder(LambdaExpression expression, IHtmlHelper html)
         {
-            var member = MemberPath(expression);
+            this.html = html;
+            member = MemberPath(expression);
             Set("field", member).Set("title", member.Substring(member.LastIndexOf('.') + 1));
+        }
+
+        /// <summary>The editor is the named editor template (Views/Shared/EditorTemplates) rendered for the field.</summary>
+        public GridBoundColumnBuilder<T> EditorTemplateName(string name)
+        {
+            var editor = new StringWriter();
+            html.Editor(member, name).WriteTo(editor, HtmlEncoder.Default);
+            return Set("editor", editor.ToString());
         }
 
         public GridBoundColumnBuilder<T> Hidden(bool value = true) => Set("hidden", value);
@@ -120,7 +147,14 @@ namespace Kendo.Mvc.UI
 
     public class GridActionCommandFactory<T> where T : class
     {
-        internal List<GridCustomActionCommandBuilder<T>> Commands { get; } = new List<GridCustomActionCommandBuilder<T>>();
+        internal List<IKendoOptions> Commands { get; } = new List<IKendoOptions>();
+
+        public GridEditActionCommandBuilder Edit()
+        {
+            var command = new GridEditActionCommandBuilder();
+            Commands.Add(command);
+            return command;
+        }
 
         public GridCustomActionCommandBuilder<T> Custom(string name)
         {
@@ -128,6 +162,18 @@ namespace Kendo.Mvc.UI
             Commands.Add(command);
             return command;
         }
+    }
+
+    /// <summary>The inline edit command; its texts are those of its edit, update and cancel buttons.</summary>
+    public class GridEditActionCommandBuilder : Settings<GridEditActionCommandBuilder>
+    {
+        private readonly Dictionary<string, object> text = new Dictionary<string, object>();
+
+        public GridEditActionCommandBuilder() { Set("name", "edit").Set("text", text); }
+
+        public GridEditActionCommandBuilder Text(string value) { text["edit"] = value; return this; }
+        public GridEditActionCommandBuilder UpdateText(string value) { text["update"] = value; return this; }
+        public GridEditActionCommandBuilder CancelText(string value) { text["cancel"] = value; return this; }
     }
 
     public class GridCustomActionCommandBuilder<T> : Settings<GridCustomActionCommandBuilder<T>>

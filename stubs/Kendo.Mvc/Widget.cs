@@ -123,7 +123,7 @@ namespace Kendo.Mvc.UI
 
         public WidgetFactory(IHtmlHelper html) { Html = html; }
 
-        public GridBuilder<T> Grid<T>() where T : class => new GridBuilder<T>(Html.ViewContext);
+        public GridBuilder<T> Grid<T>() where T : class => new GridBuilder<T>(Html.ViewContext) { Html = Html };
         public ButtonBuilder Button() => new ButtonBuilder(Html.ViewContext);
         public ComboBoxBuilder ComboBox() => new ComboBoxBuilder(Html.ViewContext);
         public WindowBuilder Window() => new WindowBuilder(Html.ViewContext);
@@ -149,4 +149,6 @@ namespace Kendo.Mvc.UI
     public enum FilterType { Contains, StartsWith }
 
     public enum GridFilterMode { Menu, Row }
+
+    public enum GridEditMode { InLine, InCell, PopUp }
 }

@@ -37,12 +37,12 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
 
             site.Change(db =>
             {
-                var role = new Role<Guid> { RoleDescription = "Consulta" };
+                var role = new Role<Guid> { RoleDescription = "Invitado" };
                 db.Add(role);
                 foreach (var entry in db.DomainObjectRole.Include(r => r.DomainObject).ToList())
                     db.Add(new DomainObjectRole<Guid> { DomainObjectID = entry.DomainObjectID, Role = role, DomainObjectRoleVisible = entry.DomainObject.DomainObjectName != "Grid" });
             });
-            page = await site.ClientAs("Consulta").GetStringAsync("/Category");
+            page = await site.ClientAs("Invitado").GetStringAsync("/Category");
             Assert.DoesNotContain("kendoGrid(", page);
             Assert.Contains("no tiene permiso", page);
             Assert.DoesNotContain("href=\"/Category\"", page);

@@ -29,4 +29,22 @@ namespace Indigo.Sinapsis.Core.Domain.Company
         public Supplier.Supplier<TKey> Supplier { get; set; }
         public bool CompanySupplierApproved { get; set; }
     }
+
+    /// <summary>A switch of the site whose value each company sets.</summary>
+    public class FeatureConfiguration<TKey>
+    {
+        public TKey FeatureConfigurationID { get; set; }
+        public string FeatureConfigurationName { get; set; }
+        public string FeatureConfigurationDescription { get; set; }
+    }
+
+    public class FeatureConfigurationCompany<TKey>
+    {
+        public TKey FeatureConfigurationCompanyID { get; set; }
+        public TKey CompanyID { get; set; }
+        public string FeatureConfigurationCompanyCode { get; set; }
+        public TKey FeatureConfigurationID { get; set; }
+        public FeatureConfiguration<TKey> FeatureConfiguration { get; set; }
+        public string FeatureConfigurationCompanyValue { get; set; }
+    }
 }

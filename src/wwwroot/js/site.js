@@ -78,3 +78,12 @@ function filterstates() {
 function filterCity() {
     return { id: $("#GeographicalState").val() };
 }
+
+// The error handler of an editable grid's data source: shows the Errors the server answered.
+function error_handler(e) {
+    var messages = [];
+    $.each(e.errors || {}, function (key, value) {
+        messages = messages.concat(value.errors || value);
+    });
+    if (messages.length) alert(messages.join("\n"));
+}
