@@ -14,6 +14,7 @@ namespace Indigo.Download { }
 namespace Indigo.Milefen.Configuration.DataTypes { }
 namespace Indigo.Sinapsis.Core.BLLs { }
 namespace Indigo.Sinapsis.Core.Configuration { }
+namespace Indigo.Sinapsis.Core.Data { }
 namespace Indigo.Sinapsis.Core.Domain.BBA { }
 namespace Indigo.Sinapsis.Core.Domain.BusinessRule { }
 namespace Indigo.Sinapsis.Core.Domain.CST { }
@@ -31,6 +32,9 @@ namespace Indigo.Sinapsis.Core.Domain.Localization { }
 namespace Indigo.Sinapsis.Core.Domain.Membership.Interface { }
 namespace Indigo.Sinapsis.Core.Domain.Operation { }
 namespace Indigo.Sinapsis.Core.Domain.People { }
+namespace Indigo.Sinapsis.Core.Domain.Places { }
+namespace Indigo.Sinapsis.Core.Domain.Providers { }
+namespace Indigo.Sinapsis.Core.Domain.Providers.Requests { }
 namespace Indigo.Sinapsis.Core.Domain.RH { }
 namespace Indigo.Sinapsis.Core.Domain.SGR { }
 namespace Indigo.Sinapsis.Core.Domain.SSO { }
@@ -39,10 +43,13 @@ namespace Indigo.Sinapsis.Core.Domain.Semantic { }
 namespace Indigo.Sinapsis.Core.Domain.System2 { }
 namespace Indigo.Sinapsis.Core.Domain.Tasks { }
 namespace Indigo.Sinapsis.Core.Domain.Transport { }
+namespace Indigo.Sinapsis.Core.Exceptions { }
 namespace Indigo.Sinapsis.Core.Extensions { }
+namespace Indigo.Sinapsis.Core.Extentions.Enumeration { }
 namespace Indigo.Sinapsis.Core.IFF { }
 namespace Indigo.Sinapsis.Core.Infrastructure.Utility { }
 namespace Indigo.Sinapsis.Core.Mvc { }
+namespace Indigo.Sinapsis.Core.Security { }
 namespace Indigo.Sinapsis.Core.Service.Customer { }
 namespace Indigo.Sinapsis.Core.Service.IFF { }
 namespace Indigo.Sinapsis.Core.Service.Membership { }
@@ -68,6 +75,7 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Models.Tasks { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Models.Transport { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Models.Widgets { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Web.Controllers { }
+namespace Indigo.Sinapsis.UICB.Domain { }
 namespace Kendo.Mvc.Export { }
 namespace Kendo.Mvc.SpreadSheet { }
 namespace Kendo.Mvc.UI.Fluent { }
@@ -81,7 +89,15 @@ namespace System.Web.Helpers { }
 namespace System.Web.Script.Serialization { }
 namespace WebSite.Components { }
 namespace WebSite.CustomHtmlHelpers.SinapsisHelpers { }
+namespace WebSite.Domain.Bidding { }
 namespace WebSite.Helpers { }
+namespace WebSite.Helpers.ActionFilter { }
+namespace WebSite.Helpers.Extentions { }
+namespace WebSite.Helpers.Sinapsis { }
 namespace WebSite.Models { }
 namespace WebSite.Models.Async { }
+namespace WebSite.Models.Mapping { }
 namespace WebSite.Models.Model { }
+namespace WebSite.Services.MD_FILE { }
+namespace WebSite.Services.PAYPAL { }
+namespace WebSite.Services.PAYZEN { }

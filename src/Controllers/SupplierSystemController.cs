@@ -71,14 +71,20 @@ namespace WebSite.Controllers
         private IQueryable<CompanySupplier<Guid>> Pending(Guid company)
             => Db.CompanySupplier.Include(c => c.Supplier).Where(c => c.CompanyID == company && !c.CompanySupplierApproved);
 
+        /// <summary>The suppliers waiting for the company's approval, for the start page.</summary>
+        public IActionResult GetListSupplierPendding([DataSourceRequest] DataSourceRequest request)
+            => Json(Pending(Db.Company.Select(c => c.CompanyID).First()).Select(c => c.Supplier).ToDataSourceResult(request));
+
+        private CompanySupplier<Guid> PendingSupplier(Guid supplier) => Pending(Db.Company.Select(c => c.CompanyID).First()).First(c => c.SupplierID == supplier);
+
         /// <summary>The pending supplier, with the button that approves it.</summary>
         [HttpGet]
-        public IActionResult SupplierApprove(Guid id) => PartialView(Db.CompanySupplier.Include(c => c.Supplier).First(c => c.CompanySupplierID == id));
+        public IActionResult SupplierApprove(Guid id) => PartialView(PendingSupplier(id));
 
         [HttpPost, ActionName("SupplierApprove")]
         public IActionResult Approve(Guid id)
         {
-            Db.CompanySupplier.Find(id).CompanySupplierApproved = true;
+            PendingSupplier(id).CompanySupplierApproved = true;
             Db.SaveChanges();
             return Json(new { Approved = true });
         }

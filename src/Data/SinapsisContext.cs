@@ -1,9 +1,13 @@
 using System;
 using System.Linq;
+using Indigo.Sinapsis.Core.Domain.Bidding;
 using Indigo.Sinapsis.Core.Domain.Company;
+using Indigo.Sinapsis.Core.Domain.Contract;
 using Indigo.Sinapsis.Core.Domain.Customer;
 using Indigo.Sinapsis.Core.Domain.IFF;
 using Indigo.Sinapsis.Core.Domain.Membership;
+using Indigo.Sinapsis.Core.Domain.Product;
+using Indigo.Sinapsis.Core.Domain.PurchaseOrder;
 using Indigo.Sinapsis.Core.Domain.Supplier;
 using Indigo.Sinapsis.Core.Domain.Team;
 using Microsoft.EntityFrameworkCore;
@@ -61,6 +65,20 @@ namespace WebSite.Data
         public DbSet<FeatureConfigurationCompany<Guid>> FeatureConfigurationCompany { get; set; }
         public DbSet<Team<Guid>> Team { get; set; }
         public DbSet<TeamMember<Guid>> TeamMember { get; set; }
+        public DbSet<Currency<Guid>> Currency { get; set; }
+        public DbSet<Product<Guid>> Product { get; set; }
+        public DbSet<BiddingStatus<Guid>> BiddingStatus { get; set; }
+        public DbSet<Bidding<Guid>> Bidding { get; set; }
+        public DbSet<BiddingCategory<Guid>> BiddingCategory { get; set; }
+        public DbSet<BiddingSupplier<Guid>> BiddingSupplier { get; set; }
+        public DbSet<BiddingProduct<Guid>> BiddingProduct { get; set; }
+        public DbSet<AwardedOption<Guid>> AwardedOption { get; set; }
+        public DbSet<BiddingOfferSupplier<Guid>> BiddingOfferSupplier { get; set; }
+        public DbSet<ContractStatus<Guid>> ContractStatus { get; set; }
+        public DbSet<Contract<Guid>> Contract { get; set; }
+        public DbSet<ContractProduct<Guid>> ContractProduct { get; set; }
+        public DbSet<PurchaseOrderStatus<Guid>> PurchaseOrderStatus { get; set; }
+        public DbSet<PurchaseOrder<Guid>> PurchaseOrder { get; set; }
 
         /// <summary>Every entity X&lt;TKey&gt; is keyed by its XID.</summary>
         protected override void OnModelCreating(ModelBuilder modelBuilder)

@@ -30,6 +30,13 @@ namespace Kendo.Mvc.UI
         public GridBuilder<T> Sortable() => Set("sortable", true);
         public GridBuilder<T> Pageable() => Set("pageable", true);
         public GridBuilder<T> Scrollable() => Set("scrollable", true);
+        public GridBuilder<T> Scrollable(Action<GridScrollSettingsBuilder> configurator)
+        {
+            var settings = new GridScrollSettingsBuilder();
+            configurator(settings);
+            if (settings.Options.TryGetValue("height", out var height)) Set("height", height);
+            return Set("scrollable", true);
+        }
         public GridBuilder<T> Editable(Action<GridEditingSettingsBuilder<T>> configurator) => Set("editable", configurator);
 
         public GridBuilder<T> DataSource(Action<DataSourceBuilder<T>> configurator)
@@ -43,6 +50,11 @@ namespace Kendo.Mvc.UI
     public class GridEditingSettingsBuilder<T> : Settings<GridEditingSettingsBuilder<T>>
     {
         public GridEditingSettingsBuilder<T> Mode(GridEditMode mode) => Set("mode", mode.ToString().ToLowerInvariant());
+    }
+
+    public class GridScrollSettingsBuilder : Settings<GridScrollSettingsBuilder>
+    {
+        public GridScrollSettingsBuilder Height(string height) => Set("height", height);
     }
 
     public class GridReorderableSettingsBuilder : Settings<GridReorderableSettingsBuilder>

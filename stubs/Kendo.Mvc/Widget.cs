@@ -128,6 +128,8 @@ namespace Kendo.Mvc.UI
         public ComboBoxBuilder ComboBox() => new ComboBoxBuilder(Html.ViewContext);
         public WindowBuilder Window() => new WindowBuilder(Html.ViewContext);
         public TabStripBuilder TabStrip() => new TabStripBuilder(Html.ViewContext);
+        public ChartBuilder<T> Chart<T>() where T : class => new ChartBuilder<T>(Html.ViewContext);
+        public DateTimePickerBuilder DateTimePicker() => new DateTimePickerBuilder(Html.ViewContext);
     }
 
     public class WidgetFactory<TModel> : WidgetFactory

@@ -92,9 +92,9 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             Assert.Contains("companyid=" + company, await client.GetStringAsync("/SupplierSystem/ApprovalGrid"));
             var list = await site.PostJson("/SupplierSystem/GetListCompanySupplierPendding?companyid=" + company, ("sort", "Supplier.SupplierName-asc"));
             Assert.Contains("Nuevo Proveedor", list["Data"].Select(r => (string)r["Supplier"]["SupplierName"]));
-            Assert.Contains("approveSupplier('" + pending.CompanySupplierID + "')", await client.GetStringAsync("/SupplierSystem/SupplierApprove/" + pending.CompanySupplierID));
+            Assert.Contains("approveSupplier('" + supplier.SupplierID + "')", await client.GetStringAsync("/SupplierSystem/SupplierApprove/" + supplier.SupplierID));
 
-            await site.PostJson("/SupplierSystem/SupplierApprove/" + pending.CompanySupplierID);
+            await site.PostJson("/SupplierSystem/SupplierApprove/" + supplier.SupplierID);
             list = await site.PostJson("/SupplierSystem/GetListCompanySupplierPendding?companyid=" + company);
             Assert.DoesNotContain("Nuevo Proveedor", list["Data"].Select(r => (string)r["Supplier"]["SupplierName"]));
         }

@@ -29,7 +29,7 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             {
                 var text = File.ReadAllText(view);
                 var page = view.EndsWith(".cshtml") ? Path.GetFileName(Path.GetDirectoryName(view))
-                    : Regex.Match(text, @"RazorCompiledItemAttribute\(.*?""/(?:Areas/\w+/)?Views/(\w+)/").Groups[1].Value;
+                    : Regex.Match(text, @"class _Views_([A-Za-z]+)_\w+_cshtml").Groups[1].Value;
                 foreach (Match name in Regex.Matches(text, @"(?:DomainObjectName\.Equals|GetRole)\(""(\w+)""\)"))
                     Assert.Contains(page + "/" + name.Groups[1].Value, seeded);
             }

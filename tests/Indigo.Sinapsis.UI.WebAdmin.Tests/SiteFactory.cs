@@ -17,14 +17,18 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
     {
         private readonly string database = Path.Combine(Path.GetTempPath(), "sinapsis-test-" + Guid.NewGuid() + ".db");
 
+        /// <summary>Where the site's mail is written as .eml files.</summary>
+        public string MailFolder { get; } = Path.Combine(Path.GetTempPath(), "sinapsis-mail-" + Guid.NewGuid());
+
         protected override void ConfigureWebHost(IWebHostBuilder builder)
-            => builder.UseSetting("ConnectionStrings:Sinapsis", "Data Source=" + database);
+            => builder.UseSetting("ConnectionStrings:Sinapsis", "Data Source=" + database).UseSetting("Mail:PickupFolder", MailFolder);
 
         protected override void Dispose(bool disposing)
         {
             base.Dispose(disposing);
             Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
             File.Delete(database);
+            if (Directory.Exists(MailFolder)) Directory.Delete(MailFolder, true);
         }
 
         public T Db<T>(Func<SinapsisContext, T> work)

@@ -158,4 +158,10 @@ namespace Indigo.Sinapsis.Core.Domain.IFF
         public string DocumentName { get; set; }
         public bool HasTemplate { get; set; }
     }
+
+    public class Currency<TKey>
+    {
+        public TKey CurrencyID { get; set; }
+        public string CurrencyName { get; set; }
+    }
 }

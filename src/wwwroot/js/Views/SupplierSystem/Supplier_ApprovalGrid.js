@@ -3,7 +3,7 @@ function showDetails(e) {
     e.preventDefault();
     var item = this.dataItem($(e.currentTarget).closest("tr"));
     var win = $("#winapproval").data("kendoWindow");
-    win.refresh({ url: "/SupplierSystem/SupplierApprove/" + item.CompanySupplierID });
+    win.refresh({ url: "/SupplierSystem/SupplierApprove/" + item.SupplierID });
     win.center().open();
 }
 

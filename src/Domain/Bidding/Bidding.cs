@@ -1,0 +1,106 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using Indigo.Sinapsis.Core.Domain.IFF;
+
+namespace Indigo.Sinapsis.Core.Domain.Bidding
+{
+    public class BiddingStatus<TKey>
+    {
+        public TKey BiddingStatusID { get; set; }
+        public string BiddingStatusName { get; set; }
+        public int BiddingStatusOrder { get; set; }
+        /// <summary>The bidding's products are being awarded: contracts can be generated.</summary>
+        public bool BiddingStatusAward { get; set; }
+        public bool BiddingStatusClosed { get; set; }
+    }
+
+    /// <summary>A bidding (tender): its header, and the customers, categories, products and suppliers it holds.</summary>
+    public class Bidding<TKey>
+    {
+        public TKey BiddingID { get; set; }
+        [Display(Name = "Código")]
+        public string BiddingCode { get; set; }
+        [Display(Name = "Nombre")]
+        public string BiddingName { get; set; }
+        [Display(Name = "Fecha de inicio")]
+        public DateTime BiddingStartDate { get; set; }
+        [Display(Name = "Fecha de cierre")]
+        public DateTime BiddingEndDate { get; set; }
+        public TKey BiddingStatusID { get; set; }
+        [Display(Name = "Estado")]
+        public BiddingStatus<TKey> BiddingStatus { get; set; }
+        public TKey CurrencyID { get; set; }
+        [Display(Name = "Moneda")]
+        public Currency<TKey> Currency { get; set; }
+        public TKey PurchaseMethodID { get; set; }
+        [Display(Name = "Modalidad de compra")]
+        public PurchaseMethod<TKey> PurchaseMethod { get; set; }
+        public TKey PaymentMethodID { get; set; }
+        [Display(Name = "Forma de pago")]
+        public PaymentMethod<TKey> PaymentMethod { get; set; }
+        [Display(Name = "Privada")]
+        public bool BiddingIsPrivate { get; set; }
+        [Display(Name = "Precio tope")]
+        public bool BiddingHasEndPrice { get; set; }
+        [Display(Name = "Comentario")]
+        public string BiddingComment { get; set; }
+
+        /// <summary>The traffic light of the closing date: past, within a week, or later.</summary>
+        public string Semaforo => BiddingEndDate < DateTime.Now ? "<span class='badge badge-danger'>Vencida</span>"
+            : BiddingEndDate < DateTime.Now.AddDays(7) ? "<span class='badge badge-warning'>Próxima</span>"
+            : "<span class='badge badge-success'>Vigente</span>";
+    }
+
+    public class BiddingCategory<TKey>
+    {
+        public TKey BiddingCategoryID { get; set; }
+        public TKey BiddingID { get; set; }
+        public TKey CategoryID { get; set; }
+        public Category<TKey> Category { get; set; }
+    }
+
+    public class BiddingSupplier<TKey>
+    {
+        public TKey BiddingSupplierID { get; set; }
+        public TKey BiddingID { get; set; }
+        public Bidding<TKey> Bidding { get; set; }
+        public TKey SupplierID { get; set; }
+        public Supplier.Supplier<TKey> Supplier { get; set; }
+    }
+
+    public class BiddingProduct<TKey>
+    {
+        public TKey BiddingProductID { get; set; }
+        public TKey BiddingID { get; set; }
+        public Bidding<TKey> Bidding { get; set; }
+        public TKey ProductID { get; set; }
+        public Product.Product<TKey> Product { get; set; }
+        public decimal BiddingProductQuantity { get; set; }
+        public DateTime? BiddingProductDeliveryDate { get; set; }
+        public string BiddingProductComment { get; set; }
+        public bool Awarded { get; set; }
+    }
+
+    /// <summary>Which of the (up to three) options of a product's award an offer is.</summary>
+    public class AwardedOption<TKey>
+    {
+        public TKey AwardedOptionID { get; set; }
+        public string AwardedOptionName { get; set; }
+        public int AwardedOptionOrder { get; set; }
+        public string AwardedOptionIcon { get; set; }
+    }
+
+    /// <summary>A supplier's offer for one product of a bidding.</summary>
+    public class BiddingOfferSupplier<TKey>
+    {
+        public TKey BiddingOfferSupplierID { get; set; }
+        public TKey BiddingSupplierID { get; set; }
+        public BiddingSupplier<TKey> BiddingSupplier { get; set; }
+        public TKey BiddingProductID { get; set; }
+        public BiddingProduct<TKey> BiddingProduct { get; set; }
+        public decimal Price { get; set; }
+        public decimal Quantity { get; set; }
+        public TKey? AwardedOptionID { get; set; }
+        public AwardedOption<TKey> AwardedOption { get; set; }
+    }
+}

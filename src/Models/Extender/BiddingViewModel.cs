@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using Indigo.Sinapsis.Core.Domain.Bidding;
+using Indigo.Sinapsis.Core.Domain.Membership;
+
+namespace WebSite.Models.Extender
+{
+    /// <summary>The bidding pages' model: the bidding, what the role may see and use on them, and the dashboard counters.</summary>
+    public class BiddingViewModel
+    {
+        public Bidding<Guid> Domain { get; set; }
+        public Guid Identifier { get; set; }
+        public Guid BiddingID { get; set; }
+        /// <summary>The header can still be edited: the bidding is new, or neither being awarded nor finished.</summary>
+        public bool StatusBidding { get; set; }
+        /// <summary>The company numbers its biddings itself: BiddingCodeAut is the next code.</summary>
+        public bool auto_code { get; set; }
+        public string BiddingCodeAut { get; set; }
+        public List<BiddingStatus<Guid>> lstbiddingstatus { get; set; }
+        public bool HasContracts { get; set; }
+        /// <summary>The company's biddings are made for customers, so the customers tab shows.</summary>
+        public bool CompanyType { get; set; }
+        public MemberShipResult<Guid> MemberShip { get; set; }
+        public MemberShipResult<Guid> MemberShipAddBidding { get; set; }
+        public MemberShipResult<Guid> MemberShipAux { get; set; }
+        public Guid BiddingStatusID { get; set; }
+        public Guid CategoryID { get; set; }
+        public int BiddingOpen { get; set; }
+        public int ContractClosed { get; set; }
+        public int PurchaseOrderPending { get; set; }
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Indigo.Sinapsis.Core.Domain.Bidding;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using WebSite.Data;
+
+namespace WebSite.ViewComponents
+{
+    /// <summary>A list field: its name (the id and the name it posts under), whether it may be changed, and its options.</summary>
+    public class SelectComponentModel
+    {
+        public string Name { get; set; }
+        public bool Enable { get; set; }
+        public List<SelectListItem> Items { get; set; }
+    }
+
+    /// <summary>A list of the rows of one entity X, each shown by its XName and valued by its XID.</summary>
+    public abstract class SelectViewComponent : ViewComponent
+    {
+        protected IViewComponentResult Select<T>(IEnumerable<T> rows, string name, bool enable, Guid selected)
+        {
+            var entity = typeof(T).Name.Split('`')[0];
+            var items = rows.Select(r => new SelectListItem(
+                (string)typeof(T).GetProperty(entity + "Name").GetValue(r),
+                typeof(T).GetProperty(entity + "ID").GetValue(r).ToString(),
+                Equals(typeof(T).GetProperty(entity + "ID").GetValue(r), selected))).OrderBy(i => i.Text).ToList();
+            return View("~/Views/Shared/Components/Select.cshtml", new SelectComponentModel { Name = name, Enable = enable, Items = items });
+        }
+    }
+
+    public class UICBBiddingStatusOfferViewComponent : SelectViewComponent
+    {
+        public IViewComponentResult Invoke(bool BiddingStatus, List<BiddingStatus<Guid>> lstbiddingstatus, string selectedValue, Guid BiddingStatusID)
+            => Select(lstbiddingstatus, selectedValue, BiddingStatus, BiddingStatusID);
+    }
+
+    public class UICBCurrencyViewComponent(SinapsisContext db) : SelectViewComponent
+    {
+        public IViewComponentResult Invoke(bool CurrencyEnable, string selectedValue, Guid CurrencyID) => Select(db.Currency, selectedValue, CurrencyEnable, CurrencyID);
+    }
+
+    /// <summary>Takes its arguments under the currency list's names, as the bidding form passes them.</summary>
+    public class UICBPurchaseMethodViewComponent(SinapsisContext db) : SelectViewComponent
+    {
+        public IViewComponentResult Invoke(bool CurrencyEnable, string selectedValue, Guid CurrencyID) => Select(db.PurchaseMethod, selectedValue, CurrencyEnable, CurrencyID);
+    }
+
+    /// <summary>Takes its arguments under the currency list's names, as the bidding form passes them.</summary>
+    public class UICBPaymentMethodViewComponent(SinapsisContext db) : SelectViewComponent
+    {
+        public IViewComponentResult Invoke(bool CurrencyEnable, string selectedValue, Guid CurrencyID) => Select(db.PaymentMethod, selectedValue, CurrencyEnable, CurrencyID);
+    }
+}
