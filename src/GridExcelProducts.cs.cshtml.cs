@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_ProductSystem_GridExcelProducts_cshtml), @"mvc.1.0.view", @"/Views/ProductSystem/GridExcelProducts.cshtml")]
 namespace AspNetCore
 {
     #line hidden

@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_ProductSystem_GridUpdate_cshtml), @"mvc.1.0.view", @"/Views/ProductSystem/GridUpdate.cshtml")]
 namespace AspNetCore
 {
     #line 1 "d:\source\framework\WebSite\Views\ProductSystem\GridUpdate.cshtml"

@@ -62,6 +62,63 @@ namespace Kendo.Mvc.UI
         }
     }
 
+    /// <summary>A file field that posts the chosen file to an action (field name = widget name).</summary>
+    public class UploadBuilder : WidgetBuilder<UploadBuilder>
+    {
+        public UploadBuilder(ViewContext viewContext) : base(viewContext, "kendoUpload") { }
+
+        protected override string Tag => "input";
+
+        protected override void WriteElement(TextWriter writer, HtmlEncoder encoder)
+        {
+            Attributes["type"] = "file";
+            base.WriteElement(writer, encoder);
+        }
+
+        public UploadBuilder Enable(bool value) => Set("enabled", value);
+        public UploadBuilder Multiple(bool value) => Set("multiple", value);
+
+        public UploadBuilder Async(Action<UploadAsyncSettingsBuilder> configurator)
+        {
+            var settings = new UploadAsyncSettingsBuilder(Url);
+            configurator(settings);
+            return Set("async", settings.Options);
+        }
+
+        public UploadBuilder Events(Action<UploadEventBuilder> configurator)
+        {
+            var events = new UploadEventBuilder();
+            configurator(events);
+            foreach (var e in events.Options) Options[e.Key] = e.Value;
+            return this;
+        }
+
+        public UploadBuilder Validation(Action<UploadValidationSettingsBuilder> configurator) => Set("validation", configurator);
+    }
+
+    public class UploadAsyncSettingsBuilder : Settings<UploadAsyncSettingsBuilder>
+    {
+        private readonly IUrlHelper url;
+
+        public UploadAsyncSettingsBuilder(IUrlHelper url) { this.url = url; }
+
+        public UploadAsyncSettingsBuilder Save(string action, string controller) => Set("saveUrl", url.Action(action, controller));
+        public UploadAsyncSettingsBuilder AutoUpload(bool value) => Set("autoUpload", value);
+    }
+
+    public class UploadEventBuilder : Settings<UploadEventBuilder>
+    {
+        public UploadEventBuilder Complete(string handler) => Set("complete", Handler(handler));
+        public UploadEventBuilder Error(string handler) => Set("error", Handler(handler));
+        public UploadEventBuilder Success(string handler) => Set("success", Handler(handler));
+    }
+
+    public class UploadValidationSettingsBuilder : Settings<UploadValidationSettingsBuilder>
+    {
+        /// <summary>Kendo compares the extensions with their dot.</summary>
+        public UploadValidationSettingsBuilder AllowedExtensions(string[] extensions) => Set("allowedExtensions", Array.ConvertAll(extensions, e => e.StartsWith(".") ? e : "." + e));
+    }
+
     /// <summary>A list widget's data source: a read through the aspnetmvc-ajax transport.</summary>
     public class ReadOnlyDataSourceBuilder : Settings<ReadOnlyDataSourceBuilder>
     {

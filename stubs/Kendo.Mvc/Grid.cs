@@ -35,7 +35,7 @@ namespace Kendo.Mvc.UI
             var settings = new GridScrollSettingsBuilder();
             configurator(settings);
             if (settings.Options.TryGetValue("height", out var height)) Set("height", height);
-            return Set("scrollable", true);
+            return Set("scrollable", !settings.Options.TryGetValue("enabled", out var enabled) || (bool)enabled);
         }
         public GridBuilder<T> Editable(Action<GridEditingSettingsBuilder<T>> configurator) => Set("editable", configurator);
 
@@ -55,6 +55,7 @@ namespace Kendo.Mvc.UI
     public class GridScrollSettingsBuilder : Settings<GridScrollSettingsBuilder>
     {
         public GridScrollSettingsBuilder Height(string height) => Set("height", height);
+        public GridScrollSettingsBuilder Enabled(bool value) => Set("enabled", value);
     }
 
     public class GridReorderableSettingsBuilder : Settings<GridReorderableSettingsBuilder>
@@ -123,6 +124,8 @@ namespace Kendo.Mvc.UI
             this.html = html;
             member = MemberPath(expression);
             Set("field", member).Set("title", member.Substring(member.LastIndexOf('.') + 1));
+            // A member of a related row shows empty where the row has no such relation.
+            if (member.Contains('.')) Set("template", "#: kendo.getter('" + member + "', true)(data) ?? '' #");
         }
 
         /// <summary>The editor is the named editor template (Views/Shared/EditorTemplates) rendered for the field.</summary>

@@ -130,6 +130,7 @@ namespace Kendo.Mvc.UI
         public TabStripBuilder TabStrip() => new TabStripBuilder(Html.ViewContext);
         public ChartBuilder<T> Chart<T>() where T : class => new ChartBuilder<T>(Html.ViewContext);
         public DateTimePickerBuilder DateTimePicker() => new DateTimePickerBuilder(Html.ViewContext);
+        public UploadBuilder Upload() => new UploadBuilder(Html.ViewContext);
     }
 
     public class WidgetFactory<TModel> : WidgetFactory

@@ -100,7 +100,7 @@ namespace Indigo.Sinapsis.Core.Domain.Bidding
         public BiddingProduct<TKey> BiddingProduct { get; set; }
         public decimal Price { get; set; }
         public decimal Quantity { get; set; }
-        public TKey? AwardedOptionID { get; set; }
+        public Guid? AwardedOptionID { get; set; }
         public AwardedOption<TKey> AwardedOption { get; set; }
     }
 }

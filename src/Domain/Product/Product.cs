@@ -1,3 +1,4 @@
+using System;
 using Indigo.Sinapsis.Core.Domain.IFF;
 
 namespace Indigo.Sinapsis.Core.Domain.Product
@@ -13,5 +14,16 @@ namespace Indigo.Sinapsis.Core.Domain.Product
         public ProductType<TKey> ProductType { get; set; }
         public TKey PackageUnitID { get; set; }
         public PackageUnit<TKey> PackageUnit { get; set; }
+        /// <summary>Other words the product is searched by.</summary>
+        public string ProductLookUp { get; set; }
+        public Guid? TypeSaleTaxID { get; set; }
+        public TypeSaleTax<TKey> TypeSaleTax { get; set; }
+        public bool ProductPriceControl { get; set; }
+        public Guid? ManufacturerID { get; set; }
+        public Manufacturer<TKey> Manufacturer { get; set; }
+        /// <summary>Active.</summary>
+        public bool ProductState { get; set; }
+        /// <summary>When an Excel load last created or changed the product.</summary>
+        public DateTime? ProductUpdateDate { get; set; }
     }
 }
