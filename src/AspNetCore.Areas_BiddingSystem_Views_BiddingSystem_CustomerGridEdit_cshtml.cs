@@ -21,6 +21,7 @@ using Microsoft.AspNetCore.Routing;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using DevExpress.AspNetCore.Reporting.ReportDesigner;
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_BiddingSystem_CustomerGridEdit_cshtml), @"mvc.1.0.view", @"/Views/BiddingSystem/CustomerGridEdit.cshtml")]
 namespace AspNetCore
 {
     #pragma warning disable 1591
@@ -110,7 +111,7 @@ Write(Html.HiddenFor(m => m.BiddingID));
             .DataSource(dataSource => dataSource
                 .Custom()
                 .Type("aspnetmvc-ajax")
-                .Sort(sort => { sort.Add("CustomerName").Ascending(); })
+                .Sort(sort => { sort.Add("Customer.CustomerName").Ascending(); })
                 .PageSize(10)
                 .ServerPaging(true)
                 .ServerSorting(true)
@@ -189,7 +190,7 @@ Write(Html.HiddenFor(m => m.BiddingID));
             .DataSource(dataSource => dataSource
                 .Custom()
                 .Type("aspnetmvc-ajax")
-                .Sort(sort => { sort.Add("CustomerName").Ascending(); })
+                .Sort(sort => { sort.Add("Customer.CustomerName").Ascending(); })
                 .PageSize(10)
                 .ServerPaging(true)
                 .ServerSorting(true)

@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_BiddingSystem_CustomerGrid_cshtml), @"mvc.1.0.view", @"/Views/BiddingSystem/CustomerGrid.cshtml")]
 namespace AspNetCore
 {
     using global::System;
@@ -70,7 +71,7 @@ Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.Bidding.BiddingCustomer<Syst
     .DataSource(dataSource => dataSource
         .Custom()
         .Type("aspnetmvc-ajax")
-        .Sort(sort => sort.Add("CustomerName").Ascending())
+        .Sort(sort => sort.Add("Customer.CustomerName").Ascending())
         .PageSize(10)
         .ServerPaging(true)
         .ServerSorting(true)

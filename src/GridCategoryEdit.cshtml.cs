@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_BiddingSystem_GridCategoryEdit_cshtml), @"mvc.1.0.view", @"/Views/BiddingSystem/GridCategoryEdit.cshtml")]
 namespace AspNetCore {
     #pragma warning disable 1591
 
@@ -18,8 +19,8 @@ namespace AspNetCore {
 
     #line default
     #line hidden
-    [Microsoft.AspNetCore.Mvc.Razor.Internal.RazorSourceChecksumAttribute(@"SHA1", @"39abe1207224394214758cf0d3a4da8f6f58f878", @"/_BiddingSystem/GridCategoryEdit.cshtml")]
-    [Microsoft.AspNetCore.Mvc.Razor.Internal.RazorSourceChecksumAttribute(@"SHA1", @"d6af3c43df9411fb35e53e69bba886226531e551", @"/_ViewImports.cshtml")]
+    [Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"39abe1207224394214758cf0d3a4da8f6f58f878", @"/_BiddingSystem/GridCategoryEdit.cshtml")]
+    [Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"d6af3c43df9411fb35e53e69bba886226531e551", @"/_ViewImports.cshtml")]
     public class _Views_BiddingSystem_GridCategoryEdit_cshtml : Microsoft.AspNetCore.Mvc.Razor.RazorPage<WebSite.Models.Extender.BiddingViewModel>
     {
         #line hidden
@@ -78,7 +79,7 @@ namespace AspNetCore {
         .DataSource(dataSource => dataSource
             .Custom()
             .Type("aspnetmvc-ajax")
-            .Sort(sort => sort.Add("CategoryName").Ascending())
+            .Sort(sort => sort.Add("Category.CategoryName").Ascending())
             .PageSize(10)
             .ServerPaging(true)
             .ServerSorting(true)
@@ -125,7 +126,7 @@ else
         .DataSource(dataSource => dataSource
             .Custom()
             .Type("aspnetmvc-ajax")
-            .Sort(sort => sort.Add("CategoryName").Ascending())
+            .Sort(sort => sort.Add("Category.CategoryName").Ascending())
             .PageSize(10)
             .ServerPaging(true)
             .ServerSorting(true)

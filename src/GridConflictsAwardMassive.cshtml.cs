@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_BiddingSystem_GridConflictsAwardMassive_cshtml), @"mvc.1.0.view", @"/Views/BiddingSystem/GridConflictsAwardMassive.cshtml")]
 namespace AspNetCore
 {
     #line hidden
@@ -35,12 +36,12 @@ namespace AspNetCore
             BeginContext(250, 1740, false);
             // The grid is typed to the offer entity, so the read action's rows must serialize with
             // these same property names and nested paths.
-            Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.Bidding.BiddinOfferSupplier<System.Guid>>()
+            Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.Bidding.BiddingOfferSupplier<System.Guid>>()
                 .Name("gridexcel").Columns(columns =>
                 {
                     // Hidden and not filterable, but still bound, so each row keeps its offer ID
                     // without showing it.
-                    columns.Bound(p => p.BiddinOfferSupplierID).Filterable(false).Hidden(true);
+                    columns.Bound(p => p.BiddingOfferSupplierID).Filterable(false).Hidden(true);
                     // This nested path only resolves if the returned offers include their
                     // BiddingProduct and its Product.
                     columns.Bound(p => p.BiddingProduct.Product.ProductSKU).Title("Código").Width(150).Filterable(ftb =>

@@ -104,6 +104,7 @@ using System.Security.Principal;
 #line hidden
 #pragma warning restore 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_BiddingSystem_GridSupplier_cshtml), @"mvc.1.0.view", @"/Views/BiddingSystem/GridSupplier.cshtml")]
 namespace AspNetCore
 {
     #line hidden
@@ -178,7 +179,7 @@ namespace AspNetCore
                     .Type("aspnetmvc-ajax")
                     .Sort(sort =>
                     {
-                        sort.Add("SupplierName").Ascending();
+                        sort.Add("Supplier.SupplierName").Ascending();
                     })
                     .PageSize(10)
                     .ServerPaging(true)
@@ -260,7 +261,7 @@ namespace AspNetCore
                     .Type("aspnetmvc-ajax")
                     .Sort(sort =>
                     {
-                        sort.Add("SupplierName").Ascending();
+                        sort.Add("Supplier.SupplierName").Ascending();
                     })
                     .PageSize(10)
                     .ServerPaging(true)

@@ -12,7 +12,12 @@ namespace DevExpress.XtraPrinting.BarCode { }
 namespace DevExpress.XtraReports.Templates { }
 namespace DevExpress.XtraReports.UI { }
 namespace DevExpress.XtraReports.Web.QueryBuilder { }
+namespace Galsavel.Sinapsis.Core.Domain.Membership.PartialView { }
+namespace Galsavel.Sinapsis.UI.WebAdmin { }
+namespace Galsavel.Sinapsis.UI.WebAdmin.Infrastructure { }
+namespace Galsavel.Sinapsis.UI.WebAdmin.Views.Shared.Components.UIMessage { }
 namespace Indigo.Download { }
+namespace Indigo.Garlelia.Data.Entity.Repository { }
 namespace Indigo.Milefen.Configuration.DataTypes { }
 namespace Indigo.Sinapsis.Core.BLLs { }
 namespace Indigo.Sinapsis.Core.Configuration { }
@@ -27,6 +32,7 @@ namespace Indigo.Sinapsis.Core.Domain.Core { }
 namespace Indigo.Sinapsis.Core.Domain.Country { }
 namespace Indigo.Sinapsis.Core.Domain.ERP { }
 namespace Indigo.Sinapsis.Core.Domain.Financial { }
+namespace Indigo.Sinapsis.Core.Domain.Framework { }
 namespace Indigo.Sinapsis.Core.Domain.Fraud { }
 namespace Indigo.Sinapsis.Core.Domain.HHRR { }
 namespace Indigo.Sinapsis.Core.Domain.HelpDesk { }
@@ -36,6 +42,7 @@ namespace Indigo.Sinapsis.Core.Domain.Membership.Interface { }
 namespace Indigo.Sinapsis.Core.Domain.Operation { }
 namespace Indigo.Sinapsis.Core.Domain.People { }
 namespace Indigo.Sinapsis.Core.Domain.Places { }
+namespace Indigo.Sinapsis.Core.Domain.ProcessVisit { }
 namespace Indigo.Sinapsis.Core.Domain.Providers { }
 namespace Indigo.Sinapsis.Core.Domain.Providers.Requests { }
 namespace Indigo.Sinapsis.Core.Domain.RH { }
@@ -62,7 +69,9 @@ namespace Indigo.Sinapsis.Core.Service.Semantic { }
 namespace Indigo.Sinapsis.Core.Services.DataSource { }
 namespace Indigo.Sinapsis.Core.Services.Interface { }
 namespace Indigo.Sinapsis.UI.Resources { }
+namespace Indigo.Sinapsis.UI.Structures.WebFilters { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Core { }
+namespace Indigo.Sinapsis.UI.WebAdmin.Menu { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Models { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Models.CST { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Models.Configuration { }
@@ -83,6 +92,9 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Models.Tasks { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Models.Transport { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Models.ViewModels { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Models.Widgets { }
+namespace Indigo.Sinapsis.UI.WebAdmin.Settings { }
+namespace Indigo.Sinapsis.UI.WebAdmin.ViewModel.Extender.BiddingSystem { }
+namespace Indigo.Sinapsis.UI.WebAdmin.Views.Framework { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Web.Controllers { }
 namespace Indigo.Sinapsis.UICB.Domain { }
 namespace Kendo.Mvc.Export { }
@@ -105,6 +117,8 @@ namespace WebSite.Helpers.Extentions { }
 namespace WebSite.Helpers.Sinapsis { }
 namespace WebSite.Models { }
 namespace WebSite.Models.Async { }
+namespace WebSite.Models.Extender.BiddingSystem { }
+namespace WebSite.Models.Extender.Membership { }
 namespace WebSite.Models.Mapping { }
 namespace WebSite.Models.Model { }
 namespace WebSite.Services.MD_FILE { }

@@ -14,7 +14,7 @@ namespace AspNetCore
     using Galsavel.Sinapsis.UI.WebAdmin.Infrastructure;
     using Galsavel.Sinapsis.UI.WebAdmin.Views.Shared.Components.UIMessage;
     using Galsavel.Sinapsis.Core.Domain.Membership.PartialView;
-    using Galsavel.Sinapsis.Core.Domain.Bidding;
+    using Indigo.Sinapsis.Core.Domain.Bidding;
     using WebSite.Models.Extender;
     using Galsavel.Sinapsis.UI.WebAdmin;
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(global::AspNetCore._Views_BiddingSystem_CategoryGrid_cshtml), @"mvc.1.0.view", @"/Views/BiddingSystem/CategoryGrid.cshtml")]
@@ -79,7 +79,7 @@ Write(Html.Kendo().Grid<BiddingCategory<Guid>>()
         .DataSource(dataSource => dataSource
             .Custom()
             .Type("aspnetmvc-ajax")
-            .Sort(sort => sort.Add("CategoryName").Ascending())
+            .Sort(sort => sort.Add("Category.CategoryName").Ascending())
             .PageSize(10)
             .ServerPaging(true).ServerSorting(true).ServerFiltering(true)
             .Transport(transport => transport.Read(read => read.Action("ReadCategory", "BiddingSystem", new { BiddingID = Model.BiddingID }))

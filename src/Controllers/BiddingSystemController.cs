@@ -18,7 +18,7 @@ using WebSite.Services.Email;
 namespace WebSite.Controllers
 {
     /// <summary>The biddings: their list, the bidding page with its header form and tabs, and what the header's buttons do.</summary>
-    public class BiddingSystemController(SinapsisContext db, MembershipService membership, EmailService email, IConfiguration configuration) : DataController(db, membership)
+    public partial class BiddingSystemController(SinapsisContext db, MembershipService membership, EmailService email, IConfiguration configuration) : DataController(db, membership)
     {
         private const string Page = "BiddingSystem";
 
@@ -169,12 +169,6 @@ namespace WebSite.Controllers
 
         public IActionResult GridProductsinoferta(Guid id, bool visible) => Tab(visible);
 
-        public IActionResult AddCustomer(Guid id, bool visible) => Tab(visible);
-
-        public IActionResult AddCategory(Guid id, bool visible) => Tab(visible);
-
         public IActionResult AddPodiumCriteria(Guid id, bool visible) => Tab(visible);
-
-        public IActionResult AddSupplier(Guid id, bool visible) => Tab(visible);
     }
 }

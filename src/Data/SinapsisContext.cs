@@ -79,6 +79,9 @@ namespace WebSite.Data
         public DbSet<ContractProduct<Guid>> ContractProduct { get; set; }
         public DbSet<PurchaseOrderStatus<Guid>> PurchaseOrderStatus { get; set; }
         public DbSet<PurchaseOrder<Guid>> PurchaseOrder { get; set; }
+        public DbSet<BiddingCustomer<Guid>> BiddingCustomer { get; set; }
+        public DbSet<Concurrence<Guid>> Concurrence { get; set; }
+        public DbSet<ConcurrenceUser<Guid>> ConcurrenceUser { get; set; }
 
         /// <summary>Every entity X&lt;TKey&gt; is keyed by its XID.</summary>
         protected override void OnModelCreating(ModelBuilder modelBuilder)

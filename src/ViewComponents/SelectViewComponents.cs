@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Indigo.Sinapsis.Core.Domain.Bidding;
+using Indigo.Sinapsis.Core.Domain.Supplier;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using WebSite.Data;
@@ -34,6 +35,12 @@ namespace WebSite.ViewComponents
     {
         public IViewComponentResult Invoke(bool BiddingStatus, List<BiddingStatus<Guid>> lstbiddingstatus, string selectedValue, Guid BiddingStatusID)
             => Select(lstbiddingstatus, selectedValue, BiddingStatus, BiddingStatusID);
+    }
+
+    /// <summary>The suppliers that may be invited to a bidding.</summary>
+    public class UICBBiddingSupplierViewComponent : SelectViewComponent
+    {
+        public IViewComponentResult Invoke(bool Enable, List<Supplier<Guid>> Element, string ValueName, Guid SelectValue) => Select(Element, ValueName, Enable, SelectValue);
     }
 
     public class UICBCurrencyViewComponent(SinapsisContext db) : SelectViewComponent

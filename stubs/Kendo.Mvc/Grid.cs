@@ -39,12 +39,25 @@ namespace Kendo.Mvc.UI
         }
         public GridBuilder<T> Editable(Action<GridEditingSettingsBuilder<T>> configurator) => Set("editable", configurator);
 
+        public GridBuilder<T> Events(Action<GridEventBuilder> configurator)
+        {
+            var events = new GridEventBuilder();
+            configurator(events);
+            foreach (var e in events.Options) Options[e.Key] = e.Value;
+            return this;
+        }
+
         public GridBuilder<T> DataSource(Action<DataSourceBuilder<T>> configurator)
         {
             var builder = new DataSourceBuilder<T>(Url);
             configurator(builder);
             return Set("dataSource", builder.Options);
         }
+    }
+
+    public class GridEventBuilder : Settings<GridEventBuilder>
+    {
+        public GridEventBuilder DataBound(string handler) => Set("dataBound", Handler(handler));
     }
 
     public class GridEditingSettingsBuilder<T> : Settings<GridEditingSettingsBuilder<T>>

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 using Indigo.Sinapsis.Core.Domain.IFF;
 
 namespace Indigo.Sinapsis.Core.Domain.Bidding
@@ -45,6 +46,10 @@ namespace Indigo.Sinapsis.Core.Domain.Bidding
         [Display(Name = "Comentario")]
         public string BiddingComment { get; set; }
 
+        /// <summary>The supplier chosen in a form of the bidding's pages (not stored).</summary>
+        [NotMapped]
+        public Supplier.Supplier<TKey> Supplier { get; set; }
+
         /// <summary>The traffic light of the closing date: past, within a week, or later.</summary>
         public string Semaforo => BiddingEndDate < DateTime.Now ? "<span class='badge badge-danger'>Vencida</span>"
             : BiddingEndDate < DateTime.Now.AddDays(7) ? "<span class='badge badge-warning'>Próxima</span>"
@@ -57,6 +62,31 @@ namespace Indigo.Sinapsis.Core.Domain.Bidding
         public TKey BiddingID { get; set; }
         public TKey CategoryID { get; set; }
         public Category<TKey> Category { get; set; }
+    }
+
+    public class BiddingCustomer<TKey>
+    {
+        public TKey BiddingCustomerID { get; set; }
+        public TKey BiddingID { get; set; }
+        public TKey CustomerID { get; set; }
+        public Customer.Customer<TKey> Customer { get; set; }
+    }
+
+    /// <summary>Who holds a bidding's product while awarding it, so that nobody else awards it at the same time.</summary>
+    public class Concurrence<TKey>
+    {
+        public TKey ConcurrenceID { get; set; }
+        public TKey BiddingProductID { get; set; }
+        public BiddingProduct<TKey> BiddingProduct { get; set; }
+        public DateTime ConcurrenceDate { get; set; }
+        public TKey ConcurrenceUserID { get; set; }
+        public ConcurrenceUser<TKey> ConcurrenceUser { get; set; }
+    }
+
+    public class ConcurrenceUser<TKey>
+    {
+        public TKey ConcurrenceUserID { get; set; }
+        public string ConcurrenceUserName { get; set; }
     }
 
     public class BiddingSupplier<TKey>

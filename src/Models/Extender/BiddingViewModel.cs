@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Indigo.Sinapsis.Core.Domain.Bidding;
 using Indigo.Sinapsis.Core.Domain.Membership;
+using Indigo.Sinapsis.Core.Domain.Supplier;
 
 namespace WebSite.Models.Extender
 {
@@ -28,5 +29,10 @@ namespace WebSite.Models.Extender
         public int BiddingOpen { get; set; }
         public int ContractClosed { get; set; }
         public int PurchaseOrderPending { get; set; }
+        public bool SubTabVisible { get; set; }
+        /// <summary>The suppliers that may be invited: those of the bidding's categories.</summary>
+        public List<Supplier<Guid>> ListSupplierByGroup { get; set; }
+        /// <summary>The conflicts to list are products that another user holds.</summary>
+        public bool HasLockProducts { get; set; }
     }
 }
