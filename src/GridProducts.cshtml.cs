@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_BiddingSystem_GridProducts_cshtml), @"mvc.1.0.view", @"/Views/BiddingSystem/GridProducts.cshtml")]
 namespace AspNetCore
 {
     using System.Linq;

@@ -131,7 +131,7 @@ namespace AspNetCore
              // five per page, and draws each item with the "HTML" template. ToClientTemplate
              // escapes the widget's own markup so it can sit inside the outer template.
              Write(Html.Kendo()
-                  .ListView<Indigo.Sinapsis.Core.Domain.Bidding.BiddinOfferSupplier<Guid>>()
+                  .ListView<Indigo.Sinapsis.Core.Domain.Bidding.BiddingOfferSupplier<Guid>>()
                    .Name("listView")
                    .TagName("div")
                    .ClientTemplateId("HTML")

@@ -50,6 +50,7 @@ namespace Indigo.Sinapsis.Core.Domain.SGR { }
 namespace Indigo.Sinapsis.Core.Domain.SSO { }
 namespace Indigo.Sinapsis.Core.Domain.Security { }
 namespace Indigo.Sinapsis.Core.Domain.Semantic { }
+namespace Indigo.Sinapsis.Core.Domain.SuperAdmin { }
 namespace Indigo.Sinapsis.Core.Domain.System2 { }
 namespace Indigo.Sinapsis.Core.Domain.Tasks { }
 namespace Indigo.Sinapsis.Core.Domain.Transport { }
@@ -97,6 +98,8 @@ namespace Indigo.Sinapsis.UI.WebAdmin.ViewModel.Extender.BiddingSystem { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Views.Framework { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Web.Controllers { }
 namespace Indigo.Sinapsis.UICB.Domain { }
+namespace Indigo.UI.WebAdmin.Controllers { }
+namespace Indigo.UI.WebAdmin.Extends.Security { }
 namespace Kendo.Mvc.Export { }
 namespace Kendo.Mvc.SpreadSheet { }
 namespace Kendo.Mvc.UI.Fluent { }

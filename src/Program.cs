@@ -21,6 +21,7 @@ builder.Services.AddControllersWithViews(o => o.ModelMetadataDetailsProviders.Ad
 builder.Services.AddDbContext<SinapsisContext>((services, o) => o.UseSqlite(services.GetRequiredService<IConfiguration>().GetConnectionString("Sinapsis")));
 builder.Services.AddScoped<MembershipService>();
 builder.Services.AddScoped<WebSite.Services.Email.EmailService>();
+builder.Services.AddSingleton<BiddingExcelWork>();
 
 var app = builder.Build();
 using (var scope = app.Services.CreateScope())

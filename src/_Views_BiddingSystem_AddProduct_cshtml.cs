@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_BiddingSystem_AddProduct_cshtml), @"mvc.1.0.view", @"/Views/BiddingSystem/AddProduct.cshtml")]
 namespace AspNetCore
 {
     #line hidden
@@ -10,8 +11,8 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Microsoft.AspNetCore.Razor;
     using Microsoft.AspNetCore.Mvc.Razor;
-    using Galsavel.Sinapsis.Core.Domain.Bidding;
-    using Galsavel.Sinapsis.UI.WebAdmin.Extensions;
+    using Indigo.Sinapsis.Core.Domain.Bidding;
+    using Indigo.Sinapsis.UI.WebAdmin.Extensions;
 #line 1 "D:\Proyectos Galsavel\Galsavel.SinapsisHOD\SINAPSIS\src\WebSite.WebAdmin\Views\BiddingSystem\AddProduct.cshtml"
     using Kendo.Mvc.UI
 

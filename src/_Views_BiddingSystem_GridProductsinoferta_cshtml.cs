@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_BiddingSystem_GridProductsinoferta_cshtml), @"mvc.1.0.view", @"/Views/BiddingSystem/GridProductsinoferta.cshtml")]
 namespace AspNetCore
 {
     #line hidden

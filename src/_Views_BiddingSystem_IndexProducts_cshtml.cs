@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_BiddingSystem_IndexProducts_cshtml), @"mvc.1.0.view", @"/Views/BiddingSystem/IndexProducts.cshtml")]
 namespace AspNetCore
 {
     using System;

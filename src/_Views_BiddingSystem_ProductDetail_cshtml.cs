@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_BiddingSystem_ProductDetail_cshtml), @"mvc.1.0.view", @"/Views/BiddingSystem/ProductDetail.cshtml")]
 namespace AspNetCore
 {
     using System;
@@ -91,7 +92,7 @@ WriteAttributeValue("", 244, Url.VersionedContent("~/js/Apps/DashBoard2.js"), 24
                                                 ");
             EndContext();
             BeginContext(2513, 66, false);
-            Write(Html.LabelFor(m => m.Domain.BiddingSupplier.Supplier.SupplierName));
+            Write(Html.DisplayFor(m => m.Domain.BiddingSupplier.Supplier.SupplierName));
             EndContext();
             BeginContext(2579, 923, true);
             WriteLiteral(@"
@@ -113,11 +114,11 @@ WriteAttributeValue("", 244, Url.VersionedContent("~/js/Apps/DashBoard2.js"), 24
             EndContext();
             BeginContext(3503, 65, false);
                                            // The cast requires Model.Domain to be a
-                                           // BiddinOfferSupplier<Guid> at runtime, or an
+                                           // BiddingOfferSupplier<Guid> at runtime, or an
                                            // InvalidCastException is thrown. "{0:C}" follows the
                                            // current culture: 1234.5 shows as "$1,234.50" under
                                            // en-US and "1.234,50 €" under es-ES.
-                                           Write(string.Format("{0:C}", ((BiddinOfferSupplier<System.Guid>)Model.Domain).ProductSupplierProduct.Price));
+                                           Write(string.Format("{0:C}", ((BiddingOfferSupplier<System.Guid>)Model.Domain).ProductSupplierProduct.Price));
 
             EndContext();
             BeginContext(3568, 935, true);
@@ -140,7 +141,7 @@ WriteAttributeValue("", 244, Url.VersionedContent("~/js/Apps/DashBoard2.js"), 24
             EndContext();
             BeginContext(4504, 37, false);
             // Lands inside the quantity span opened by the preceding literal.
-            Write(Html.LabelFor(m => m.Domain.Quantity));
+            Write(Html.DisplayFor(m => m.Domain.Quantity));
             EndContext();
             BeginContext(4541, 421, true);
             WriteLiteral(@"

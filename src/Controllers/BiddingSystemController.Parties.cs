@@ -106,7 +106,7 @@ namespace WebSite.Controllers
         {
             var user = HttpContext.RequestServices.GetRequiredService<IConfiguration>()["Membership:User"];
             var offers = Db.BiddingOfferSupplier.Include(o => o.BiddingProduct).ThenInclude(p => p.Product)
-                .Where(o => o.BiddingProduct.Bidding.BiddingStatus.BiddingStatusAward && !o.BiddingProduct.Awarded);
+                .Where(o => o.BiddingProduct.Bidding.BiddingStatus.BiddingStatusAward && !o.BiddingProduct.Adjudicado);
             offers = hasLockProducts
                 ? offers.Where(o => Db.Concurrence.Any(c => c.BiddingProductID == o.BiddingProductID && c.ConcurrenceUser.ConcurrenceUserName != user))
                 : offers.Where(o => Db.BiddingOfferSupplier.Count(x => x.BiddingProductID == o.BiddingProductID

@@ -161,14 +161,5 @@ namespace WebSite.Controllers
             }
             return Json(new { Generated = generated });
         }
-
-        // The bidding page's tabs, each loaded from /{bidding}/{visible}; their views join in the other bidding issues.
-        private IActionResult Tab(bool visible) => visible ? Content("") : ViewComponent("UIMessageNoVisible");
-
-        public IActionResult GridProductsPrincipal(Guid id, bool visible) => Tab(visible);
-
-        public IActionResult GridProductsinoferta(Guid id, bool visible) => Tab(visible);
-
-        public IActionResult AddPodiumCriteria(Guid id, bool visible) => Tab(visible);
     }
 }

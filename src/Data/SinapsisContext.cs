@@ -82,6 +82,11 @@ namespace WebSite.Data
         public DbSet<BiddingCustomer<Guid>> BiddingCustomer { get; set; }
         public DbSet<Concurrence<Guid>> Concurrence { get; set; }
         public DbSet<ConcurrenceUser<Guid>> ConcurrenceUser { get; set; }
+        public DbSet<BiddingPodiumCriteria<Guid>> BiddingPodiumCriteria { get; set; }
+        public DbSet<ProductQuality<Guid>> ProductQuality { get; set; }
+        public DbSet<ProductSupplierProduct<Guid>> ProductSupplierProduct { get; set; }
+        public DbSet<PodiumCriteriaTemplate<Guid>> PodiumCriteriaTemplate { get; set; }
+        public DbSet<TemplatePodiumCriteriaTemplate<Guid>> TemplatePodiumCriteriaTemplate { get; set; }
 
         /// <summary>Every entity X&lt;TKey&gt; is keyed by its XID.</summary>
         protected override void OnModelCreating(ModelBuilder modelBuilder)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Indigo.Sinapsis.Core.Domain.Bidding;
+using Indigo.Sinapsis.Core.Domain.IFF;
 using Indigo.Sinapsis.Core.Domain.Supplier;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Rendering;
@@ -58,5 +59,23 @@ namespace WebSite.ViewComponents
     public class UICBPaymentMethodViewComponent(SinapsisContext db) : SelectViewComponent
     {
         public IViewComponentResult Invoke(bool CurrencyEnable, string selectedValue, Guid CurrencyID) => Select(db.PaymentMethod, selectedValue, CurrencyEnable, CurrencyID);
+    }
+}
+
+namespace WebSite.ViewComponents
+{
+    /// <summary>The criteria templates. Called with (View, serverFiltering) by the bidding's criteria tab and with
+    /// (isReadOnly, propertyName, value) by the wizard: the list's name is serverFiltering or propertyName.</summary>
+    public class UICBPodiumCriteriaTemplateViewComponent(SinapsisContext db) : SelectViewComponent
+    {
+        public IViewComponentResult Invoke(bool View = true, string serverFiltering = null, bool isReadOnly = false, string propertyName = null, Guid value = default)
+            => Select(db.PodiumCriteriaTemplate, serverFiltering ?? propertyName, View && !isReadOnly, value);
+    }
+
+    /// <summary>The award criteria, called with the same two sets of arguments as the templates' list.</summary>
+    public class UICBPodiumCriteriaViewComponent(SinapsisContext db) : SelectViewComponent
+    {
+        public IViewComponentResult Invoke(bool View = true, string serverFiltering = null, bool isReadOnly = false, string propertyName = null, Guid value = default)
+            => Select(db.PodiumCriteria, serverFiltering ?? propertyName, View && !isReadOnly, value);
     }
 }

@@ -20,7 +20,7 @@ namespace Kendo.Mvc.UI
         public WindowBuilder Draggable(bool value = true) => Set("draggable", value);
         public WindowBuilder Resizable(bool value = true) => Set("resizable", value);
         public WindowBuilder Width(int width) => Set("width", width);
-        public WindowBuilder Scrollable(bool value) => Set("scrollable", value);
+        public WindowBuilder Scrollable(bool value = true) => Set("scrollable", value);
         public WindowBuilder Iframe(bool value) => Set("iframe", value);
         public WindowBuilder Visible(bool value) => Set("visible", value);
 

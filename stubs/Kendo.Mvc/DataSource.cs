@@ -52,6 +52,13 @@ namespace Kendo.Mvc.UI
         public CustomDataSourceBuilder<T> ServerFiltering(bool value = true) => Set("serverFiltering", value);
         public CustomDataSourceBuilder<T> Batch(bool value) => Set("batch", value);
 
+        public CustomDataSourceBuilder<T> Group(Action<DataSourceSortDescriptorFactory<T>> configurator)
+        {
+            var factory = new DataSourceSortDescriptorFactory<T>();
+            configurator(factory);
+            return Set("group", factory.Sorts.ConvertAll(s => s.Options));
+        }
+
         public CustomDataSourceBuilder<T> Sort(Action<DataSourceSortDescriptorFactory<T>> configurator)
         {
             var factory = new DataSourceSortDescriptorFactory<T>();

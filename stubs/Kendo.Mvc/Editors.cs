@@ -19,6 +19,41 @@ namespace Kendo.Mvc.UI
         public TextBoxBuilder Enable(bool value) => Set("enable", value);
     }
 
+    public class NumericTextBoxBuilder : WidgetBuilder<NumericTextBoxBuilder>
+    {
+        public NumericTextBoxBuilder(ViewContext viewContext) : base(viewContext, "kendoNumericTextBox") { }
+
+        protected override string Tag => "input";
+
+        public NumericTextBoxBuilder Value(string value) => Set("value", decimal.TryParse(value, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var number) ? number : null);
+        public NumericTextBoxBuilder Enable(bool value) => Set("enable", value);
+        public NumericTextBoxBuilder Min(double value) => Set("min", value);
+        public NumericTextBoxBuilder Max(double value) => Set("max", value);
+        public NumericTextBoxBuilder Format(string format) => Set("format", format);
+        public NumericTextBoxBuilder Decimals(int value) => Set("decimals", value);
+        public NumericTextBoxBuilder Step(double value) => Set("step", value);
+    }
+
+    /// <summary>A list of items each shown by a client template, read from an action.</summary>
+    public class ListViewBuilder<T> : WidgetBuilder<ListViewBuilder<T>> where T : class
+    {
+        private string tag = "div";
+
+        public ListViewBuilder(ViewContext viewContext) : base(viewContext, "kendoListView") { }
+
+        protected override string Tag => tag;
+
+        public ListViewBuilder<T> TagName(string name) { tag = name; return this; }
+        public ListViewBuilder<T> ClientTemplateId(string id) => Set("template", new JavaScript("kendo.template(jQuery('#" + id + "').html())"));
+
+        public ListViewBuilder<T> DataSource(Action<DataSourceBuilder<T>> configurator)
+        {
+            var builder = new DataSourceBuilder<T>(Url);
+            configurator(builder);
+            return Set("dataSource", builder.Options);
+        }
+    }
+
     public class ButtonBuilder : WidgetBuilder<ButtonBuilder>
     {
         private string content;
@@ -102,7 +137,7 @@ namespace Kendo.Mvc.UI
 
         public UploadAsyncSettingsBuilder(IUrlHelper url) { this.url = url; }
 
-        public UploadAsyncSettingsBuilder Save(string action, string controller) => Set("saveUrl", url.Action(action, controller));
+        public UploadAsyncSettingsBuilder Save(string action, string controller, object routeValues = null) => Set("saveUrl", url.Action(action, controller, routeValues));
         public UploadAsyncSettingsBuilder AutoUpload(bool value) => Set("autoUpload", value);
     }
 

@@ -38,6 +38,17 @@ namespace Kendo.Mvc.UI
             return Set("scrollable", !settings.Options.TryGetValue("enabled", out var enabled) || (bool)enabled);
         }
         public GridBuilder<T> Editable(Action<GridEditingSettingsBuilder<T>> configurator) => Set("editable", configurator);
+        public GridBuilder<T> Editable(bool value) => Set("editable", value);
+        public GridBuilder<T> PersistSelection(bool value = true) => Set("persistSelection", value);
+
+        public GridBuilder<T> ToolBar(Action<GridToolBarCommandFactory> configurator)
+        {
+            var factory = new GridToolBarCommandFactory();
+            configurator(factory);
+            return Set("toolbar", factory.Commands);
+        }
+        public GridBuilder<T> Groupable(Action<GridGroupableSettingsBuilder> configurator) => Set("groupable", configurator);
+        public GridBuilder<T> ClientDetailTemplateId(string id) => Set("detailTemplate", new JavaScript("kendo.template(jQuery('#" + id + "').html())"));
 
         public GridBuilder<T> Events(Action<GridEventBuilder> configurator)
         {
@@ -55,9 +66,23 @@ namespace Kendo.Mvc.UI
         }
     }
 
+    public class GridToolBarCommandFactory
+    {
+        internal List<string> Commands { get; } = new List<string>();
+
+        public void Create() => Commands.Add("create");
+        public void Save() => Commands.Add("save");
+    }
+
+    public class GridGroupableSettingsBuilder : Settings<GridGroupableSettingsBuilder>
+    {
+        public GridGroupableSettingsBuilder Enabled(bool value) => Set("enabled", value);
+    }
+
     public class GridEventBuilder : Settings<GridEventBuilder>
     {
         public GridEventBuilder DataBound(string handler) => Set("dataBound", Handler(handler));
+        public GridEventBuilder DetailExpand(string handler) => Set("detailExpand", Handler(handler));
     }
 
     public class GridEditingSettingsBuilder<T> : Settings<GridEditingSettingsBuilder<T>>
@@ -109,6 +134,17 @@ namespace Kendo.Mvc.UI
         {
             var column = new GridBoundColumnBuilder<T>(expression, html);
             Columns.Add(column);
+            return column;
+        }
+
+        /// <summary>A column of keys shown by the text of the matching row of a list.</summary>
+        public GridBoundColumnBuilder<T> ForeignKey<TValue>(Expression<Func<T, TValue>> expression, System.Collections.IEnumerable data, string dataValueField, string dataTextField)
+        {
+            var values = new List<Dictionary<string, object>>();
+            foreach (var item in data ?? new object[0])
+                values.Add(new Dictionary<string, object> { ["value"] = item.GetType().GetProperty(dataValueField).GetValue(item), ["text"] = item.GetType().GetProperty(dataTextField).GetValue(item) });
+            var column = Bound(expression);
+            column.Options["values"] = values;
             return column;
         }
 
@@ -202,6 +238,8 @@ namespace Kendo.Mvc.UI
         public GridEditActionCommandBuilder Text(string value) { text["edit"] = value; return this; }
         public GridEditActionCommandBuilder UpdateText(string value) { text["update"] = value; return this; }
         public GridEditActionCommandBuilder CancelText(string value) { text["cancel"] = value; return this; }
+        public GridEditActionCommandBuilder IconClass(string value) => Set("iconClass", value);
+        public GridEditActionCommandBuilder HtmlAttributes(object attributes) => Set("attributes", HtmlHelper.AnonymousObjectToHtmlAttributes(attributes));
     }
 
     public class GridCustomActionCommandBuilder<T> : Settings<GridCustomActionCommandBuilder<T>>

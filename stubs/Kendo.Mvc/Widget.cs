@@ -112,7 +112,9 @@ namespace Kendo.Mvc.UI
             var options = JsonConvert.SerializeObject(Options);
             html.Write("<script>kendo.syncReady(function(){jQuery(\"#" + Id + "\")." + plugin + "(" + options + ");});</script>");
             var text = html.ToString();
-            if (template) text = text.Replace("#", "\\#").Replace("</script>", "<\\/script>");
+            // In a template, the widget's own # are escaped; the template expressions that its URLs carry
+            // (encoded as %23=…%23) become live again.
+            if (template) text = text.Replace("#", "\\#").Replace("</script>", "<\\/script>").Replace("%23", "#").Replace("%3D", "=");
             writer.Write(text);
         }
     }
@@ -131,6 +133,7 @@ namespace Kendo.Mvc.UI
         public ChartBuilder<T> Chart<T>() where T : class => new ChartBuilder<T>(Html.ViewContext);
         public DateTimePickerBuilder DateTimePicker() => new DateTimePickerBuilder(Html.ViewContext);
         public UploadBuilder Upload() => new UploadBuilder(Html.ViewContext);
+        public ListViewBuilder<T> ListView<T>() where T : class => new ListViewBuilder<T>(Html.ViewContext);
     }
 
     public class WidgetFactory<TModel> : WidgetFactory
@@ -141,6 +144,9 @@ namespace Kendo.Mvc.UI
 
         public TextBoxBuilder TextBoxFor<TValue>(Expression<Func<TModel, TValue>> expression)
             => new TextBoxBuilder(Html.ViewContext).Name(Typed.NameFor(expression)).Value(Typed.ValueFor(expression));
+
+        public NumericTextBoxBuilder NumericTextBoxFor<TValue>(Expression<Func<TModel, TValue>> expression)
+            => new NumericTextBoxBuilder(Html.ViewContext).Name(Typed.NameFor(expression)).Value(Typed.ValueFor(expression));
     }
 
     public static class HtmlHelperExtension

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Indigo.Sinapsis.Core.Domain.IFF;
+using Indigo.Sinapsis.Core.Domain.Product;
 
 namespace Indigo.Sinapsis.Core.Domain.Bidding
 {
@@ -108,7 +109,38 @@ namespace Indigo.Sinapsis.Core.Domain.Bidding
         public decimal BiddingProductQuantity { get; set; }
         public DateTime? BiddingProductDeliveryDate { get; set; }
         public string BiddingProductComment { get; set; }
-        public bool Awarded { get; set; }
+        /// <summary>The offers must be of the chosen manufacturer.</summary>
+        public bool ManufacturerRequired { get; set; }
+        public Guid? ManufacturerID { get; set; }
+        public Manufacturer<TKey> Manufacturer { get; set; }
+        /// <summary>The product has been awarded.</summary>
+        public bool Adjudicado { get; set; }
+        /// <summary>Why the product's award was last undone.</summary>
+        public Guid? RehabilitateReasonID { get; set; }
+        public RehabilitateReason<TKey> RehabilitateReason { get; set; }
+
+        /// <summary>The award state under the name other views read.</summary>
+        [NotMapped]
+        public bool Awarded { get => Adjudicado; set => Adjudicado = value; }
+
+        [NotMapped]
+        public string ManufacturerName => Manufacturer?.ManufacturerName;
+
+        /// <summary>The row's key under the name the Excel import's grid reads.</summary>
+        [NotMapped]
+        public TKey Identifier { get => BiddingProductID; set => BiddingProductID = value; }
+    }
+
+    /// <summary>A criterion by which a bidding's offers are awarded, with its weight.</summary>
+    public class BiddingPodiumCriteria<TKey>
+    {
+        public TKey BiddingPodiumCriteriaID { get; set; }
+        public TKey BiddingID { get; set; }
+        public TKey PodiumCriteriaID { get; set; }
+        public PodiumCriteria<TKey> PodiumCriteria { get; set; }
+        public decimal BiddingPodiumCriteriaWeight { get; set; }
+        public bool BiddingPodiumCriteriaFirstUnequal { get; set; }
+        public bool BiddingPodiumCriteriaSecondUnequal { get; set; }
     }
 
     /// <summary>Which of the (up to three) options of a product's award an offer is.</summary>
@@ -130,6 +162,9 @@ namespace Indigo.Sinapsis.Core.Domain.Bidding
         public BiddingProduct<TKey> BiddingProduct { get; set; }
         public decimal Price { get; set; }
         public decimal Quantity { get; set; }
+        /// <summary>The supplier's own product that it offers, with its price and quality.</summary>
+        public Guid? ProductSupplierProductID { get; set; }
+        public ProductSupplierProduct<TKey> ProductSupplierProduct { get; set; }
         public Guid? AwardedOptionID { get; set; }
         public AwardedOption<TKey> AwardedOption { get; set; }
     }

@@ -164,4 +164,22 @@ namespace Indigo.Sinapsis.Core.Domain.IFF
         public TKey CurrencyID { get; set; }
         public string CurrencyName { get; set; }
     }
+
+    /// <summary>A set of award criteria with their weights, loaded into a bidding at once.</summary>
+    public class PodiumCriteriaTemplate<TKey>
+    {
+        public TKey PodiumCriteriaTemplateID { get; set; }
+        public string PodiumCriteriaTemplateName { get; set; }
+    }
+
+    public class TemplatePodiumCriteriaTemplate<TKey>
+    {
+        public TKey TemplatePodiumCriteriaTemplateID { get; set; }
+        public TKey PodiumCriteriaTemplateID { get; set; }
+        public TKey PodiumCriteriaID { get; set; }
+        public PodiumCriteria<TKey> PodiumCriteria { get; set; }
+        public decimal TemplatePodiumCriteriaTemplateWeight { get; set; }
+        public bool TemplatePodiumCriteriaTemplateFirstUnequal { get; set; }
+        public bool TemplatePodiumCriteriaTemplateSecondUnequal { get; set; }
+    }
 }

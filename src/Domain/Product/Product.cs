@@ -26,4 +26,23 @@ namespace Indigo.Sinapsis.Core.Domain.Product
         /// <summary>When an Excel load last created or changed the product.</summary>
         public DateTime? ProductUpdateDate { get; set; }
     }
+
+    /// <summary>How well an offered product meets what was asked.</summary>
+    public class ProductQuality<TKey>
+    {
+        public TKey ProductQualityID { get; set; }
+        public string ProductQualityName { get; set; }
+        public string ProductQualityIcon { get; set; }
+    }
+
+    /// <summary>A product as one supplier sells it: its price and quality.</summary>
+    public class ProductSupplierProduct<TKey>
+    {
+        public TKey ProductSupplierProductID { get; set; }
+        public TKey SupplierID { get; set; }
+        public TKey ProductID { get; set; }
+        public decimal Price { get; set; }
+        public Guid? ProductQualityID { get; set; }
+        public ProductQuality<TKey> ProductQuality { get; set; }
+    }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using Indigo.Sinapsis.Core.Domain.Bidding;
 using Indigo.Sinapsis.Core.Domain.Membership;
 using Indigo.Sinapsis.Core.Domain.Supplier;
@@ -34,5 +35,34 @@ namespace WebSite.Models.Extender
         public List<Supplier<Guid>> ListSupplierByGroup { get; set; }
         /// <summary>The conflicts to list are products that another user holds.</summary>
         public bool HasLockProducts { get; set; }
+        /// <summary>The Excel import's grid lists the rows that failed.</summary>
+        public bool Error { get; set; }
+        public MemberShipResult<Guid> MemberShipBCPodiumCriteria { get; set; }
+        [Display(Name = "Plantilla")]
+        public Guid PodiumCriteriaTemplate { get; set; }
+        [Display(Name = "Criterio")]
+        public Guid PodiumCriteria { get; set; }
+        [Display(Name = "Peso")]
+        public decimal BiddingPodiumCriteriaTemplateWeight { get; set; }
+        [Display(Name = "1° factor de desempate")]
+        public bool BiddingPodiumCriteriaFirstUnequal { get; set; }
+        [Display(Name = "2° factor de desempate")]
+        public bool BiddingPodiumCriteriaSecondUnequal { get; set; }
+    }
+
+    /// <summary>The products that may be added to a bidding (Identifier).</summary>
+    public class BiddingProductViewModel
+    {
+        public MemberShipResult<Guid> MemberShip { get; set; }
+        public Guid Identifier { get; set; }
+    }
+
+    /// <summary>One supplier's offer for a product of a bidding, and the award of the product.</summary>
+    public class BiddingOfferSupplierViewModel
+    {
+        public BiddingOfferSupplier<Guid> Domain { get; set; }
+        public Guid BiddingID { get; set; }
+        public Guid ProductID { get; set; }
+        public MemberShipResult<Guid> MemberShip { get; set; }
     }
 }

@@ -49,3 +49,14 @@ namespace WebSite.Models.Extender
 
     public class PurchaseOrderTypeViewModel : CatalogViewModel<PurchaseOrderType<Guid>> { }
 }
+
+namespace WebSite.Models.Extender
+{
+    public class PodiumCriteriaTemplateViewModel : CatalogViewModel<PodiumCriteriaTemplate<Guid>> { }
+
+    /// <summary>A criteria template's criteria (Identifier is the template) and the form of one criterion.</summary>
+    public class TemplatePodiumCriteriaTemplateViewModel : CatalogViewModel<TemplatePodiumCriteriaTemplate<Guid>>
+    {
+        public Guid Identifier { get; set; }
+    }
+}

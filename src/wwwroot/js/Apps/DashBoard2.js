@@ -1,0 +1,4 @@
+// The detail of one offer (ProductDetail): tooltips for its figures.
+$(function () {
+    $("[data-toggle='tooltip']").tooltip();
+});
