@@ -54,22 +54,22 @@ using Microsoft.AspNetCore.Mvc.ViewFeatures;
 #line default
 #line hidden
 #line 9 "C:\Users\devuser\Documents\GitHub\Milefen\Workspace\ExtenderWebAdmin\Views\_ViewImports.cshtml"
-using Indigo.Milefen.Core.Domain.Membership;
+using Indigo.Sinapsis.Core.Domain.Membership;
 
 #line default
 #line hidden
 #line 10 "C:\Users\devuser\Documents\GitHub\Milefen\Workspace\ExtenderWebAdmin\Views\_ViewImports.cshtml"
-using Indigo.Milefen.Core.Domain.Bidding;
+using Indigo.Sinapsis.Core.Domain.Bidding;
 
 #line default
 #line hidden
 #line 11 "C:\Users\devuser\Documents\GitHub\Milefen\Workspace\ExtenderWebAdmin\Views\_ViewImports.cshtml"
-using Indigo.Milefen.Core.Domain.Product;
+using Indigo.Sinapsis.Core.Domain.Product;
 
 #line default
 #line hidden
 #line 12 "C:\Users\devuser\Documents\GitHub\Milefen\Workspace\ExtenderWebAdmin\Views\_ViewImports.cshtml"
-using Indigo.Milefen.Core.Domain.IFF;
+using Indigo.Sinapsis.Core.Domain.IFF;
 
 #line default
 #line hidden
@@ -214,7 +214,7 @@ using Indigo.Milefen.Correo.PlataformaOperacional.PO;
             WriteLiteral("\r\n<script");
             EndContext();
             BeginWriteAttribute("src", " src=\"", 193, "\"", 251, 1);
-            WriteAttributeValue("", 199, Indigo.Milefen.UI.WebAdmin.Extensions.UrlHelperExtension.VersionedContent(Url, "~/js/Apps/BiddingAwarded.js"), 199, 52, false);
+            WriteAttributeValue("", 199, Indigo.Sinapsis.UI.WebAdmin.Extensions.UrlHelperExtension.VersionedContent(Url, "~/js/Apps/BiddingAwarded.js"), 199, 52, false);
             EndWriteAttribute();
             BeginContext(252, 69, true);
             WriteLiteral("></script>\r\n<div class=\"center p-t-2 p-b-2\" style=\"width: 90%\">\r\n    ");

@@ -5,6 +5,7 @@ using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.AspNetCore.Mvc.ViewFeatures;
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_Shared_Components_UICBProductQuality_Default_cshtml), @"mvc.1.0.view", @"/Views/Shared/Components/UICBProductQuality/Default.cshtml")]
 namespace AspNetCore
 {
     #line hidden

@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_BiddingSystem_GridOffer_cshtml), @"mvc.1.0.view", @"/Views/BiddingSystem/GridOffer.cshtml")]
 namespace AspNetCore
 {
     using System.Linq;
@@ -62,14 +63,14 @@ namespace AspNetCore
             // Update transport.
             BeginContext(625, 4987, false);
 #line 13 "C:/Indigo.Platform.Work/.Sinapsis/WebSite/Areas/BiddingSystem/Views/BiddingSystem/GridOffer.cshtml"
-               Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.Bidding.BiddinOfferSupplier<System.Guid>>()
+               Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.Bidding.BiddingOfferSupplier<System.Guid>>()
                                  .Name("GridOffer")
                                  .Columns(columns =>
                                  {
                                      // Hidden columns stay in the column set, so a user can bring
                                      // them back through the column menu only if one is added.
                                      // Filtering is switched off on each of them.
-                                     columns.Bound(p => p.BiddinOfferSupplierID).Filterable(false).Hidden(true);
+                                     columns.Bound(p => p.BiddingOfferSupplierID).Filterable(false).Hidden(true);
 
 
                                      columns.Bound(p => p.BiddingProduct.Awarded).Filterable(false).Hidden(true);
@@ -206,11 +207,11 @@ namespace AspNetCore
 #line 139 "C:/Indigo.Platform.Work/.Sinapsis/WebSite/Areas/BiddingSystem/Views/BiddingSystem/GridOffer.cshtml"
                // Both branches name the grid "GridOffer". Client script that looks the grid up by
                // that id finds it whichever branch rendered.
-               Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.Bidding.BiddinOfferSupplier<System.Guid>>()
+               Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.Bidding.BiddingOfferSupplier<System.Guid>>()
                                                     .Name("GridOffer")
                                                     .Columns(columns =>
                                                     {
-                                                        columns.Bound(p => p.BiddinOfferSupplierID).Filterable(false).Hidden(true);
+                                                        columns.Bound(p => p.BiddingOfferSupplierID).Filterable(false).Hidden(true);
 
 
                                                         columns.Bound(p => p.BiddingProduct.Awarded).Filterable(false).Hidden(true);

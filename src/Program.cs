@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using Indigo.Sinapsis.UI.WebAdmin.Extensions;
 using Microsoft.AspNetCore.Builder;
@@ -10,6 +11,9 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using WebSite.Data;
 using WebSite.Services;
+
+// Numbers, dates and currency are read and written as the browser's Kendo UI culture (en-US) does.
+CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("en-US");
 
 var builder = WebApplication.CreateBuilder(args);
 builder.Services.AddControllersWithViews(o => o.ModelMetadataDetailsProviders.Add(new KeyAsHiddenInput()))

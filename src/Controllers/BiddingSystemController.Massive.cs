@@ -84,7 +84,7 @@ namespace WebSite.Controllers
 
         private bool Quality(Indigo.Sinapsis.Core.Domain.Bidding.BiddingOfferSupplier<Guid> offer, string name)
         {
-            var quality = Db.ProductQuality.FirstOrDefault(q => q.ProductQualityName == name);
+            var quality = Db.ProductQuality.FirstOrDefault(q => q.ProductQualityValue == name);
             if (offer == null || quality == null) return false;
             if (offer.ProductSupplierProduct == null)
             {

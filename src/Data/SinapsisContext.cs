@@ -84,6 +84,7 @@ namespace WebSite.Data
         public DbSet<ConcurrenceUser<Guid>> ConcurrenceUser { get; set; }
         public DbSet<BiddingPodiumCriteria<Guid>> BiddingPodiumCriteria { get; set; }
         public DbSet<ProductQuality<Guid>> ProductQuality { get; set; }
+        public DbSet<AwardChangeReason<Guid>> AwardChangeReason { get; set; }
         public DbSet<ProductSupplierProduct<Guid>> ProductSupplierProduct { get; set; }
         public DbSet<PodiumCriteriaTemplate<Guid>> PodiumCriteriaTemplate { get; set; }
         public DbSet<TemplatePodiumCriteriaTemplate<Guid>> TemplatePodiumCriteriaTemplate { get; set; }

@@ -5,7 +5,7 @@ using Microsoft.Extensions.DependencyInjection;
 
 namespace Indigo.Sinapsis.UI.WebAdmin.Extensions
 {
-    public static class UrlHelperExtensions
+    public static class UrlHelperExtension
     {
         /// <summary>The content URL plus a version taken from the file, so that a changed script is fetched again.</summary>
         public static string VersionedContent(this IUrlHelper url, string path)

@@ -14,6 +14,8 @@ namespace WebSite.ViewComponents
         public City<Guid> CityGet { get; set; }
         public string NameModel { get; set; }
         public bool Enable { get; set; }
+        /// <summary>The option chosen.</summary>
+        public Guid Id { get; set; }
     }
 
     /// <summary>Country, state and city picker that shows a stored city (its state and country) and loads the lists as they open.</summary>

@@ -79,3 +79,31 @@ namespace WebSite.ViewComponents
             => Select(db.PodiumCriteria, serverFiltering ?? propertyName, View && !isReadOnly, value);
     }
 }
+
+namespace WebSite.ViewComponents
+{
+    /// <summary>The suppliers that offered a product, in the order given (the lowest price first), for one award option.</summary>
+    public class UICBSupplierAwardedViewComponent : ViewComponent
+    {
+        public IViewComponentResult Invoke(bool SupplierEnable, List<BiddingOfferSupplier<Guid>> Data, string Name, Guid DefaultValue)
+        {
+            var items = new List<SelectListItem> { new SelectListItem("", "") };
+            items.AddRange(Data.Select(o => new SelectListItem(o.BiddingSupplier.Supplier.SupplierName + " - " + o.Price.ToString("C"), o.BiddingSupplier.SupplierID.ToString(), o.BiddingSupplier.SupplierID == DefaultValue)));
+            return View("~/Views/Shared/Components/Select.cshtml", new SelectComponentModel { Name = Name, Enable = SupplierEnable, Items = items });
+        }
+    }
+
+    public class UICBAwardChangeReasonViewComponent(SinapsisContext db) : SelectViewComponent
+    {
+        public IViewComponentResult Invoke(bool ReasonEnable, string Name, Guid DefaultValue) => Select(db.AwardChangeReason, Name, ReasonEnable, DefaultValue);
+    }
+
+    /// <summary>The qualities an offered product may have; NameModel is the field's name.</summary>
+    public class UICBProductQualityViewComponent(SinapsisContext db) : ViewComponent
+    {
+        public IViewComponentResult Invoke(string NameModel, Guid Id, bool Enable = true) => View(new ViewModelComponent<ProductQuality<Guid>>
+        {
+            ListOptions = db.ProductQuality.OrderBy(q => q.ProductQualityValue).ToList(), NameModel = NameModel, Id = Id, Enable = Enable,
+        });
+    }
+}

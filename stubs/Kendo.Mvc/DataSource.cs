@@ -143,6 +143,7 @@ namespace Kendo.Mvc.UI
         public CustomDataSourceTransportBuilder Read(Action<CustomCrudOperationBuilder> configurator) => Operation("read", configurator);
         public CustomDataSourceTransportBuilder Destroy(Action<CustomCrudOperationBuilder> configurator) => Operation("destroy", configurator);
         public CustomDataSourceTransportBuilder Update(Action<CustomCrudOperationBuilder> configurator) => Operation("update", configurator);
+        public CustomDataSourceTransportBuilder Update(string action, string controller) => Operation("update", o => o.Action(action, controller));
     }
 
     public class CustomCrudOperationBuilder : Settings<CustomCrudOperationBuilder>

@@ -68,10 +68,28 @@ namespace Kendo.Mvc.UI
 
     public class GridToolBarCommandFactory
     {
-        internal List<string> Commands { get; } = new List<string>();
+        internal List<object> Commands { get; } = new List<object>();
 
         public void Create() => Commands.Add("create");
-        public void Save() => Commands.Add("save");
+
+        /// <summary>The buttons that save and cancel the changes kept in the grid.</summary>
+        public GridToolBarSaveBuilder Save()
+        {
+            var save = new GridToolBarSaveBuilder();
+            Commands.Add(save.Options);
+            Commands.Add(save.Cancel);
+            return save;
+        }
+    }
+
+    public class GridToolBarSaveBuilder : Settings<GridToolBarSaveBuilder>
+    {
+        internal Dictionary<string, object> Cancel { get; } = new Dictionary<string, object> { ["name"] = "cancel" };
+
+        public GridToolBarSaveBuilder() { Set("name", "save"); }
+
+        public GridToolBarSaveBuilder SaveText(string value) => Set("text", value);
+        public GridToolBarSaveBuilder CancelText(string value) { Cancel["text"] = value; return this; }
     }
 
     public class GridGroupableSettingsBuilder : Settings<GridGroupableSettingsBuilder>
@@ -177,6 +195,14 @@ namespace Kendo.Mvc.UI
             if (member.Contains('.')) Set("template", "#: kendo.getter('" + member + "', true)(data) ?? '' #");
         }
 
+        public GridBoundColumnBuilder<T> Format(string format)
+        {
+            if (member.Contains('.') && !customTemplate) Set("template", "#: kendo.format('" + format + "', kendo.getter('" + member + "', true)(data) ?? '') #");
+            return Set("format", format);
+        }
+
+        private bool customTemplate;
+
         /// <summary>The editor is the named editor template (Views/Shared/EditorTemplates) rendered for the field.</summary>
         public GridBoundColumnBuilder<T> EditorTemplateName(string name)
         {
@@ -186,10 +212,13 @@ namespace Kendo.Mvc.UI
         }
 
         public GridBoundColumnBuilder<T> Hidden(bool value = true) => Set("hidden", value);
-        public GridBoundColumnBuilder<T> ClientTemplate(string template) => Set("template", template);
+        public GridBoundColumnBuilder<T> ClientTemplate(string template)
+        {
+            customTemplate = true;
+            return Set("template", template);
+        }
         public GridBoundColumnBuilder<T> Filterable(Action<GridBoundColumnFilterableBuilder> configurator) => Set("filterable", configurator);
         public GridBoundColumnBuilder<T> Filterable(bool value) => Set("filterable", value);
-        public GridBoundColumnBuilder<T> Format(string format) => Set("format", format);
     }
 
     public class GridBoundColumnFilterableBuilder : Settings<GridBoundColumnFilterableBuilder>

@@ -109,7 +109,8 @@ namespace Kendo.Mvc.UI
         {
             var html = new StringWriter();
             WriteElement(html, encoder);
-            var options = JsonConvert.SerializeObject(Options);
+            // Strings are written with <, > and quotes escaped, so that templates and editors holding HTML cannot end the script.
+            var options = JsonConvert.SerializeObject(Options, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeHtml });
             html.Write("<script>kendo.syncReady(function(){jQuery(\"#" + Id + "\")." + plugin + "(" + options + ");});</script>");
             var text = html.ToString();
             // In a template, the widget's own # are escaped; the template expressions that its URLs carry

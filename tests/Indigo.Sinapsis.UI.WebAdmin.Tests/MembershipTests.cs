@@ -62,7 +62,7 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
         {
             var role = Role("Consulta");
             var page = site.Db(db => db.DomainEntity.Single(e => e.DomainEntityAlias == "Manufacturer").DomainEntityID);
-            Assert.Contains("/Admin/MembershipSystem/ReadObjects?roleID=" + role + "&domainEntityID=" + page,
+            Assert.Contains("/Admin/MembershipSystem/ReadObjects?roleID=" + role + "\\u0026domainEntityID=" + page,
                 await site.CreateClient().GetStringAsync("/Admin/MembershipSystem/ObjectDetail?roleID=" + role + "&domainEntityID=" + page));
 
             var objects = (await site.PostJson("/Admin/MembershipSystem/ReadObjects?roleID=" + role + "&domainEntityID=" + page))["Data"];

@@ -167,5 +167,13 @@ namespace Indigo.Sinapsis.Core.Domain.Bidding
         public ProductSupplierProduct<TKey> ProductSupplierProduct { get; set; }
         public Guid? AwardedOptionID { get; set; }
         public AwardedOption<TKey> AwardedOption { get; set; }
+        public decimal MinimumQuantity { get; set; }
+        public string Comment { get; set; }
+        public Guid? ManufacturerID { get; set; }
+        public Manufacturer<TKey> Manufacturer { get; set; }
+        /// <summary>Why the award went to this offer rather than the suggested one, when it did.</summary>
+        public Guid? AwardChangeReasonID { get; set; }
+        public AwardChangeReason<TKey> AwardChangeReason { get; set; }
+        public string AwardChangeComment { get; set; }
     }
 }

@@ -182,4 +182,20 @@ namespace Indigo.Sinapsis.Core.Domain.IFF
         public bool TemplatePodiumCriteriaTemplateFirstUnequal { get; set; }
         public bool TemplatePodiumCriteriaTemplateSecondUnequal { get; set; }
     }
+
+    /// <summary>How well an offered product meets what was asked.</summary>
+    public class ProductQuality<TKey>
+    {
+        public TKey ProductQualityID { get; set; }
+        public string ProductQualityValue { get; set; }
+        /// <summary>The address of its image.</summary>
+        public string ProductQualityIcon { get; set; }
+    }
+
+    /// <summary>Why a product was awarded to another supplier than the suggested one.</summary>
+    public class AwardChangeReason<TKey>
+    {
+        public TKey AwardChangeReasonID { get; set; }
+        public string AwardChangeReasonName { get; set; }
+    }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations.Schema;
 using Indigo.Sinapsis.Core.Domain.IFF;
 
 namespace Indigo.Sinapsis.Core.Domain.Product
@@ -16,6 +17,16 @@ namespace Indigo.Sinapsis.Core.Domain.Product
         public PackageUnit<TKey> PackageUnit { get; set; }
         /// <summary>Other words the product is searched by.</summary>
         public string ProductLookUp { get; set; }
+
+        // The product's last purchase (its last awarded offer), filled for the award page.
+        [NotMapped]
+        public string LastSupplier { get; set; }
+        [NotMapped]
+        public decimal? LastPrice { get; set; }
+        [NotMapped]
+        public decimal? LastQuantity { get; set; }
+        [NotMapped]
+        public string LastBrand { get; set; }
         public Guid? TypeSaleTaxID { get; set; }
         public TypeSaleTax<TKey> TypeSaleTax { get; set; }
         public bool ProductPriceControl { get; set; }
@@ -25,14 +36,6 @@ namespace Indigo.Sinapsis.Core.Domain.Product
         public bool ProductState { get; set; }
         /// <summary>When an Excel load last created or changed the product.</summary>
         public DateTime? ProductUpdateDate { get; set; }
-    }
-
-    /// <summary>How well an offered product meets what was asked.</summary>
-    public class ProductQuality<TKey>
-    {
-        public TKey ProductQualityID { get; set; }
-        public string ProductQualityName { get; set; }
-        public string ProductQualityIcon { get; set; }
     }
 
     /// <summary>A product as one supplier sells it: its price and quality.</summary>

@@ -63,6 +63,20 @@ namespace WebSite.Models.Extender
         public BiddingOfferSupplier<Guid> Domain { get; set; }
         public Guid BiddingID { get; set; }
         public Guid ProductID { get; set; }
+        public Guid BiddingProductID { get; set; }
         public MemberShipResult<Guid> MemberShip { get; set; }
+        /// <summary>Another user holds the product (Concurrence) and this one may only look.</summary>
+        public bool LockConcurrence { get; set; }
+        public Concurrence<Guid> Concurrence { get; set; }
+        /// <summary>The signed-in user.</summary>
+        public string UserAD { get; set; }
+        /// <summary>The product's offers, the lowest price first.</summary>
+        public List<BiddingOfferSupplier<Guid>> BOSList { get; set; }
+        /// <summary>The suppliers awarded options 1 to 3.</summary>
+        public Guid AwardedOption1 { get; set; }
+        public Guid AwardedOption2 { get; set; }
+        public Guid AwardedOption3 { get; set; }
+        /// <summary>The bidding's status allows awarding, so the offers' quality may be changed.</summary>
+        public bool EnableToEditBiddingStatus { get; set; }
     }
 }

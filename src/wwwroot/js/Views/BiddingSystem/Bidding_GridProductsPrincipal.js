@@ -8,7 +8,11 @@ function open4Award(e) {
     e.preventDefault();
     var item = this.dataItem($(e.currentTarget).closest("tr"));
     var win = $("#winProduct").data("kendoWindow");
+    // The award page loads into this page, not a frame, so that its script and the grids here work together;
+    // closing the window ends the user's hold on the product.
+    win.setOptions({ iframe: false });
     win.refresh({ url: "/BiddingSystem/AwardProduct?BiddingID=" + item.Bidding.BiddingID + "&ProductID=" + item.Product.ProductID });
+    win.one("close", function () { $.post("/BiddingSystem/ReleaseAward/" + item.BiddingProductID); });
     win.center().open();
 }
 
