@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_ContractSystem_CategoryGrid_cshtml), @"mvc.1.0.view", @"/Views/ContractSystem/CategoryGrid.cshtml")]
 namespace AspNetCore
 {
     using System;
@@ -87,7 +88,7 @@ Write(Html.Kendo().Grid<ContractCategory<Guid>>()
               // Destroy identifies a row by ContractCategoryID, the schema's model Id.
               transport.Destroy(update => update.Action("DeleteCategory", "ContractSystem"));
           })
-          .Sort(sort => sort.Add("CategoryName").Ascending())
+          .Sort(sort => sort.Add("Category.CategoryName").Ascending())
           .PageSize(10)
           .ServerPaging(true)
           .ServerSorting(true)

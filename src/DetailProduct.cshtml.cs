@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_ContractSystem_DetailProduct_cshtml), @"mvc.1.0.view", @"/Views/ContractSystem/DetailProduct.cshtml")]
 namespace AspNetCore
 {
     using System;

@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_ContractSystem_GridContract_cshtml), @"mvc.1.0.view", @"/Views/ContractSystem/GridContract.cshtml")]
 namespace AspNetCore
 {
     using System;

@@ -6,6 +6,7 @@ using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.AspNetCore.Mvc.ViewFeatures;
 using WebSite.Models.Extender;
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_ContractSystem_GridJoinContract_cshtml), @"mvc.1.0.view", @"/Views/ContractSystem/GridJoinContract.cshtml")]
 namespace AspNetCore
 {
     using System;

@@ -6,6 +6,7 @@ using Microsoft.AspNetCore.Mvc.ViewFeatures;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.AspNetCore.Mvc.Razor;
 using Kendo.Mvc.UI;
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_ContractSystem_GridOffer_cshtml), @"mvc.1.0.view", @"/Views/ContractSystem/GridOffer.cshtml")]
 namespace AspNetCore
 {
     #line hidden
@@ -60,12 +61,12 @@ if (Find.DomainObjectRoleVisible)
             #line hidden
 #line 16 "D:\Source\Sinapsis\Galsavel.Sinapsis.UI\Galsavel.Sinapsis.WebAdmin\Views\ContractSystem\GridOffer.cshtml"
                Write(Html.Kendo()
-                .Grid<Galsavel.Sinapsis.Core.Domain.Bidding.BiddinOfferSupplier<Guid>>()
+                .Grid<Indigo.Sinapsis.Core.Domain.Bidding.BiddingOfferSupplier<Guid>>()
                 .Name("GridOffer")
                 .Columns(columns => {
                     // The offer id stays in each row but is kept out of view and out of the filter
                     // row.
-                    columns.Bound(p => p.BiddinOfferSupplierID).Filterable(false).Hidden(true);
+                    columns.Bound(p => p.BiddingOfferSupplierID).Filterable(false).Hidden(true);
 
                     // Each Visible lookup needs a matching entry in MemberShip.Data, here
                     // "AwardedOptionIcon". A missing name makes FirstOrDefault return null and the
@@ -92,7 +93,7 @@ if (Find.DomainObjectRoleVisible)
                     }));
 
                     columns.Bound(p => p.ProductSupplierProduct.ProductSupplierProductID).Filterable(false).Hidden(true);
-                    columns.Bound(o => o.ProductSupplierProduct.ProductQuality).Width(150).EditorTemplateName("ProductQuality").Title("Calidad").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("ProductQuality")).FirstOrDefault().DomainObjectRoleVisible).ClientTemplate("#=ProductQuality.ProductQualityIcon#").Filterable(false).ClientTemplate("<img src='" + Url.Content("#= ProductQuality.ProductQualityIcon #' />"));
+                    columns.Bound(o => o.ProductSupplierProduct.ProductQuality).Width(150).EditorTemplateName("ProductQuality").Title("Calidad").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("ProductQuality")).FirstOrDefault().DomainObjectRoleVisible).ClientTemplate("#=ProductQuality.ProductQualityIcon#").Filterable(false).ClientTemplate("<img src='" + Url.Content("#= ProductSupplierProduct.ProductQuality.ProductQualityIcon #' />"));
 
                 })
                 .HtmlAttributes(new{@class="grid-scroll"})
@@ -160,10 +161,10 @@ if (Find.DomainObjectRoleVisible)
                // This branch matches the locked grid above, except for the extra command column.
                // Changes to columns or data source need to be made in both branches.
                Write(Html.Kendo()
-                .Grid<Galsavel.Sinapsis.Core.Domain.Bidding.BiddinOfferSupplier<Guid>>()
+                .Grid<Indigo.Sinapsis.Core.Domain.Bidding.BiddingOfferSupplier<Guid>>()
                 .Name("GridOffer")
                 .Columns(columns => {
-                    columns.Bound(p => p.BiddinOfferSupplierID).Filterable(false).Hidden(true);
+                    columns.Bound(p => p.BiddingOfferSupplierID).Filterable(false).Hidden(true);
 
                     columns.Bound(o=>o.AwardedOption.AwardedOptionIcon).Width(80).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("AwardedOptionIcon")).FirstOrDefault().DomainObjectRoleVisible)
                                         .Filterable(false)
@@ -185,7 +186,7 @@ if (Find.DomainObjectRoleVisible)
                     }));
 
                     columns.Bound(p => p.ProductSupplierProduct.ProductSupplierProductID).Filterable(false).Hidden(true);
-                    columns.Bound(o => o.ProductSupplierProduct.ProductQuality).Width(150).EditorTemplateName("ProductQuality").Title("Calidad").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("ProductQuality")).FirstOrDefault().DomainObjectRoleVisible).ClientTemplate("#=ProductQuality.ProductQualityIcon#").Filterable(false).ClientTemplate("<img src='" + Url.Content("#= ProductQuality.ProductQualityIcon #' />"));
+                    columns.Bound(o => o.ProductSupplierProduct.ProductQuality).Width(150).EditorTemplateName("ProductQuality").Title("Calidad").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("ProductQuality")).FirstOrDefault().DomainObjectRoleVisible).ClientTemplate("#=ProductQuality.ProductQualityIcon#").Filterable(false).ClientTemplate("<img src='" + Url.Content("#= ProductSupplierProduct.ProductQuality.ProductQualityIcon #' />"));
 
                     // The column's visibility comes from the "Command" role entry, which has to
                     // exist in MemberShip.Data.

@@ -40,7 +40,9 @@ namespace Indigo.Milefen.Correo.VO.ListaGlosaCobro { }
 namespace Indigo.Milefen.Correo.VO.ListaGlosaOS { }
 namespace Indigo.Sinapsis.Core.BLLs { }
 namespace Indigo.Sinapsis.Core.Configuration { }
+namespace Indigo.Sinapsis.Core.Cross { }
 namespace Indigo.Sinapsis.Core.Data { }
+namespace Indigo.Sinapsis.Core.Data.Extension { }
 namespace Indigo.Sinapsis.Core.Domain.BBA { }
 namespace Indigo.Sinapsis.Core.Domain.BusinessRule { }
 namespace Indigo.Sinapsis.Core.Domain.CST { }
@@ -74,6 +76,7 @@ namespace Indigo.Sinapsis.Core.Domain.System2 { }
 namespace Indigo.Sinapsis.Core.Domain.Tasks { }
 namespace Indigo.Sinapsis.Core.Domain.Transport { }
 namespace Indigo.Sinapsis.Core.Exceptions { }
+namespace Indigo.Sinapsis.Core.Extension { }
 namespace Indigo.Sinapsis.Core.Extensions { }
 namespace Indigo.Sinapsis.Core.Extentions.Enumeration { }
 namespace Indigo.Sinapsis.Core.IFF { }
@@ -88,6 +91,7 @@ namespace Indigo.Sinapsis.Core.Service.Membership { }
 namespace Indigo.Sinapsis.Core.Service.Semantic { }
 namespace Indigo.Sinapsis.Core.Services.DataSource { }
 namespace Indigo.Sinapsis.Core.Services.Interface { }
+namespace Indigo.Sinapsis.UI.Kendo.Infrastructure { }
 namespace Indigo.Sinapsis.UI.Resources { }
 namespace Indigo.Sinapsis.UI.Structures.WebFilters { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Core { }
@@ -133,6 +137,7 @@ namespace System.Web.Script.Serialization { }
 namespace WebSite.Components { }
 namespace WebSite.CustomHtmlHelpers.SinapsisHelpers { }
 namespace WebSite.Domain.Bidding { }
+namespace WebSite.Extensions { }
 namespace WebSite.Helpers { }
 namespace WebSite.Helpers.ActionFilter { }
 namespace WebSite.Helpers.Extentions { }
@@ -144,6 +149,7 @@ namespace WebSite.Models.Extender.BiddingSystem { }
 namespace WebSite.Models.Extender.Membership { }
 namespace WebSite.Models.Mapping { }
 namespace WebSite.Models.Model { }
+namespace WebSite.Models.Plugin { }
 namespace WebSite.Models.Utils { }
 namespace WebSite.Services.MD_FILE { }
 namespace WebSite.Services.PAYPAL { }

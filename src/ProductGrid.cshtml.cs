@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_ContractSystem_ProductGrid_cshtml), @"mvc.1.0.view", @"/Views/ContractSystem/ProductGrid.cshtml")]
 namespace AspNetCore
 {
     #line hidden
@@ -176,7 +177,7 @@ using Microsoft.AspNetCore.Http;
 
         .Sort(sort =>
         {
-            sort.Add("ProductSKU").Ascending(); //Initial ordering field
+            sort.Add("Product.ProductSKU").Ascending(); //Initial ordering field
         })
         .PageSize(10)               //Numero de registros por página
         .ServerPaging(true)         //Paginado realizado por el servidor

@@ -102,21 +102,6 @@ namespace WebSite.Controllers
         public IActionResult ReadGridOffer(Guid BiddingID, Guid ProductID, [DataSourceRequest] DataSourceRequest request)
             => Json(Shown(Offers(BiddingID, ProductID).Include(o => o.BiddingProduct).ThenInclude(p => p.Product).OrderBy(o => o.Price).ToList()).ToDataSourceResult(request));
 
-        /// <summary>Offers as the offers' grids show them: one without an option shows as not awarded (option 0), one
-        /// without the supplier's product or its quality shows its own price and no quality.</summary>
-        private List<BiddingOfferSupplier<Guid>> Shown(List<BiddingOfferSupplier<Guid>> offers)
-        {
-            var none = Db.AwardedOption.FirstOrDefault(o => o.AwardedOptionOrder == 0);
-            var unknown = new Indigo.Sinapsis.Core.Domain.IFF.ProductQuality<Guid> { ProductQualityValue = "", ProductQualityIcon = Url.Content("~/images/quality-none.svg") };
-            foreach (var offer in offers)
-            {
-                offer.AwardedOption ??= none;
-                offer.ProductSupplierProduct ??= new Indigo.Sinapsis.Core.Domain.Product.ProductSupplierProduct<Guid> { Price = offer.Price };
-                offer.ProductSupplierProduct.ProductQuality ??= unknown;
-            }
-            return offers;
-        }
-
         /// <summary>Saves the quality chosen for each changed offer (the batch the grid posts as models[i]).</summary>
         [HttpPost]
         public IActionResult UpdateProductQuality([DataSourceRequest] DataSourceRequest request)

@@ -154,7 +154,8 @@ namespace WebSite.Controllers
                 };
                 Db.Add(contract);
                 foreach (var offer in offers)
-                    Db.Add(new ContractProduct<Guid> { Contract = contract, ProductID = offer.BiddingProduct.ProductID, Quantity = offer.Quantity, Price = offer.Price });
+                    Db.Add(new ContractProduct<Guid> { Contract = contract, ProductID = offer.BiddingProduct.ProductID, ContractProductQuantity = offer.Quantity, Price = offer.Price,
+                        ContractProductDeliveryDate = offer.BiddingProduct.BiddingProductDeliveryDate, ContractProductComment = offer.BiddingProduct.BiddingProductComment, BiddingOfferSupplierID = offer.BiddingOfferSupplierID });
                 Db.SaveChanges();
                 email.Send(offers.Key.SupplierEmail, "Contrato " + contract.ContractCode,
                     "Se generó el contrato " + contract.ContractCode + " de la licitación " + bidding.BiddingName + " para los productos adjudicados.");

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.UI;
@@ -42,6 +43,21 @@ namespace WebSite.Controllers
                 ModelState.AddModelError("", "El registro está en uso y no puede eliminarse.");
             }
             return Json(Enumerable.Empty<T>().ToDataSourceResult(request, ModelState));
+        }
+
+        /// <summary>Offers as the offers' grids show them: one without an option shows as not awarded (option 0), one
+        /// without the supplier's product or its quality shows its own price and no quality.</summary>
+        protected List<Indigo.Sinapsis.Core.Domain.Bidding.BiddingOfferSupplier<Guid>> Shown(List<Indigo.Sinapsis.Core.Domain.Bidding.BiddingOfferSupplier<Guid>> offers)
+        {
+            var none = Db.AwardedOption.FirstOrDefault(o => o.AwardedOptionOrder == 0);
+            var unknown = new Indigo.Sinapsis.Core.Domain.IFF.ProductQuality<Guid> { ProductQualityValue = "", ProductQualityIcon = Url.Content("~/images/quality-none.svg") };
+            foreach (var offer in offers)
+            {
+                offer.AwardedOption ??= none;
+                offer.ProductSupplierProduct ??= new Indigo.Sinapsis.Core.Domain.Product.ProductSupplierProduct<Guid> { Price = offer.Price };
+                offer.ProductSupplierProduct.ProductQuality ??= unknown;
+            }
+            return offers;
         }
     }
 }

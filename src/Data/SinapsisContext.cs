@@ -77,6 +77,8 @@ namespace WebSite.Data
         public DbSet<ContractStatus<Guid>> ContractStatus { get; set; }
         public DbSet<Contract<Guid>> Contract { get; set; }
         public DbSet<ContractProduct<Guid>> ContractProduct { get; set; }
+        public DbSet<ContractCategory<Guid>> ContractCategory { get; set; }
+        public DbSet<JoinContract<Guid>> JoinContract { get; set; }
         public DbSet<PurchaseOrderStatus<Guid>> PurchaseOrderStatus { get; set; }
         public DbSet<PurchaseOrder<Guid>> PurchaseOrder { get; set; }
         public DbSet<BiddingCustomer<Guid>> BiddingCustomer { get; set; }
@@ -94,6 +96,7 @@ namespace WebSite.Data
         {
             foreach (var entity in modelBuilder.Model.GetEntityTypes().ToList())
                 modelBuilder.Entity(entity.ClrType).HasKey(entity.ClrType.Name.Split('`')[0] + "ID");
+            modelBuilder.Entity<JoinContract<Guid>>().HasOne(j => j.Contract_Join).WithMany().HasForeignKey(j => j.Contract_JoinID);
         }
     }
 }

@@ -219,6 +219,7 @@ namespace Kendo.Mvc.UI
         }
         public GridBoundColumnBuilder<T> Filterable(Action<GridBoundColumnFilterableBuilder> configurator) => Set("filterable", configurator);
         public GridBoundColumnBuilder<T> Filterable(bool value) => Set("filterable", value);
+        public GridBoundColumnBuilder<T> Editable(string handler) => Set("editable", Handler(handler));
     }
 
     public class GridBoundColumnFilterableBuilder : Settings<GridBoundColumnFilterableBuilder>

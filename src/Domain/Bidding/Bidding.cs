@@ -168,6 +168,7 @@ namespace Indigo.Sinapsis.Core.Domain.Bidding
         public Guid? AwardedOptionID { get; set; }
         public AwardedOption<TKey> AwardedOption { get; set; }
         public decimal MinimumQuantity { get; set; }
+        public decimal Discount { get; set; }
         public string Comment { get; set; }
         public Guid? ManufacturerID { get; set; }
         public Manufacturer<TKey> Manufacturer { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations.Schema;
 using Indigo.Sinapsis.Core.Domain.Bidding;
 
 namespace Indigo.Sinapsis.Core.Domain.Contract
@@ -25,8 +26,12 @@ namespace Indigo.Sinapsis.Core.Domain.Contract
         public DateTime ContractEndDate { get; set; }
         public TKey ContractStatusID { get; set; }
         public ContractStatus<TKey> ContractStatus { get; set; }
+        /// <summary>Why the contract was generated for a supplier other than the awarded one, when it was.</summary>
+        public Guid? GenerateContractReasonID { get; set; }
+        public IFF.GenerateContractReason<TKey> GenerateContractReason { get; set; }
     }
 
+    /// <summary>A product of a contract, from the supplier's offer in the bidding.</summary>
     public class ContractProduct<TKey>
     {
         public TKey ContractProductID { get; set; }
@@ -34,7 +39,33 @@ namespace Indigo.Sinapsis.Core.Domain.Contract
         public Contract<TKey> Contract { get; set; }
         public TKey ProductID { get; set; }
         public Product.Product<TKey> Product { get; set; }
-        public decimal Quantity { get; set; }
+        public decimal ContractProductQuantity { get; set; }
         public decimal Price { get; set; }
+        public DateTime? ContractProductDeliveryDate { get; set; }
+        public string ContractProductComment { get; set; }
+        /// <summary>The product is blocked in this contract, and may be given to another supplier.</summary>
+        public bool ContractProductLock { get; set; }
+        public Guid? BiddingOfferSupplierID { get; set; }
+        public BiddingOfferSupplier<TKey> BiddingOfferSupplier { get; set; }
+
+        [NotMapped]
+        public TKey BiddingID => Contract == null ? default : Contract.BiddingID;
+    }
+
+    public class ContractCategory<TKey>
+    {
+        public TKey ContractCategoryID { get; set; }
+        public TKey ContractID { get; set; }
+        public TKey CategoryID { get; set; }
+        public IFF.Category<TKey> Category { get; set; }
+    }
+
+    /// <summary>A contract joined to this one (Contract_Join), so that both are ordered together.</summary>
+    public class JoinContract<TKey>
+    {
+        public TKey JoinContractID { get; set; }
+        public TKey ContractID { get; set; }
+        public TKey Contract_JoinID { get; set; }
+        public Contract<TKey> Contract_Join { get; set; }
     }
 }

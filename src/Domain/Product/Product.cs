@@ -45,6 +45,8 @@ namespace Indigo.Sinapsis.Core.Domain.Product
         public TKey SupplierID { get; set; }
         public TKey ProductID { get; set; }
         public decimal Price { get; set; }
+        public Guid? TypeSaleTaxID { get; set; }
+        public TypeSaleTax<TKey> TypeSaleTax { get; set; }
         public Guid? ProductQualityID { get; set; }
         public ProductQuality<TKey> ProductQuality { get; set; }
     }
