@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_BiddingSystem_BCIndex_cshtml), @"mvc.1.0.view", @"/Views/BiddingSystem/BCIndex.cshtml")]
 namespace AspNetCore
 {
     #line hidden

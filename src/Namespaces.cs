@@ -38,6 +38,7 @@ namespace Indigo.Milefen.Correo.VO.DatosOS { }
 namespace Indigo.Milefen.Correo.VO.DetalleOS { }
 namespace Indigo.Milefen.Correo.VO.ListaGlosaCobro { }
 namespace Indigo.Milefen.Correo.VO.ListaGlosaOS { }
+namespace Indigo.Sinapsis.ComponentModel { }
 namespace Indigo.Sinapsis.Core.BLLs { }
 namespace Indigo.Sinapsis.Core.Configuration { }
 namespace Indigo.Sinapsis.Core.Cross { }
@@ -46,6 +47,7 @@ namespace Indigo.Sinapsis.Core.Data.Extension { }
 namespace Indigo.Sinapsis.Core.Domain.BBA { }
 namespace Indigo.Sinapsis.Core.Domain.BusinessRule { }
 namespace Indigo.Sinapsis.Core.Domain.CST { }
+namespace Indigo.Sinapsis.Core.Domain.Commercial { }
 namespace Indigo.Sinapsis.Core.Domain.Company { }
 namespace Indigo.Sinapsis.Core.Domain.Configuration { }
 namespace Indigo.Sinapsis.Core.Domain.Contrato { }
@@ -66,19 +68,25 @@ namespace Indigo.Sinapsis.Core.Domain.Places { }
 namespace Indigo.Sinapsis.Core.Domain.ProcessVisit { }
 namespace Indigo.Sinapsis.Core.Domain.Providers { }
 namespace Indigo.Sinapsis.Core.Domain.Providers.Requests { }
+namespace Indigo.Sinapsis.Core.Domain.Purchase { }
 namespace Indigo.Sinapsis.Core.Domain.RH { }
+namespace Indigo.Sinapsis.Core.Domain.Requisition { }
 namespace Indigo.Sinapsis.Core.Domain.SGR { }
 namespace Indigo.Sinapsis.Core.Domain.SSO { }
+namespace Indigo.Sinapsis.Core.Domain.Sale { }
 namespace Indigo.Sinapsis.Core.Domain.Security { }
 namespace Indigo.Sinapsis.Core.Domain.Semantic { }
 namespace Indigo.Sinapsis.Core.Domain.SuperAdmin { }
 namespace Indigo.Sinapsis.Core.Domain.System2 { }
 namespace Indigo.Sinapsis.Core.Domain.Tasks { }
+namespace Indigo.Sinapsis.Core.Domain.Tax { }
 namespace Indigo.Sinapsis.Core.Domain.Transport { }
+namespace Indigo.Sinapsis.Core.Domain.User { }
 namespace Indigo.Sinapsis.Core.Exceptions { }
 namespace Indigo.Sinapsis.Core.Extension { }
 namespace Indigo.Sinapsis.Core.Extensions { }
 namespace Indigo.Sinapsis.Core.Extentions.Enumeration { }
+namespace Indigo.Sinapsis.Core.Helpers { }
 namespace Indigo.Sinapsis.Core.IFF { }
 namespace Indigo.Sinapsis.Core.Infrastructure.Utility { }
 namespace Indigo.Sinapsis.Core.Models { }
@@ -97,6 +105,7 @@ namespace Indigo.Sinapsis.UI.Structures.WebFilters { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Core { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Menu { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Models { }
+namespace Indigo.Sinapsis.UI.WebAdmin.Models.BiddingSystem { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Models.CST { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Models.Configuration { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Models.Core { }
@@ -117,6 +126,7 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Models.Transport { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Models.ViewModels { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Models.Widgets { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Settings { }
+namespace Indigo.Sinapsis.UI.WebAdmin.ViewModel.Administration { }
 namespace Indigo.Sinapsis.UI.WebAdmin.ViewModel.Extender.BiddingSystem { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Views.Framework { }
 namespace Indigo.Sinapsis.UI.WebAdmin.Web.Controllers { }
@@ -144,6 +154,7 @@ namespace WebSite.Helpers.Extentions { }
 namespace WebSite.Helpers.Sinapsis { }
 namespace WebSite.Models { }
 namespace WebSite.Models.Async { }
+namespace WebSite.Models.Context { }
 namespace WebSite.Models.DataSources { }
 namespace WebSite.Models.Extender.BiddingSystem { }
 namespace WebSite.Models.Extender.Membership { }
@@ -151,6 +162,7 @@ namespace WebSite.Models.Mapping { }
 namespace WebSite.Models.Model { }
 namespace WebSite.Models.Plugin { }
 namespace WebSite.Models.Utils { }
+namespace WebSite.Resources { }
 namespace WebSite.Services.MD_FILE { }
 namespace WebSite.Services.PAYPAL { }
 namespace WebSite.Services.PAYZEN { }

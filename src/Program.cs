@@ -35,6 +35,9 @@ app.UseStaticFiles();
 var lib = Path.Combine(app.Environment.ContentRootPath, "node_modules");
 if (Directory.Exists(lib))
     app.UseStaticFiles(new StaticFileOptions { FileProvider = new PhysicalFileProvider(lib), RequestPath = "/lib" });
+var wizard = Path.GetFullPath(Path.Combine(app.Environment.ContentRootPath, "..", "stubs", "wizard"));
+if (Directory.Exists(wizard))
+    app.UseStaticFiles(new StaticFileOptions { FileProvider = new PhysicalFileProvider(wizard), RequestPath = "/assets/demo/default/custom/components/forms/wizard" });
 app.UseRouting();
 app.MapControllerRoute("areas", "{area:exists}/{controller=Home}/{action=Index}/{id?}");
 app.MapControllerRoute("visible", "{controller}/{action}/{id}/{visible}");

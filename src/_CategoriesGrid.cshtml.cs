@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_BiddingSystem_CategoryGrid_cshtml), @"mvc.1.0.view", @"/Views/BiddingSystem/CategoryGrid.cshtml")]
 namespace AspNetCore
 {
     using System;

@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_BiddingSystem_BCAddProduct_cshtml), @"mvc.1.0.view", @"/Views/BiddingSystem/BCAddProduct.cshtml")]
 namespace AspNetCore
 {
     using Microsoft.AspNetCore.Mvc;

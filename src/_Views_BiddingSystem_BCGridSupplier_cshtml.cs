@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_BiddingSystem_BCGridSupplier_cshtml), @"mvc.1.0.view", @"/Views/BiddingSystem/BCGridSupplier.cshtml")]
 namespace AspNetCore
 {
     using System;
@@ -118,7 +119,7 @@ public class _Views_BiddingSystem_BCGridSupplier_cshtml: RazorPage<WebSite.Model
                                 .Type("aspnetmvc-ajax")
                                 .Sort(sort =>
                                 {
-                                    sort.Add("SupplierName").Ascending();
+                                    sort.Add("Supplier.SupplierName").Ascending();
                                 })
                                 .PageSize(10)
                                 .ServerPaging(true)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Indigo.Sinapsis.Core.Domain.Bidding;
 using Kendo.Mvc.Extensions;
@@ -30,8 +31,7 @@ namespace WebSite.Controllers
         public IActionResult AddCustomer(Guid id, bool visible)
         {
             if (!visible) return ViewComponent("UIMessageNoVisible");
-            ViewBag.Options = Db.Customer.Where(c => !Db.BiddingCustomer.Any(b => b.BiddingID == id && b.CustomerID == c.CustomerID))
-                .OrderBy(c => c.CustomerName).AsEnumerable().Select(c => new SelectListItem(c.CustomerName, c.CustomerID.ToString())).ToList();
+            ViewData["CustomerOptions"] = CustomerOptions(id);
             return PartialView(TabModel(id, true));
         }
 
@@ -39,8 +39,7 @@ namespace WebSite.Controllers
         public IActionResult AddCategory(Guid id, bool visible)
         {
             if (!visible) return ViewComponent("UIMessageNoVisible");
-            ViewBag.Options = Db.Category.Where(c => !Db.BiddingCategory.Any(b => b.BiddingID == id && b.CategoryID == c.CategoryID))
-                .OrderBy(c => c.CategoryName).AsEnumerable().Select(c => new SelectListItem(c.CategoryName, c.CategoryID.ToString())).ToList();
+            ViewData["CategoryOptions"] = CategoryOptions(id);
             return PartialView(TabModel(id, false));
         }
 
@@ -49,10 +48,25 @@ namespace WebSite.Controllers
         {
             if (!visible) return ViewComponent("UIMessageNoVisible");
             var model = TabModel(id, false);
-            var categories = Db.BiddingCategory.Where(c => c.BiddingID == id).Select(c => c.CategoryID);
-            model.ListSupplierByGroup = Db.Supplier.Where(s => !categories.Any() || Db.SupplierCategory.Any(c => c.SupplierID == s.SupplierID && categories.Contains(c.CategoryID)))
-                .Where(s => !Db.BiddingSupplier.Any(b => b.BiddingID == id && b.SupplierID == s.SupplierID)).OrderBy(s => s.SupplierName).ToList();
+            model.ListSupplierByGroup = InvitableSuppliers(id).ToList();
             return PartialView(model);
+        }
+
+        private List<SelectListItem> CustomerOptions(Guid id) => Options(Db.Customer
+            .Where(c => !Db.BiddingCustomer.Any(b => b.BiddingID == id && b.CustomerID == c.CustomerID)).OrderBy(c => c.CustomerName), c => c.CustomerName, c => c.CustomerID);
+
+        private List<SelectListItem> CategoryOptions(Guid id) => Options(Db.Category
+            .Where(c => !Db.BiddingCategory.Any(b => b.BiddingID == id && b.CategoryID == c.CategoryID)).OrderBy(c => c.CategoryName), c => c.CategoryName, c => c.CategoryID);
+
+        /// <summary>A list's options: the rows' text and key.</summary>
+        private static List<SelectListItem> Options<T>(IQueryable<T> rows, Func<T, string> text, Func<T, Guid> value)
+            => rows.AsEnumerable().Select(r => new SelectListItem(text(r), value(r).ToString())).ToList();
+
+        private IQueryable<Indigo.Sinapsis.Core.Domain.Supplier.Supplier<Guid>> InvitableSuppliers(Guid id)
+        {
+            var categories = Db.BiddingCategory.Where(c => c.BiddingID == id).Select(c => c.CategoryID);
+            return Db.Supplier.Where(s => !categories.Any() || Db.SupplierCategory.Any(c => c.SupplierID == s.SupplierID && categories.Contains(c.CategoryID)))
+                .Where(s => !Db.BiddingSupplier.Any(b => b.BiddingID == id && b.SupplierID == s.SupplierID)).OrderBy(s => s.SupplierName);
         }
 
         public IActionResult GridSupplier(Guid id) => PartialView(TabModel(id, true));

@@ -50,6 +50,11 @@ namespace Indigo.Sinapsis.Core.Domain.Bidding
         /// <summary>The supplier chosen in a form of the bidding's pages (not stored).</summary>
         [NotMapped]
         public Supplier.Supplier<TKey> Supplier { get; set; }
+        /// <summary>The award criteria template and criterion chosen in the wizard's criteria step (not stored).</summary>
+        [NotMapped]
+        public PodiumCriteriaTemplate<TKey> PodiumCriteriaTemplate { get; set; }
+        [NotMapped]
+        public PodiumCriteria<TKey> PodiumCriteria { get; set; }
 
         /// <summary>The traffic light of the closing date: past, within a week, or later.</summary>
         public string Semaforo => BiddingEndDate < DateTime.Now ? "<span class='badge badge-danger'>Vencida</span>"

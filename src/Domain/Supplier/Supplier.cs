@@ -11,6 +11,7 @@ namespace Indigo.Sinapsis.Core.Domain.Supplier
         public string SupplierEmail { get; set; }
         /// <summary>The supplier's score, 0 to 100.</summary>
         public decimal SupplierEvaluation { get; set; }
+        public bool IsActive { get; set; } = true;
     }
 
     public class SupplierCertification<TKey>

@@ -8,6 +8,7 @@ function AddProduct(e) {
         BiddingProductQuantity: item.BiddingProductQuantity,
         BiddingProductDeliveryDate: item.BiddingProductDeliveryDate ? kendo.toString(item.BiddingProductDeliveryDate, "s") : "",
         BiddingProductComment: item.BiddingProductComment || "",
+        ManufacturerID: item.ManufacturerID || "",
         ManufacturerRequired: item.ManufacturerRequired
     }).done(function () {
         grid.dataSource.read();

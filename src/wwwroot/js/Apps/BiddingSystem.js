@@ -9,14 +9,14 @@ var DeleteCustomer = Delete;
 var DeleteCategory = Delete;
 var DeleteSupplier = Delete;
 
-// Adds the customer or category chosen in the tab's list ("Customer" or "Category") to the bidding.
+// Adds the customer, category or supplier chosen in the list ("Customer", "Category" or "Supplier") to the bidding.
 function addToBidding(kind) {
     var list = $("#add" + kind), data = {};
     if (!list.val()) return;
     data[kind + "ID"] = list.val();
     $.post("/BiddingSystem/AddBidding" + kind + "/" + $("#Domain_BiddingID").val(), data).done(function () {
         list.find("option:selected").remove();
-        $(kind === "Customer" ? "#gridbiddingcustomer" : "#gridcategoryedit, #gridcategory").each(function () {
+        $({ Customer: "#gridbiddingcustomer", Category: "#gridcategoryedit, #gridcategory", Supplier: "#gridsupplierBC" }[kind]).each(function () {
             $(this).data("kendoGrid").dataSource.read();
         });
     });

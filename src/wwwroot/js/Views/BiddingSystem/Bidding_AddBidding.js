@@ -1,5 +1,5 @@
 // The bidding header (AddBidding): the closing date follows the start date, and the buttons save the bidding,
-// send it as an Excel file by mail, finish it, and generate its contracts from the window.
+// (opening the page again on it, the wizard's when in the wizard), send it as an Excel file by mail, finish it, and generate its contracts from the window.
 function startchange() {
     var start = this.value(), end = $("#enddate").data("kendoDateTimePicker");
     if (!start || !end) return;
@@ -51,7 +51,7 @@ $(function () {
         if (win) win.close();
         $("#btnAddBidding").on("click", function () {
             $.post("/BiddingSystem/SaveBidding", biddingFields()).done(function (result) {
-                location.href = "/BiddingSystem/Index/" + result.BiddingID;
+                location.href = "/BiddingSystem/" + ($("#m_wizard").length ? "BCIndex/" : "Index/") + result.BiddingID;
             }).fail(biddingFailure);
         });
         $("#ExportBiddingtoExcel").on("click", function () {
