@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 [assembly: global::Microsoft.AspNetCore.Mvc.Razor.Compilation.RazorViewAttribute(@"/Modules/PurchasePlanning/Views/AddProducts.cshtml", typeof(AspNetCore._Views_PurchasePlanning_AddProducts_cshtml))]
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_PurchasePlanning_AddProducts_cshtml), @"mvc.1.0.view", @"/Modules/PurchasePlanning/Views/AddProducts.cshtml")]
 namespace AspNetCore
 {
     using System;

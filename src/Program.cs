@@ -31,6 +31,7 @@ var app = builder.Build();
 using (var scope = app.Services.CreateScope())
     Seed.Run(scope.ServiceProvider.GetRequiredService<SinapsisContext>());
 
+Indigo.Sinapsis.UI.WebAdmin.Infraestructure.AppSettingsConfigurationStatic.TimeZoneValue = app.Configuration.GetValue<double>("TimeZoneValue");
 app.UseStaticFiles();
 var lib = Path.Combine(app.Environment.ContentRootPath, "node_modules");
 if (Directory.Exists(lib))

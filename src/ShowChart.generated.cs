@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_PurchasePlanning_ShowChart_cshtml), @"mvc.1.0.view", @"/Views/PurchasePlanning/ShowChart.cshtml")]
 namespace AspNetCore
 {
     using AspNetCore._Resources._Components.JqueryStandard.JCheckBox.UIComponents_Views;

@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_PurchasePlanning_ViewPurchasePlanning_cshtml), @"mvc.1.0.view", @"/Views/PurchasePlanning/ViewPurchasePlanning.cshtml")]
 namespace AspNetCore
 {
     using System;
@@ -163,7 +164,7 @@ Write(Html.HiddenFor(m => m.Domain.PurchasePlanningID));
             BeginContext(6556, 986, false);
                    // The purchase period is a whole number of months from 1 to 12. Changing it
                    // calls the script's change() so the product rows are recalculated.
-                   Write(Html.Kendo().NumericTextBox().Name("periodo")
+                   Write(Html.Kendo().NumericTextBox().Name("PlanningTime")
                                         .Events(e => e.Change("change")).Format("#.#")
                                         .Decimals(0)
                                         .HtmlAttributes(new{ max = "12", min = "1", @required = "required", data_error = "Ingrese un valor entre 1 y 12.", @class = "text-camp", style = "height:35px !important;", DataVal = "PlanningTime" })
@@ -188,7 +189,7 @@ Write(Html.HiddenFor(m => m.Domain.PurchasePlanningID));
                        // one of these four values to show a selection. Changing it also
                        // recalculates the product rows.
                        Write(Html.Kendo().DropDownList()
-                                          .Name("promedio")
+                                          .Name("AverageType")
                                           .DataTextField("Text")
                                           .DataValueField("Value")
                                           .Events(e => e.Change("change"))
@@ -406,7 +407,7 @@ Write(Html.Kendo().Window()
                     var itemsAux = new Array();
 
                     if (result.length > 0) {
-                        $(result).each(function (e) {
+                        $(result[0]).each(function (e) {
 
                             itemsAux[this.Product] = [this.Average, this.QuantityToBuy];
 

@@ -44,6 +44,9 @@ namespace WebSite.Controllers
 
         public IActionResult ReadBidding([DataSourceRequest] DataSourceRequest request) => Json(Products.OrderBy(p => p.ProductSKU).ToDataSourceResult(request));
 
+        /// <summary>The products to choose for a purchase plan.</summary>
+        public IActionResult ReadViewProducts([DataSourceRequest] DataSourceRequest request) => ReadBidding(request);
+
         /// <summary>The products that the last Excel load created or changed.</summary>
         public IActionResult ReadUpdate([DataSourceRequest] DataSourceRequest request)
         {

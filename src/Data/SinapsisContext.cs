@@ -7,6 +7,7 @@ using Indigo.Sinapsis.Core.Domain.Customer;
 using Indigo.Sinapsis.Core.Domain.IFF;
 using Indigo.Sinapsis.Core.Domain.Membership;
 using Indigo.Sinapsis.Core.Domain.Product;
+using Indigo.Sinapsis.Core.Domain.PurchasePlanning;
 using Indigo.Sinapsis.Core.Domain.PurchaseOrder;
 using Indigo.Sinapsis.Core.Domain.Supplier;
 using Indigo.Sinapsis.Core.Domain.Team;
@@ -90,6 +91,9 @@ namespace WebSite.Data
         public DbSet<ProductSupplierProduct<Guid>> ProductSupplierProduct { get; set; }
         public DbSet<PodiumCriteriaTemplate<Guid>> PodiumCriteriaTemplate { get; set; }
         public DbSet<TemplatePodiumCriteriaTemplate<Guid>> TemplatePodiumCriteriaTemplate { get; set; }
+        public DbSet<PurchasePlanning<Guid>> PurchasePlanning { get; set; }
+        public DbSet<PurchasePlanningProduct<Guid>> PurchasePlanningProduct { get; set; }
+        public DbSet<ProductConsumption<Guid>> ProductConsumption { get; set; }
 
         /// <summary>Every entity X&lt;TKey&gt; is keyed by its XID.</summary>
         protected override void OnModelCreating(ModelBuilder modelBuilder)

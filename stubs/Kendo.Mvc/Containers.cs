@@ -1,9 +1,10 @@
 // Stand-in for Telerik UI for ASP.NET Core (Kendo.Mvc), written from this project's calls:
-// the Window and the TabStrip, whose tabs load their content from a URL.
+// the Window and the TabStrip, whose tabs load their content from a URL or hold it in the page.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.Encodings.Web;
+using Microsoft.AspNetCore.Html;
 using Microsoft.AspNetCore.Mvc.Rendering;
 
 namespace Kendo.Mvc.UI
@@ -40,6 +41,8 @@ namespace Kendo.Mvc.UI
 
         public TabStripBuilder(ViewContext viewContext) : base(viewContext, "kendoTabStrip") { }
 
+        public TabStripBuilder Animation(Action<TabStripAnimationBuilder> configurator) => Set("animation", new TabStripAnimationBuilder().Configure(configurator));
+
         public TabStripBuilder Items(Action<TabStripItemFactory> configurator)
         {
             configurator(new TabStripItemFactory(items));
@@ -60,7 +63,12 @@ namespace Kendo.Mvc.UI
                 list.InnerHtml.AppendHtml(li);
             }
             tag.InnerHtml.AppendHtml(list);
-            foreach (var item in items) tag.InnerHtml.AppendHtml(new TagBuilder("div"));
+            foreach (var item in items)
+            {
+                var pane = new TagBuilder("div");
+                if (item.Body?.Invoke(null) is IHtmlContent body) pane.InnerHtml.AppendHtml(body);
+                tag.InnerHtml.AppendHtml(pane);
+            }
             tag.WriteTo(writer, encoder);
         }
     }
@@ -88,5 +96,17 @@ namespace Kendo.Mvc.UI
         public TabStripItemBuilder Text(string text) { Label = text; return this; }
         public TabStripItemBuilder Selected(bool value) { IsSelected = value; return this; }
         public TabStripItemBuilder LoadContentFrom(string url) { Url = url; return this; }
+        /// <summary>The tab's markup, written in the page.</summary>
+        public TabStripItemBuilder Content(Func<object, object> body) { Body = body; return this; }
+        internal Func<object, object> Body { get; private set; }
+    }
+
+    /// <summary>How a tab's content shows: Open(o => o.Fade(FadeDirection.In)).</summary>
+    public class TabStripAnimationBuilder : Settings<TabStripAnimationBuilder>
+    {
+        internal Dictionary<string, object> Configure(Action<TabStripAnimationBuilder> configurator) { configurator(this); return Options; }
+
+        public TabStripAnimationBuilder Open(Action<TabStripAnimationBuilder> configurator) => Set("open", new TabStripAnimationBuilder().Configure(configurator));
+        public TabStripAnimationBuilder Fade(FadeDirection direction) => Set("effects", "fade:" + direction.ToString().ToLowerInvariant());
     }
 }

@@ -32,6 +32,34 @@ namespace Kendo.Mvc.UI
         public NumericTextBoxBuilder Format(string format) => Set("format", format);
         public NumericTextBoxBuilder Decimals(int value) => Set("decimals", value);
         public NumericTextBoxBuilder Step(double value) => Set("step", value);
+        public NumericTextBoxBuilder Value(double? value) => Set("value", value);
+        public NumericTextBoxBuilder Events(Action<DateTimePickerEventBuilder> configurator) => Set("change", new DateTimePickerEventBuilder().Configure(configurator));
+    }
+
+    public class DatePickerBuilder : WidgetBuilder<DatePickerBuilder>
+    {
+        public DatePickerBuilder(ViewContext viewContext) : base(viewContext, "kendoDatePicker") { }
+
+        protected override string Tag => "input";
+
+        public DatePickerBuilder Value(DateTime? value) => Set("value", value is DateTime d ? new JavaScript($"new Date({d.Year},{d.Month - 1},{d.Day})") : null);
+        public DatePickerBuilder Min(DateTime value) => Set("min", new JavaScript($"new Date({value.Year},{value.Month - 1},{value.Day})"));
+        public DatePickerBuilder Format(string format) => Set("format", format);
+    }
+
+    /// <summary>A list of fixed items (BindTo) to choose one from.</summary>
+    public class DropDownListBuilder : WidgetBuilder<DropDownListBuilder>
+    {
+        public DropDownListBuilder(ViewContext viewContext) : base(viewContext, "kendoDropDownList") { }
+
+        protected override string Tag => "input";
+
+        public DropDownListBuilder DataTextField(string field) => Set("dataTextField", field);
+        public DropDownListBuilder DataValueField(string field) => Set("dataValueField", field);
+        public DropDownListBuilder Value(string value) => Set("value", value);
+        public DropDownListBuilder BindTo(IEnumerable<SelectListItem> items)
+            => Set("dataSource", System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(items, i => new { i.Text, i.Value })));
+        public DropDownListBuilder Events(Action<DateTimePickerEventBuilder> configurator) => Set("change", new DateTimePickerEventBuilder().Configure(configurator));
     }
 
     /// <summary>A list of items each shown by a client template, read from an action.</summary>

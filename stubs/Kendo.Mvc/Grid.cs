@@ -166,6 +166,16 @@ namespace Kendo.Mvc.UI
             return column;
         }
 
+        /// <summary>The column of check boxes that select rows.</summary>
+        public GridActionColumnBuilder Select()
+        {
+            var column = new GridActionColumnBuilder(null);
+            column.Options.Remove("command");
+            column.Options["selectable"] = true;
+            Columns.Add(column);
+            return column;
+        }
+
         public GridActionColumnBuilder Command(Action<GridActionCommandFactory<T>> configurator)
         {
             var factory = new GridActionCommandFactory<T>();

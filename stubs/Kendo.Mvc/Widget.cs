@@ -135,6 +135,10 @@ namespace Kendo.Mvc.UI
         public DateTimePickerBuilder DateTimePicker() => new DateTimePickerBuilder(Html.ViewContext);
         public UploadBuilder Upload() => new UploadBuilder(Html.ViewContext);
         public ListViewBuilder<T> ListView<T>() where T : class => new ListViewBuilder<T>(Html.ViewContext);
+        public TextBoxBuilder TextBox() => new TextBoxBuilder(Html.ViewContext);
+        public NumericTextBoxBuilder NumericTextBox() => new NumericTextBoxBuilder(Html.ViewContext);
+        public DatePickerBuilder DatePicker() => new DatePickerBuilder(Html.ViewContext);
+        public DropDownListBuilder DropDownList() => new DropDownListBuilder(Html.ViewContext);
     }
 
     public class WidgetFactory<TModel> : WidgetFactory
@@ -161,4 +165,6 @@ namespace Kendo.Mvc.UI
     public enum GridFilterMode { Menu, Row }
 
     public enum GridEditMode { InLine, InCell, PopUp }
+
+    public enum FadeDirection { In, Out }
 }
