@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_PurchaseOrderSystem_GridPurchaseOrder_cshtml), @"mvc.1.0.view", @"/Views/PurchaseOrderSystem/GridPurchaseOrder.cshtml")]
 namespace AspNetCore
 {
     using System;
@@ -86,7 +87,7 @@ if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("gri
     .Sortable().Pageable().Filterable(ftb => ftb.Mode(GridFilterMode.Menu))
         .DataSource(dataSource => dataSource.Custom()
                 .Type("aspnetmvc-ajax")
-                .Sort(sort => { sort.Add("ProductSKU").Ascending(); }).PageSize(15).ServerPaging(true).ServerSorting(true).ServerFiltering(true).Transport(transport =>
+                .Sort(sort => { sort.Add("PurchaseOrderCode").Ascending(); }).PageSize(15).ServerPaging(true).ServerSorting(true).ServerFiltering(true).Transport(transport =>
                 {
                     // The current status ID goes with every read request as idStage, so the server
                     // returns only orders of that status.

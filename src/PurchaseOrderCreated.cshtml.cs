@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore._Views_PurchaseOrderSystem_PurchaseOrderCreated_cshtml), @"mvc.1.0.view", @"/Views/PurchaseOrderSystem/PurchaseOrderCreated.cshtml")]
 namespace AspNetCore
 {
     #line 7 "C:\Git\software_sinapsis_v2\Backup\WebBackup\D\GIT\software_sinapsis\web\Indigo.Sinapsis.UI.WebAdmin\Views\PurchaseOrderSystem\PurchaseOrderCreated.cshtml"

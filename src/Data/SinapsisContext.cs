@@ -82,6 +82,8 @@ namespace WebSite.Data
         public DbSet<JoinContract<Guid>> JoinContract { get; set; }
         public DbSet<PurchaseOrderStatus<Guid>> PurchaseOrderStatus { get; set; }
         public DbSet<PurchaseOrder<Guid>> PurchaseOrder { get; set; }
+        public DbSet<PurchaseOrderProduct<Guid>> PurchaseOrderProduct { get; set; }
+        public DbSet<PurchaseOrderProductDetail<Guid>> PurchaseOrderProductDetail { get; set; }
         public DbSet<BiddingCustomer<Guid>> BiddingCustomer { get; set; }
         public DbSet<Concurrence<Guid>> Concurrence { get; set; }
         public DbSet<ConcurrenceUser<Guid>> ConcurrenceUser { get; set; }

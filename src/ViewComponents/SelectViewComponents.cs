@@ -107,3 +107,17 @@ namespace WebSite.ViewComponents
         });
     }
 }
+
+namespace WebSite.ViewComponents
+{
+    /// <summary>The customers' addresses, to deliver a purchase order to.</summary>
+    public class UICBCustomerAddressViewComponent(SinapsisContext db) : ViewComponent
+    {
+        public IViewComponentResult Invoke(bool Enable, string Name) => View("~/Views/Shared/Components/Select.cshtml", new SelectComponentModel
+        {
+            Name = Name, Enable = Enable,
+            Items = db.CustomerAddress.OrderBy(a => a.CustomerAddressDescription).AsEnumerable()
+                .Select(a => new SelectListItem(a.CustomerAddressDescription + " " + a.AddressNumber, a.CustomerAddressID.ToString())).ToList(),
+        });
+    }
+}

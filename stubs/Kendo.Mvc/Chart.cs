@@ -1,12 +1,13 @@
 // Stand-in for Telerik UI for ASP.NET Core (Kendo.Mvc), written from this project's calls:
 // the Chart (pie, donut and bar series read from an action) and the DateTimePicker.
 using System;
+using Kendo.Mvc.UI;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Rendering;
 
-namespace Kendo.Mvc.UI
+namespace Kendo.Mvc.UI.Fluent
 {
     public enum ChartLegendPosition { Top, Bottom, Left, Right }
 

@@ -1,13 +1,14 @@
 // Stand-in for Telerik UI for ASP.NET Core (Kendo.Mvc), written from this project's calls:
 // the Window and the TabStrip, whose tabs load their content from a URL or hold it in the page.
 using System;
+using Kendo.Mvc.UI;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.Encodings.Web;
 using Microsoft.AspNetCore.Html;
 using Microsoft.AspNetCore.Mvc.Rendering;
 
-namespace Kendo.Mvc.UI
+namespace Kendo.Mvc.UI.Fluent
 {
     public class WindowBuilder : WidgetBuilder<WindowBuilder>
     {

@@ -1,13 +1,14 @@
 // Stand-in for Telerik UI for ASP.NET Core (Kendo.Mvc), written from this project's calls:
-// the builders of a widget's data source (transport, schema, sort, events).
+// the builders of a widget's data source (transport, schema, sort, group, aggregates, events).
 using System;
+using Kendo.Mvc.UI;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using Microsoft.AspNetCore.Mvc;
 
-namespace Kendo.Mvc.UI
+namespace Kendo.Mvc.UI.Fluent
 {
     public class DataSourceBuilder<T> : IKendoOptions where T : class
     {
@@ -52,11 +53,18 @@ namespace Kendo.Mvc.UI
         public CustomDataSourceBuilder<T> ServerFiltering(bool value = true) => Set("serverFiltering", value);
         public CustomDataSourceBuilder<T> Batch(bool value) => Set("batch", value);
 
-        public CustomDataSourceBuilder<T> Group(Action<DataSourceSortDescriptorFactory<T>> configurator)
+        public CustomDataSourceBuilder<T> Group(Action<DataSourceGroupDescriptorFactory<T>> configurator)
         {
-            var factory = new DataSourceSortDescriptorFactory<T>();
+            var factory = new DataSourceGroupDescriptorFactory<T>();
             configurator(factory);
             return Set("group", factory.Sorts.ConvertAll(s => s.Options));
+        }
+
+        public CustomDataSourceBuilder<T> Aggregates(Action<DataSourceAggregateDescriptorFactory<T>> configurator)
+        {
+            var factory = new DataSourceAggregateDescriptorFactory<T>();
+            configurator(factory);
+            return Set("aggregate", factory.Aggregates);
         }
 
         public CustomDataSourceBuilder<T> Sort(Action<DataSourceSortDescriptorFactory<T>> configurator)
@@ -116,6 +124,30 @@ namespace Kendo.Mvc.UI
             var sort = new DataSourceSortDescriptorBuilder<T>(member);
             Sorts.Add(sort);
             return sort;
+        }
+    }
+
+    public class DataSourceGroupDescriptorFactory<T> : DataSourceSortDescriptorFactory<T> where T : class { }
+
+    /// <summary>The aggregates a grid's footers read: Add(field).Sum(), chained.</summary>
+    public class DataSourceAggregateDescriptorFactory<T> : Settings<DataSourceAggregateDescriptorFactory<T>> where T : class
+    {
+        internal List<Dictionary<string, object>> Aggregates { get; } = new List<Dictionary<string, object>>();
+
+        public DataSourceAggregateDescriptorBuilder<T> Add<TValue>(Expression<Func<T, TValue>> expression) => new DataSourceAggregateDescriptorBuilder<T>(this, MemberPath(expression));
+    }
+
+    public class DataSourceAggregateDescriptorBuilder<T> where T : class
+    {
+        private readonly DataSourceAggregateDescriptorFactory<T> factory;
+        private readonly string field;
+
+        public DataSourceAggregateDescriptorBuilder(DataSourceAggregateDescriptorFactory<T> factory, string field) { this.factory = factory; this.field = field; }
+
+        public DataSourceAggregateDescriptorFactory<T> Sum()
+        {
+            factory.Aggregates.Add(new Dictionary<string, object> { ["field"] = field, ["aggregate"] = "sum" });
+            return factory;
         }
     }
 

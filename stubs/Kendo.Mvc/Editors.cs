@@ -1,13 +1,14 @@
 // Stand-in for Telerik UI for ASP.NET Core (Kendo.Mvc), written from this project's calls:
 // the editor widgets (TextBox, Button, ComboBox) and the read-only data source of a list widget.
 using System;
+using Kendo.Mvc.UI;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.Encodings.Web;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Rendering;
 
-namespace Kendo.Mvc.UI
+namespace Kendo.Mvc.UI.Fluent
 {
     public class TextBoxBuilder : WidgetBuilder<TextBoxBuilder>
     {

@@ -1,6 +1,7 @@
 // Stand-in for Telerik UI for ASP.NET Core (Kendo.Mvc), written from this project's calls:
 // the Grid builder and its column, command and settings builders.
 using System;
+using Kendo.Mvc.UI;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq.Expressions;
@@ -8,7 +9,7 @@ using System.Text.Encodings.Web;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.AspNetCore.Mvc.ViewFeatures;
 
-namespace Kendo.Mvc.UI
+namespace Kendo.Mvc.UI.Fluent
 {
     public class GridBuilder<T> : WidgetBuilder<GridBuilder<T>> where T : class
     {
@@ -24,7 +25,7 @@ namespace Kendo.Mvc.UI
             return Set("columns", factory.Columns.FindAll(c => !c.IsHidden).ConvertAll(c => c.Options));
         }
 
-        public GridBuilder<T> Reorderable(Action<GridReorderableSettingsBuilder> configurator) => Set("reorderable", configurator);
+        public GridBuilder<T> Reorderable(Action<GridReorderingSettingsBuilder> configurator) => Set("reorderable", configurator);
         public GridBuilder<T> Resizable(Action<GridResizingSettingsBuilder> configurator) => Set("resizable", configurator);
         public GridBuilder<T> Filterable(Action<GridFilterableSettingsBuilder> configurator) => Set("filterable", configurator);
         public GridBuilder<T> Sortable() => Set("sortable", true);
@@ -114,9 +115,9 @@ namespace Kendo.Mvc.UI
         public GridScrollSettingsBuilder Enabled(bool value) => Set("enabled", value);
     }
 
-    public class GridReorderableSettingsBuilder : Settings<GridReorderableSettingsBuilder>
+    public class GridReorderingSettingsBuilder : Settings<GridReorderingSettingsBuilder>
     {
-        public GridReorderableSettingsBuilder Columns(bool value) => Set("columns", value);
+        public GridReorderingSettingsBuilder Columns(bool value) => Set("columns", value);
     }
 
     public class GridResizingSettingsBuilder : Settings<GridResizingSettingsBuilder>
@@ -222,6 +223,7 @@ namespace Kendo.Mvc.UI
         }
 
         public GridBoundColumnBuilder<T> Hidden(bool value = true) => Set("hidden", value);
+        public GridBoundColumnBuilder<T> ClientFooterTemplate(string template) => Set("footerTemplate", template);
         public GridBoundColumnBuilder<T> ClientTemplate(string template)
         {
             customTemplate = true;

@@ -2,6 +2,7 @@
 // the factory behind Html.Kendo() and the base that every widget builder shares. A builder
 // writes what the Kendo UI jQuery widget takes: its element, then a script that creates it.
 using System;
+using Kendo.Mvc.UI.Fluent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
