@@ -57,6 +57,13 @@ function catalogCancel(button) {
     form.load(form.data("url") + "?" + (form.data("init") || ""));
 }
 
+// The handler of a failed call: the server's Message, else the fallback given.
+function failure(fallback) {
+    return function (xhr) {
+        alert((xhr.responseJSON && xhr.responseJSON.Message) || fallback || "No se pudo completar la operación.");
+    };
+}
+
 // One ajax call: Proxy(method, url, data, contentType, success, error, dataType).
 function Proxy(type, url, data, contentType, success, error, dataType) {
     return $.ajax({

@@ -44,7 +44,7 @@ $(function () {
                 var win = $("#winProduct").data("kendoWindow");
                 if (win) win.close();
                 $("#gridprincipalproducts").each(function () { $(this).data("kendoGrid").dataSource.read(); });
-            }).fail(function (xhr) { alert((xhr.responseJSON && xhr.responseJSON.Message) || "No se pudo adjudicar."); });
+            }).fail(failure("No se pudo adjudicar."));
         });
     });
 });

@@ -8,10 +8,6 @@ function podiumRead() {
     $("#gridpodiumcriteria").data("kendoGrid").dataSource.read();
 }
 
-function podiumFailure(xhr) {
-    alert((xhr.responseJSON && xhr.responseJSON.Message) || "No se pudo completar la operación.");
-}
-
 function DeletePodiumCriteria(e) {
     e.preventDefault();
     var item = this.dataItem($(e.currentTarget).closest("tr"));
@@ -24,7 +20,7 @@ $(function () {
     setTimeout(function () {
         $("#addpodiumcriteriatemplate").on("click", function () {
             $.post("/BiddingSystem/LoadPodiumCriteriaTemplate/" + podiumBidding(), { PodiumCriteriaTemplateID: $("#PodiumCriteriaTemplateID").val() })
-                .done(podiumRead).fail(podiumFailure);
+                .done(podiumRead).fail(failure());
         });
         $("#addpodiumcriteria").on("click", function () {
             $.post("/BiddingSystem/AddBiddingPodiumCriteria/" + podiumBidding(), {
@@ -32,7 +28,7 @@ $(function () {
                 BiddingPodiumCriteriaWeight: $("#BiddingPodiumCriteriaTemplateWeight").data("kendoNumericTextBox").value(),
                 BiddingPodiumCriteriaFirstUnequal: $("#Domain_BiddingPodiumCriteriaFirstUnequal").is(":checked"),
                 BiddingPodiumCriteriaSecondUnequal: $("#Domain_BiddingPodiumCriteriaSecondUnequal").is(":checked")
-            }).done(podiumRead).fail(podiumFailure);
+            }).done(podiumRead).fail(failure());
         });
     });
 });

@@ -13,5 +13,5 @@ function AddProduct(e) {
     }).done(function () {
         grid.dataSource.read();
         $("#gridoffernot").each(function () { $(this).data("kendoGrid").dataSource.read(); });
-    }).fail(function (xhr) { alert((xhr.responseJSON && xhr.responseJSON.Message) || "No se pudo agregar el producto."); });
+    }).fail(failure("No se pudo agregar el producto."));
 }

@@ -32,16 +32,12 @@ function biddingFields() {
     };
 }
 
-function biddingFailure(xhr) {
-    alert((xhr.responseJSON && xhr.responseJSON.Message) || "No se pudo completar la operación.");
-}
-
 // Generates the contracts with the window's dates; each supplier is told by mail.
 function generateContract(id) {
     $.post("/BiddingSystem/GenerateContract/" + id, $("#ContractForm").serialize()).done(function (result) {
         alert(result.Generated + " contrato(s) generado(s). Se envió el aviso por correo a cada proveedor.");
         location.reload();
-    }).fail(biddingFailure);
+    }).fail(failure());
 }
 
 // Once the page's widgets are built (their ready handlers come after this script's).
@@ -52,16 +48,16 @@ $(function () {
         $("#btnAddBidding").on("click", function () {
             $.post("/BiddingSystem/SaveBidding", biddingFields()).done(function (result) {
                 location.href = "/BiddingSystem/" + ($("#m_wizard").length ? "BCIndex/" : "Index/") + result.BiddingID;
-            }).fail(biddingFailure);
+            }).fail(failure());
         });
         $("#ExportBiddingtoExcel").on("click", function () {
             $.post("/BiddingSystem/ExportBidding/" + biddingId()).done(function () {
                 $("#msgfinegenerate").addClass("show");
-            }).fail(biddingFailure);
+            }).fail(failure());
         });
         $("#btnfinishbidding").on("click", function () {
             if (!confirm("¿Desea finalizar la licitación?")) return;
-            $.post("/BiddingSystem/FinishBidding/" + biddingId()).done(function () { location.reload(); }).fail(biddingFailure);
+            $.post("/BiddingSystem/FinishBidding/" + biddingId()).done(function () { location.reload(); }).fail(failure());
         });
         $("#btncontract").on("click", function () {
             var win = $("#wincontract").data("kendoWindow");

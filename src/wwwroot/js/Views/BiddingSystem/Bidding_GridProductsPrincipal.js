@@ -29,7 +29,7 @@ function editQuantityProduct(button) {
     if (quantity === null) return;
     $.post("/BiddingSystem/UpdateQuantityProduct/" + id, { quantity: quantity })
         .done(function () { $("#gridprincipalproducts").data("kendoGrid").dataSource.read(); })
-        .fail(function (xhr) { alert((xhr.responseJSON && xhr.responseJSON.Message) || "No se pudo cambiar la cantidad."); });
+        .fail(failure("No se pudo cambiar la cantidad."));
 }
 
 function openMassive(name, kind) {

@@ -27,7 +27,7 @@ function generateExtra(id) {
     $.post("/ContractSystem/GenerateContract/" + id, $("#SupplierExtraForm").serialize()).done(function (result) {
         alert("Se generó el contrato " + result.ContractCode + " y se avisó al proveedor por correo.");
         $("#winSupplier").data("kendoWindow").close();
-    }).fail(function (xhr) { alert((xhr.responseJSON && xhr.responseJSON.Message) || "No se pudo generar el contrato."); });
+    }).fail(failure("No se pudo generar el contrato."));
 }
 
 // Once the page's widgets are built.

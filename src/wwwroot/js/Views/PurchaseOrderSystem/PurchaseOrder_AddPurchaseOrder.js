@@ -10,10 +10,6 @@ function DeleteProduct(e) {
     this.dataSource.remove(this.dataItem($(e.currentTarget).closest("tr")));
 }
 
-function orderFailure(xhr) {
-    alert((xhr.responseJSON && xhr.responseJSON.Message) || "No se pudo guardar la orden de compra.");
-}
-
 $(function () {
     setTimeout(function () {
         var grid = $("#GridProductsFinal").data("kendoGrid");
@@ -48,7 +44,7 @@ $(function () {
             };
             $.ajax({ url: "/PurchaseOrderSystem/SavePurchaseOrder", method: "POST", contentType: "application/json", data: JSON.stringify(order) })
                 .done(function (result) { location.href = "/PurchaseOrderSystem/Index/" + result.PurchaseOrderID; })
-                .fail(orderFailure);
+                .fail(failure("No se pudo guardar la orden de compra."));
         });
     });
 });

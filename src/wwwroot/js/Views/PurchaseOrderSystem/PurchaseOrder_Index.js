@@ -14,6 +14,6 @@ $(function () {
         $.post("/PurchaseOrderSystem/RejectProduct", $("#RejectForm").serialize()).done(function () {
             $("#winreject").data("kendoWindow").close();
             $("#gridproductspurchase, #gridrejectedproducts").each(function () { $(this).data("kendoGrid").dataSource.read(); });
-        }).fail(function (xhr) { alert((xhr.responseJSON && xhr.responseJSON.Message) || "No se pudo rechazar el producto."); });
+        }).fail(failure("No se pudo rechazar el producto."));
     });
 });

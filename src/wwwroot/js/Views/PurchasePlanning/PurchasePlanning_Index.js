@@ -1,10 +1,6 @@
 // A purchase plan's page: the products grid (the plan's rows, those the add-products window inserts, keyed by
 // product, with the consumption and quantity to buy that the header recalculates), a product's charts in a
 // window, and saving the plan with its products.
-function planningFailure(xhr) {
-    alert((xhr.responseJSON && xhr.responseJSON.Message) || "No se pudo completar la operación.");
-}
-
 function showPlanningChart(e) {
     e.preventDefault();
     var item = this.dataItem($(e.currentTarget).closest("tr"));
@@ -37,7 +33,7 @@ function savePlanning() {
     };
     $.ajax({ url: "/PurchasePlanning/Save", method: "POST", contentType: "application/json", data: JSON.stringify(plan) })
         .done(function (result) { location.href = "/PurchasePlanning/Index/" + result.PurchasePlanningID; })
-        .fail(planningFailure);
+        .fail(failure());
 }
 
 $(function () {
