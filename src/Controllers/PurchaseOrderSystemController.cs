@@ -66,13 +66,17 @@ namespace WebSite.Controllers
         public IActionResult ReadPurchaseOrderProduct(Guid contractID, [DataSourceRequest] DataSourceRequest request) => Json(Available(contractID).ToDataSourceResult(request));
 
         private List<PurchaseOrderProduct<Guid>> Available(Guid contractID)
-            => Db.ContractProduct.Include(c => c.Product).Where(c => c.ContractID == contractID && !c.ContractProductLock).OrderBy(c => c.Product.ProductSKU).ToList()
+        {
+            var ordered = Db.PurchaseOrderProduct.Where(p => p.ContractProduct.ContractID == contractID).Select(p => new { p.ContractProductID, p.PurchaseOrderProductQuantity }).AsEnumerable()
+                .GroupBy(p => p.ContractProductID).ToDictionary(g => g.Key, g => g.Sum(p => p.PurchaseOrderProductQuantity));
+            return Db.ContractProduct.Include(c => c.Product).Where(c => c.ContractID == contractID && !c.ContractProductLock).OrderBy(c => c.Product.ProductSKU).AsEnumerable()
                 .Select(c => new PurchaseOrderProduct<Guid>
                 {
                     ContractProductID = c.ContractProductID, ContractProduct = c, ProductID = c.ProductID, Product = c.Product,
-                    PurchaseOrderProductQuantityAvailable = c.ContractProductQuantity - Db.PurchaseOrderProduct.Where(p => p.ContractProductID == c.ContractProductID).Sum(p => p.PurchaseOrderProductQuantity),
+                    PurchaseOrderProductQuantityAvailable = c.ContractProductQuantity - ordered.GetValueOrDefault(c.ContractProductID),
                 })
                 .Where(p => p.PurchaseOrderProductQuantityAvailable > 0).ToList();
+        }
 
         /// <summary>Creates the order (status of the first stage) with its lines, each within what its contract still has.</summary>
         [HttpPost]

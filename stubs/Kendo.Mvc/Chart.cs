@@ -86,17 +86,17 @@ namespace Kendo.Mvc.UI.Fluent
             ? new JavaScript($"new Date({d.Year},{d.Month - 1},{d.Day},{d.Hour},{d.Minute},{d.Second})") : null);
         public DateTimePickerBuilder Enable(bool value) => Set("enable", value);
         public DateTimePickerBuilder Format(string format) => Set("format", format);
-        public DateTimePickerBuilder Events(Action<DateTimePickerEventBuilder> configurator) => Set("change", new DateTimePickerEventBuilder().Configure(configurator));
+        public DateTimePickerBuilder Events(Action<ChangeEventBuilder> configurator) => Set("change", new ChangeEventBuilder().Configure(configurator));
     }
 
-    public class DateTimePickerEventBuilder : Settings<DateTimePickerEventBuilder>
+    public class ChangeEventBuilder : Settings<ChangeEventBuilder>
     {
-        internal JavaScript Configure(Action<DateTimePickerEventBuilder> configurator)
+        internal JavaScript Configure(Action<ChangeEventBuilder> configurator)
         {
             configurator(this);
             return Options.TryGetValue("change", out var handler) ? (JavaScript)handler : new JavaScript("null");
         }
 
-        public DateTimePickerEventBuilder Change(string handler) => Set("change", Handler(handler));
+        public ChangeEventBuilder Change(string handler) => Set("change", Handler(handler));
     }
 }

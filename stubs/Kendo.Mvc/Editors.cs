@@ -34,7 +34,7 @@ namespace Kendo.Mvc.UI.Fluent
         public NumericTextBoxBuilder Decimals(int value) => Set("decimals", value);
         public NumericTextBoxBuilder Step(double value) => Set("step", value);
         public NumericTextBoxBuilder Value(double? value) => Set("value", value);
-        public NumericTextBoxBuilder Events(Action<DateTimePickerEventBuilder> configurator) => Set("change", new DateTimePickerEventBuilder().Configure(configurator));
+        public NumericTextBoxBuilder Events(Action<ChangeEventBuilder> configurator) => Set("change", new ChangeEventBuilder().Configure(configurator));
     }
 
     public class DatePickerBuilder : WidgetBuilder<DatePickerBuilder>
@@ -60,7 +60,7 @@ namespace Kendo.Mvc.UI.Fluent
         public DropDownListBuilder Value(string value) => Set("value", value);
         public DropDownListBuilder BindTo(IEnumerable<SelectListItem> items)
             => Set("dataSource", System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(items, i => new { i.Text, i.Value })));
-        public DropDownListBuilder Events(Action<DateTimePickerEventBuilder> configurator) => Set("change", new DateTimePickerEventBuilder().Configure(configurator));
+        public DropDownListBuilder Events(Action<ChangeEventBuilder> configurator) => Set("change", new ChangeEventBuilder().Configure(configurator));
     }
 
     /// <summary>A list of items each shown by a client template, read from an action.</summary>
