@@ -97,12 +97,14 @@ namespace WebSite.Data
         public DbSet<PurchasePlanningProduct<Guid>> PurchasePlanningProduct { get; set; }
         public DbSet<ProductConsumption<Guid>> ProductConsumption { get; set; }
 
-        /// <summary>Every entity X&lt;TKey&gt; is keyed by its XID.</summary>
+        /// <summary>Every entity X&lt;TKey&gt; is keyed by its XID; a row that another row points at is not deleted.</summary>
         protected override void OnModelCreating(ModelBuilder modelBuilder)
         {
             foreach (var entity in modelBuilder.Model.GetEntityTypes().ToList())
                 modelBuilder.Entity(entity.ClrType).HasKey(entity.ClrType.Name.Split('`')[0] + "ID");
             modelBuilder.Entity<JoinContract<Guid>>().HasOne(j => j.Contract_Join).WithMany().HasForeignKey(j => j.Contract_JoinID);
+            foreach (var key in modelBuilder.Model.GetEntityTypes().SelectMany(e => e.GetForeignKeys()))
+                key.DeleteBehavior = DeleteBehavior.Restrict;
         }
     }
 }

@@ -13,11 +13,7 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
     {
         private readonly SiteFactory site;
 
-        public CategoryTests(SiteFactory site)
-        {
-            this.site = site;
-            site.Change(db => db.Category.RemoveRange(db.Category));
-        }
+        public CategoryTests(SiteFactory site) => this.site = site;
 
         private Guid Insert(string name, decimal weight)
         {
@@ -51,31 +47,36 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
         [Fact]
         public async Task GetListPagesSortsAndFilters()
         {
-            Insert("Alfa", 1);
-            Insert("Beta", 2);
-            Insert("Gama", 3);
-            var result = await site.PostJson("/Category/GetList", ("sort", "CategoryName-desc"), ("page", "1"), ("pageSize", "2"), ("filter", "CategoryName~contains~'a'"));
+            Insert("Alfa", 10);
+            Insert("Beta", 20);
+            Insert("Gama", 30);
+            var result = await site.PostJson("/Category/GetList", ("sort", "CategoryName-desc"), ("page", "1"), ("pageSize", "2"), ("filter", "CategoryName~contains~'a'~and~CategoryWeight~gte~10"));
             Assert.Equal(3, (int)result["Total"]);
             Assert.Equal(new[] { "Gama", "Beta" }, result["Data"].Select(r => (string)r["CategoryName"]));
 
-            result = await site.PostJson("/Category/GetList", ("sort", ""), ("filter", "CategoryWeight~gte~2~and~CategoryName~startswith~'g'"));
+            result = await site.PostJson("/Category/GetList", ("sort", ""), ("filter", "CategoryWeight~gte~20~and~CategoryName~startswith~'g'"));
             Assert.Equal("Gama", (string)result["Data"].Single()["CategoryName"]);
         }
 
         [Fact]
-        public async Task DeleteRemovesTheRow()
+        public async Task DeleteRemovesAnUnusedRowAndRefusesOneInUse()
         {
             var id = Insert("Borrar", 1);
             var result = await site.PostJson("/Category/Delete", ("CategoryID", id.ToString()), ("CategoryName", "Borrar"), ("CategoryWeight", "1"));
             Assert.Equal(JTokenType.Null, result["Errors"].Type);
             Assert.False(site.Db(db => db.Category.Any(c => c.CategoryID == id)));
+
+            var used = site.Db(db => db.Product.First(p => p.ProductSKU == "MED-001").CategoryID);
+            result = await site.PostJson("/Category/Delete", ("CategoryID", used.ToString()));
+            Assert.Contains("El registro está en uso y no puede eliminarse.", result["Errors"].ToString());
+            Assert.True(site.Db(db => db.Category.Any(c => c.CategoryID == used) && db.Product.Any(p => p.CategoryID == used) && db.SupplierCategory.Any(c => c.CategoryID == used)));
         }
 
         [Fact]
         public async Task FormAddsARowAndUpdatesItsName()
         {
             await site.PostJson("/Category/Add", ("Domain.CategoryID", Guid.Empty.ToString()), ("Domain.CategoryName", "Nueva"), ("Domain.CategoryWeight", "2.5"));
-            var added = site.Db(db => db.Category.Single());
+            var added = site.Db(db => db.Category.Single(c => c.CategoryName == "Nueva"));
             Assert.Equal(2.5m, added.CategoryWeight);
 
             var form = await site.CreateClient().GetStringAsync("/Category/Form/" + added.CategoryID);
@@ -83,7 +84,7 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             Assert.Contains("value=\"Nueva\"", form);
 
             await site.PostJson("/Category/Update", ("Domain.CategoryID", added.CategoryID.ToString()), ("Domain.CategoryName", "Renombrada"), ("Domain.CategoryWeight", "2.5"));
-            Assert.Equal("Renombrada", site.Db(db => db.Category.Single()).CategoryName);
+            Assert.Equal("Renombrada", site.Db(db => db.Category.Find(added.CategoryID)).CategoryName);
         }
     }
 }
