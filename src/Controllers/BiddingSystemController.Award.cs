@@ -13,9 +13,11 @@ namespace WebSite.Controllers
     // The award of one product of a bidding: its offers, their quality, and options 1 to 3, while the user holds the product.
     public partial class BiddingSystemController
     {
-        private IQueryable<BiddingOfferSupplier<Guid>> Offers(Guid bidding, Guid product) => Db.BiddingOfferSupplier
+        private IQueryable<BiddingOfferSupplier<Guid>> Offers() => Db.BiddingOfferSupplier
             .Include(o => o.BiddingSupplier).ThenInclude(s => s.Supplier).Include(o => o.AwardedOption).Include(o => o.ProductSupplierProduct).ThenInclude(p => p.ProductQuality)
-            .Include(o => o.BiddingProduct).ThenInclude(p => p.Bidding).Include(o => o.BiddingProduct).ThenInclude(p => p.Manufacturer)
+            .Include(o => o.BiddingProduct).ThenInclude(p => p.Bidding).Include(o => o.BiddingProduct).ThenInclude(p => p.Manufacturer);
+
+        private IQueryable<BiddingOfferSupplier<Guid>> Offers(Guid bidding, Guid product) => Offers()
             .Where(o => o.BiddingProduct.BiddingID == bidding && o.BiddingProduct.ProductID == product);
 
         private BiddingProduct<Guid> Line(Guid bidding, Guid product) => Db.BiddingProduct.Single(p => p.BiddingID == bidding && p.ProductID == product);
@@ -117,7 +119,8 @@ namespace WebSite.Controllers
                 else if (Quality(offer, value)) saved.Add(offer);
             }
             Db.SaveChanges();
-            return Json(saved.ToDataSourceResult(request, ModelState));
+            var ids = saved.Select(o => o.BiddingOfferSupplierID).ToList();
+            return Json(Shown(Offers().Where(o => ids.Contains(o.BiddingOfferSupplierID)).ToList()).ToDataSourceResult(request, ModelState));
         }
 
         /// <summary>Opens the product to a new award: its options are cleared.</summary>

@@ -21,7 +21,8 @@ namespace WebSite.Controllers
         /// each tab is given the value that lets it change a bidding that can still be edited.</summary>
         private BiddingViewModel TabModel(Guid id, bool changeWhenTrue)
         {
-            var bidding = Db.Bidding.Include(b => b.BiddingStatus).First(b => b.BiddingID == id);
+            // A bidding not saved yet has no rows: its tabs show empty.
+            var bidding = Db.Bidding.Include(b => b.BiddingStatus).FirstOrDefault(b => b.BiddingID == id) ?? new Bidding<Guid> { BiddingID = id, BiddingStatus = new BiddingStatus<Guid>() };
             var editable = !(bidding.BiddingStatus.BiddingStatusAward || bidding.BiddingStatus.BiddingStatusClosed);
             ViewBag.Editable = editable;
             return new BiddingViewModel { Domain = bidding, BiddingID = id, Identifier = id, StatusBidding = editable == changeWhenTrue, SubTabVisible = true, MemberShip = Membership.Get(Page) };
@@ -69,7 +70,7 @@ namespace WebSite.Controllers
                 .Where(s => !Db.BiddingSupplier.Any(b => b.BiddingID == id && b.SupplierID == s.SupplierID)).OrderBy(s => s.SupplierName);
         }
 
-        public IActionResult GridSupplier(Guid id) => PartialView(TabModel(id, true));
+        public IActionResult GridSupplier(Guid id) => PartialView(TabModel(id, false));
 
         [HttpPost]
         public IActionResult AddBiddingCustomer(Guid id, Guid CustomerID) => Join(new BiddingCustomer<Guid> { BiddingID = id, CustomerID = CustomerID });

@@ -139,12 +139,14 @@ namespace WebSite.Controllers
             var awarded = Db.BiddingOfferSupplier.Include(o => o.BiddingSupplier).ThenInclude(s => s.Supplier).Include(o => o.BiddingProduct)
                 .Where(o => o.BiddingProduct.BiddingID == id && o.AwardedOption.AwardedOptionOrder == 1).ToList();
             var generated = 0;
+            // The codes go on after the bidding's contracts of earlier generations.
+            var numbered = Db.Contract.Count(c => c.BiddingID == id);
             foreach (var offers in awarded.GroupBy(o => o.BiddingSupplier.Supplier))
             {
                 if (Db.Contract.Any(c => c.BiddingID == id && c.SupplierID == offers.Key.SupplierID)) continue;
                 var contract = new Contract<Guid>
                 {
-                    ContractCode = bidding.BiddingCode + "-" + (++generated).ToString("00"),
+                    ContractCode = bidding.BiddingCode + "-" + (numbered + ++generated).ToString("00"),
                     ContractName = bidding.BiddingName + " - " + offers.Key.SupplierName,
                     BiddingID = id,
                     SupplierID = offers.Key.SupplierID,

@@ -71,7 +71,10 @@ namespace Kendo.Mvc.UI.Fluent
         {
             var factory = new DataSourceSortDescriptorFactory<T>();
             configurator(factory);
-            return Set("sort", factory.Sorts.ConvertAll(s => s.Options));
+            // A second call adds its sorts after those of the first.
+            var sorts = Options.TryGetValue("sort", out var earlier) ? (List<Dictionary<string, object>>)earlier : new List<Dictionary<string, object>>();
+            sorts.AddRange(factory.Sorts.ConvertAll(s => s.Options));
+            return Set("sort", sorts);
         }
 
         public CustomDataSourceBuilder<T> Transport(Action<CustomDataSourceTransportBuilder> configurator)

@@ -168,6 +168,8 @@ namespace Kendo.Mvc.UI.Fluent
 
         public UploadAsyncSettingsBuilder Save(string action, string controller, object routeValues = null) => Set("saveUrl", url.Action(action, controller, routeValues));
         public UploadAsyncSettingsBuilder AutoUpload(bool value) => Set("autoUpload", value);
+        /// <summary>The form field the file is posted under (else the upload's name).</summary>
+        public UploadAsyncSettingsBuilder SaveField(string field) => Set("saveField", field);
     }
 
     public class UploadEventBuilder : Settings<UploadEventBuilder>

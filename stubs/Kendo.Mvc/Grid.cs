@@ -164,6 +164,8 @@ namespace Kendo.Mvc.UI.Fluent
                 values.Add(new Dictionary<string, object> { ["value"] = item.GetType().GetProperty(dataValueField).GetValue(item), ["text"] = item.GetType().GetProperty(dataTextField).GetValue(item) });
             var column = Bound(expression);
             column.Options["values"] = values;
+            // Kendo's list editor for values binds the chosen {text, value} item to a null field; this one binds the value itself.
+            column.Options["editor"] = new JavaScript("function (container, options) { kendo.ui.Editable.fn.options.editors.values(container, options); container.find('select').attr('data-value-primitive', true); }");
             return column;
         }
 

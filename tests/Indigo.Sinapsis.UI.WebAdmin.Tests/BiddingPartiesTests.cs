@@ -92,6 +92,21 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
         }
 
         [Fact]
+        public async Task SuppliersTabOffersDeleteWhileTheBiddingIsOpenOnly()
+        {
+            Assert.Contains("\"click\":DeleteSupplier", await site.CreateClient().GetStringAsync("/BiddingSystem/GridSupplier/" + NewBidding().BiddingID));
+            Assert.DoesNotContain("\"click\":DeleteSupplier", await site.CreateClient().GetStringAsync("/BiddingSystem/GridSupplier/" + NewBidding("Adjudicada").BiddingID));
+        }
+
+        [Fact]
+        public async Task ANewBiddingsTabsAnswerEmpty()
+        {
+            var tab = await site.CreateClient().GetAsync("/BiddingSystem/GridProductsPrincipal/" + Guid.Empty + "/True");
+            Assert.Equal(System.Net.HttpStatusCode.OK, tab.StatusCode);
+            Assert.Equal(0, (int)(await site.PostJson("/BiddingSystem/ReadBidding?Identifier=" + Guid.Empty))["Total"]);
+        }
+
+        [Fact]
         public async Task ConflictsAreTiedLowestOffersOrProductsHeldByAnotherUser()
         {
             var bidding = NewBidding("Adjudicada");

@@ -63,7 +63,9 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             var inCategory = NewBidding("L-1", category: gauze);
             NewBidding("L-2");
             var awarded = NewBidding("L-3", "Adjudicada", NewCategory("Suturas"));
-            Assert.Contains("p1=" + awarded.BiddingStatusID, await site.CreateClient().GetStringAsync("/BiddingSystem/Biddings?BiddingStatusID=" + awarded.BiddingStatusID));
+            var page = await site.CreateClient().GetStringAsync("/BiddingSystem/Biddings?BiddingStatusID=" + awarded.BiddingStatusID);
+            Assert.Contains("p1=" + awarded.BiddingStatusID, page);
+            Assert.Contains("\"sort\":[{\"field\":\"BiddingCode\",\"dir\":\"asc\"},{\"field\":\"BiddingStatus.BiddingStatusOrder\"", page);
 
             var list = await site.PostJson("/BiddingSystem/ReadViewBidding?p1=" + Guid.Empty + "&p2=" + gauze.CategoryID);
             Assert.Equal(inCategory.BiddingID.ToString(), (string)list["Data"].Single()["BiddingID"]);
@@ -145,6 +147,15 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             var contract = site.Db(db => db.Contract.Single(c => c.BiddingID == bidding.BiddingID));
             Assert.Equal((supplier.SupplierID, 2.5m), (contract.SupplierID, site.Db(db => db.ContractProduct.Single(p => p.ContractID == contract.ContractID).Price)));
             Assert.Contains(Directory.GetFiles(site.MailFolder).Select(File.ReadAllText), m => m.Contains("To: uno@proveedora.example"));
+
+            site.Change(db => db.Add(new BiddingOfferSupplier<Guid>
+            {
+                BiddingSupplier = new BiddingSupplier<Guid> { BiddingID = bidding.BiddingID, Supplier = new Supplier<Guid> { SupplierName = "Proveedora Dos", SupplierEmail = "dos@proveedora.example" } },
+                BiddingProduct = new BiddingProduct<Guid> { BiddingID = bidding.BiddingID, ProductID = product.ProductID }, Price = 3, Quantity = 10,
+                AwardedOptionID = db.AwardedOption.Single(o => o.AwardedOptionOrder == 1).AwardedOptionID,
+            }));
+            await site.PostJson("/BiddingSystem/GenerateContract/" + bidding.BiddingID, ("ContractStartDate", "2027-01-01"), ("ContractEndDate", "2027-12-31"));
+            Assert.Equal(new[] { "C-1-01", "C-1-02" }, site.Db(db => db.Contract.Where(c => c.BiddingID == bidding.BiddingID).Select(c => c.ContractCode).OrderBy(c => c).ToList()));
 
             await site.PostJson("/BiddingSystem/FinishBidding/" + bidding.BiddingID);
             Assert.True(site.Db(db => db.Bidding.Where(b => b.BiddingID == bidding.BiddingID).Select(b => b.BiddingStatus.BiddingStatusClosed).Single()));

@@ -36,14 +36,16 @@ function catalogEdit(grid, e, container) {
     form.load(form.data("url") + "/" + (form.data("key") ? item[form.data("key")] : item.id));
 }
 
-// The form's buttons: add (empty id) or update, then the grid reads again; cancel starts a new record.
+// The form's buttons: add (empty id) or update, then the grid reads again (a page without one, data-grid="none",
+// is loaded again); cancel starts a new record.
 function catalogSave(button, action) {
     var form = $(button).closest("[data-url]");
     $.post(form.data("url").replace(/Form$/, action), form.find("form").serialize())
         .done(function () {
             catalogCancel(button);
             var grid = form.data("grid") ? $("#" + form.data("grid")) : $("[data-role=grid]").first();
-            grid.data("kendoGrid").dataSource.read();
+            if (grid.length) grid.data("kendoGrid").dataSource.read();
+            else location.reload();
         })
         .fail(function (xhr) {
             var messages = [];

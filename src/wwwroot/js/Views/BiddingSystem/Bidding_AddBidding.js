@@ -52,7 +52,8 @@ $(function () {
         });
         $("#ExportBiddingtoExcel").on("click", function () {
             $.post("/BiddingSystem/ExportBidding/" + biddingId()).done(function () {
-                $("#msgfinegenerate").addClass("show");
+                // Only the read-only form has the message's box; the editable one tells it in an alert.
+                if (!$("#msgfinegenerate").addClass("show").length) alert("Petición Procesada. Se enviará un email con el archivo generado.");
             }).fail(failure());
         });
         $("#btnfinishbidding").on("click", function () {
