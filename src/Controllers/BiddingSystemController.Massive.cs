@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ClosedXML.Excel;
-using Indigo.Sinapsis.Core.Domain.Product;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
@@ -86,12 +85,8 @@ namespace WebSite.Controllers
         {
             var quality = Db.ProductQuality.FirstOrDefault(q => q.ProductQualityValue == name);
             if (offer == null || quality == null) return false;
-            if (offer.ProductSupplierProduct == null)
-            {
-                var line = Db.BiddingProduct.Find(offer.BiddingProductID);
-                var supplier = Db.BiddingSupplier.Find(offer.BiddingSupplierID).SupplierID;
-                offer.ProductSupplierProduct = new ProductSupplierProduct<Guid> { SupplierID = supplier, ProductID = line.ProductID, Price = offer.Price };
-            }
+            // Every offer has its supplier's product; the quality is that product's.
+            Db.Entry(offer).Reference(o => o.ProductSupplierProduct).Load();
             offer.ProductSupplierProduct.ProductQualityID = quality.ProductQualityID;
             return true;
         }

@@ -136,7 +136,7 @@ namespace WebSite.Controllers
         {
             var bidding = Db.Bidding.Find(id);
             var status = Db.ContractStatus.OrderBy(s => s.ContractStatusClosed).First().ContractStatusID;
-            var awarded = Db.BiddingOfferSupplier.Include(o => o.BiddingSupplier).ThenInclude(s => s.Supplier).Include(o => o.BiddingProduct)
+            var awarded = Db.BiddingOfferSupplier.Include(o => o.BiddingSupplier).ThenInclude(s => s.Supplier).Include(o => o.BiddingProduct).ThenInclude(p => p.Product)
                 .Where(o => o.BiddingProduct.BiddingID == id && o.AwardedOption.AwardedOptionOrder == 1).ToList();
             var generated = 0;
             // The codes go on after the bidding's contracts of earlier generations.
@@ -157,7 +157,9 @@ namespace WebSite.Controllers
                 Db.Add(contract);
                 foreach (var offer in offers)
                     Db.Add(new ContractProduct<Guid> { Contract = contract, ProductID = offer.BiddingProduct.ProductID, ContractProductQuantity = offer.Quantity, Price = offer.Price,
-                        ContractProductDeliveryDate = offer.BiddingProduct.BiddingProductDeliveryDate, ContractProductComment = offer.BiddingProduct.BiddingProductComment, BiddingOfferSupplierID = offer.BiddingOfferSupplierID });
+                        ContractProductDeliveryDate = offer.BiddingProduct.BiddingProductDeliveryDate, ContractProductComment = offer.BiddingProduct.BiddingProductComment ?? "", BiddingOfferSupplierID = offer.BiddingOfferSupplierID });
+                foreach (var category in offers.Select(o => o.BiddingProduct.Product.CategoryID).Distinct())
+                    Db.Add(new ContractCategory<Guid> { ContractID = contract.ContractID, CategoryID = category });
                 Db.SaveChanges();
                 email.Send(offers.Key.SupplierEmail, "Contrato " + contract.ContractCode,
                     "Se generó el contrato " + contract.ContractCode + " de la licitación " + bidding.BiddingName + " para los productos adjudicados.");

@@ -55,13 +55,7 @@ namespace WebSite.Controllers
 
         /// <summary>The categories of the contract's products.</summary>
         public IActionResult ReadCategory(Guid ContractID, [DataSourceRequest] DataSourceRequest request)
-        {
-            var present = Db.ContractProduct.Where(p => p.ContractID == ContractID).Select(p => p.Product.CategoryID).Distinct().ToList();
-            var stored = Db.ContractCategory.Where(c => c.ContractID == ContractID).Select(c => c.CategoryID).ToList();
-            foreach (var category in present.Except(stored)) Db.Add(new ContractCategory<Guid> { ContractID = ContractID, CategoryID = category });
-            Db.SaveChanges();
-            return Json(Db.ContractCategory.Include(c => c.Category).Where(c => c.ContractID == ContractID).ToDataSourceResult(request));
-        }
+            => Json(Db.ContractCategory.Include(c => c.Category).Where(c => c.ContractID == ContractID).ToDataSourceResult(request));
 
         public IActionResult DeleteCategory([DataSourceRequest] DataSourceRequest request) => Remove<ContractCategory<Guid>>(request);
 
@@ -119,7 +113,7 @@ namespace WebSite.Controllers
         [HttpPost]
         public IActionResult GenerateContract(Guid id, Guid BiddingOfferSupplierID, Guid? GenerateContractReasonID)
         {
-            var product = Db.ContractProduct.Include(p => p.Contract).First(p => p.ContractProductID == id);
+            var product = Db.ContractProduct.Include(p => p.Contract).Include(p => p.Product).First(p => p.ContractProductID == id);
             if (!product.ContractProductLock) return BadRequest(new { Message = "Bloquee el producto antes de darlo a otro proveedor." });
             if (GenerateContractReasonID == null) return BadRequest(new { Message = "Indique el motivo." });
             var offer = Db.BiddingOfferSupplier.Include(o => o.BiddingSupplier).ThenInclude(s => s.Supplier).First(o => o.BiddingOfferSupplierID == BiddingOfferSupplierID);
@@ -137,6 +131,7 @@ namespace WebSite.Controllers
                 Contract = contract, ProductID = product.ProductID, ContractProductQuantity = offer.Quantity, Price = offer.Price, BiddingOfferSupplierID = offer.BiddingOfferSupplierID,
                 ContractProductDeliveryDate = product.ContractProductDeliveryDate, ContractProductComment = product.ContractProductComment,
             });
+            Db.Add(new ContractCategory<Guid> { ContractID = contract.ContractID, CategoryID = product.Product.CategoryID });
             Db.SaveChanges();
             email.Send(offer.BiddingSupplier.Supplier.SupplierEmail, "Contrato " + contract.ContractCode, "Se generó el contrato " + contract.ContractCode + " para un producto que se le adjudica.");
             return Json(new { contract.ContractID, contract.ContractCode });

@@ -46,7 +46,7 @@ namespace WebSite.Controllers
         }
 
         /// <summary>Offers as the offers' grids show them: one without an option shows as not awarded (option 0), one
-        /// without the supplier's product or its quality shows its own price and no quality.</summary>
+        /// whose supplier's product has no quality shows no quality.</summary>
         protected List<Indigo.Sinapsis.Core.Domain.Bidding.BiddingOfferSupplier<Guid>> Shown(List<Indigo.Sinapsis.Core.Domain.Bidding.BiddingOfferSupplier<Guid>> offers)
         {
             var none = Db.AwardedOption.FirstOrDefault(o => o.AwardedOptionOrder == 0);
@@ -54,7 +54,6 @@ namespace WebSite.Controllers
             foreach (var offer in offers)
             {
                 offer.AwardedOption ??= none;
-                offer.ProductSupplierProduct ??= new Indigo.Sinapsis.Core.Domain.Product.ProductSupplierProduct<Guid> { Price = offer.Price };
                 offer.ProductSupplierProduct.ProductQuality ??= unknown;
             }
             return offers;

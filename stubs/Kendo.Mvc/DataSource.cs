@@ -41,7 +41,7 @@ namespace Kendo.Mvc.UI.Fluent
         public CustomDataSourceBuilder(IUrlHelper url)
         {
             this.url = url;
-            Set("schema", new Dictionary<string, object> { ["model"] = new Dictionary<string, object> { ["fields"] = ModelFields() } });
+            Set("schema", new Dictionary<string, object> { ["model"] = new Dictionary<string, object> { ["fields"] = ModelFields() }, ["parse"] = NestedDates() });
         }
 
         private Dictionary<string, object> SchemaOptions => (Dictionary<string, object>)Options["schema"];
@@ -113,6 +113,26 @@ namespace Kendo.Mvc.UI.Fluent
                 if (type != null) fields[p.Name] = new Dictionary<string, object> { ["type"] = type };
             }
             return fields;
+        }
+
+        /// <summary>The model's types reach only its own properties, so the dates of its nested objects (two levels down)
+        /// would stay the strings the server sends: the response's parse makes them dates, and their columns' formats apply.</summary>
+        internal static JavaScript NestedDates()
+        {
+            var paths = new List<string>();
+            void Walk(Type type, string prefix, int depth)
+            {
+                foreach (var p in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
+                {
+                    var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+                    if (t == typeof(DateTime) || t == typeof(DateTimeOffset)) { if (depth > 0) paths.Add(prefix + p.Name); }
+                    else if (depth < 2 && t.IsClass && t != typeof(string) && !typeof(System.Collections.IEnumerable).IsAssignableFrom(t)) Walk(t, prefix + p.Name + ".", depth + 1);
+                }
+            }
+            Walk(typeof(T), "", 0);
+            return new JavaScript("function (response) { jQuery.each(response.Data || [], function (i, row) { jQuery.each(" + Newtonsoft.Json.JsonConvert.SerializeObject(paths)
+                + ", function (j, path) { var names = path.split('.'), owner = row, k = 0; for (; owner && k < names.length - 1; k++) owner = owner[names[k]];"
+                + " if (owner && typeof owner[names[k]] === 'string') owner[names[k]] = kendo.parseDate(owner[names[k]]); }); }); return response; }");
         }
     }
 
@@ -250,7 +270,7 @@ namespace Kendo.Mvc.UI.Fluent
         {
             this.url = url;
             Set("type", "aspnetmvc-ajax").Set("transport", transport)
-                .Set("schema", new Dictionary<string, object> { ["data"] = "Data", ["total"] = "Total", ["errors"] = "Errors", ["model"] = model });
+                .Set("schema", new Dictionary<string, object> { ["data"] = "Data", ["total"] = "Total", ["errors"] = "Errors", ["model"] = model, ["parse"] = CustomDataSourceBuilder<T>.NestedDates() });
             ServerOperation(true);
         }
 

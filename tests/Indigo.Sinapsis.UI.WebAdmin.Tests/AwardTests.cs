@@ -29,9 +29,13 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             var line = new BiddingProduct<Guid> { Bidding = bidding, ProductID = product, BiddingProductQuantity = 20, BiddingProductComment = "" };
             var cheap = new Supplier<Guid> { SupplierName = "Barata", SupplierTIN = "C" };
             var dear = new Supplier<Guid> { SupplierName = "Cara", SupplierTIN = "D" };
-            site.Change(db => db.AddRange(
-                new BiddingOfferSupplier<Guid> { BiddingProduct = line, Price = 1, Quantity = 20, BiddingSupplier = new BiddingSupplier<Guid> { Bidding = bidding, Supplier = cheap } },
-                new BiddingOfferSupplier<Guid> { BiddingProduct = line, Price = 2, Quantity = 20, BiddingSupplier = new BiddingSupplier<Guid> { Bidding = bidding, Supplier = dear } }));
+            site.Change(db =>
+            {
+                db.AddRange(cheap, dear);
+                foreach (var (supplier, price) in new[] { (cheap, 1m), (dear, 2m) })
+                    db.Add(new BiddingOfferSupplier<Guid> { BiddingProduct = line, Price = price, Quantity = 20, BiddingSupplier = new BiddingSupplier<Guid> { Bidding = bidding, Supplier = supplier },
+                        ProductSupplierProduct = new() { SupplierID = supplier.SupplierID, ProductID = product, Price = price } });
+            });
             return (bidding.BiddingID, product, line, cheap, dear);
         }
 
@@ -52,7 +56,7 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
                 ("models[1].BiddingOfferSupplierID", (string)offers[1]["BiddingOfferSupplierID"]), ("models[1].ProductSupplierProduct.ProductQuality.ProductQualityValue", "No cumple"));
             offers = (await site.PostJson($"/BiddingSystem/ReadGridOffer?BiddingID={bidding}&ProductID={product}"))["Data"];
             Assert.Equal(new[] { "Cumple", "No cumple" }, offers.Select(o => (string)o["ProductSupplierProduct"]["ProductQuality"]["ProductQualityValue"]));
-            Assert.Equal(cheap.SupplierID, site.Db(db => db.ProductSupplierProduct.Single(p => p.ProductQuality.ProductQualityValue == "Cumple" && p.ProductID == product && p.SupplierID == cheap.SupplierID).SupplierID));
+            Assert.Equal("Cumple", site.Db(db => db.ProductSupplierProduct.Where(p => p.ProductID == product && p.SupplierID == cheap.SupplierID).Select(p => p.ProductQuality.ProductQualityValue).Single()));
         }
 
         [Fact]

@@ -25,11 +25,12 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
                 BiddingStatusID = db.BiddingStatus.Single(s => s.BiddingStatusAward).BiddingStatusID,
                 CurrencyID = db.Currency.First().CurrencyID, PurchaseMethodID = db.PurchaseMethod.First().PurchaseMethodID, PaymentMethodID = db.PaymentMethod.First().PaymentMethodID,
             });
-            var line = new BiddingProduct<Guid> { Bidding = bidding, ProductID = site.Db(db => db.Product.Single(p => p.ProductSKU == "CUR-001").ProductID), BiddingProductQuantity = 8, BiddingProductComment = "" };
+            var product = site.Db(db => db.Product.Single(p => p.ProductSKU == "CUR-001").ProductID);
+            var line = new BiddingProduct<Guid> { Bidding = bidding, ProductID = product, BiddingProductQuantity = 8 };
             var option1 = site.Db(db => db.AwardedOption.Single(o => o.AwardedOptionOrder == 1).AwardedOptionID);
-            var offerA = new BiddingOfferSupplier<Guid> { BiddingProduct = line, Price = 4, Quantity = 8, AwardedOptionID = option1,
+            var offerA = new BiddingOfferSupplier<Guid> { BiddingProduct = line, Price = 4, Quantity = 8, AwardedOptionID = option1, ProductSupplierProduct = new() { ProductID = product, Price = 4 },
                 BiddingSupplier = new BiddingSupplier<Guid> { Bidding = bidding, Supplier = new Supplier<Guid> { SupplierName = "Proveedor A", SupplierEmail = "a@example.test" } } };
-            var offerB = new BiddingOfferSupplier<Guid> { BiddingProduct = line, Price = 5, Quantity = 8,
+            var offerB = new BiddingOfferSupplier<Guid> { BiddingProduct = line, Price = 5, Quantity = 8, ProductSupplierProduct = new() { ProductID = product, Price = 5 },
                 BiddingSupplier = new BiddingSupplier<Guid> { Bidding = bidding, Supplier = new Supplier<Guid> { SupplierName = "Proveedor B", SupplierEmail = "b@example.test" } } };
             site.Change(db => db.AddRange(offerA, offerB));
             await site.PostJson("/BiddingSystem/GenerateContract/" + bidding.BiddingID, ("ContractStartDate", "2027-01-01"), ("ContractEndDate", "2027-06-30"));
@@ -48,7 +49,7 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             Assert.Equal("Proveedor A", (string)list["Data"].Single()["Supplier"]["SupplierName"]);
             var products = await site.PostJson("/ContractSystem/ReadProduct?ContractID=" + contract.ContractID, ("sort", "Product.ProductSKU-asc"));
             var product = products["Data"].Single();
-            Assert.Equal(("CUR-001", 8m), ((string)product["Product"]["ProductSKU"], (decimal)product["ContractProductQuantity"]));
+            Assert.Equal(("CUR-001", 8m, ""), ((string)product["Product"]["ProductSKU"], (decimal)product["ContractProductQuantity"], (string)product["ContractProductComment"]));
             Assert.Equal("Material de curación", (string)(await site.PostJson("/ContractSystem/ReadCategory?ContractID=" + contract.ContractID))["Data"].Single()["Category"]["CategoryName"]);
 
             Assert.Contains("/ContractSystem/ReadGridOffer?BiddingID=" + contract.BiddingID, await client.GetStringAsync($"/ContractSystem/GridOffer?BiddingID={contract.BiddingID}&ProductID={(string)product["Product"]["ProductID"]}"));

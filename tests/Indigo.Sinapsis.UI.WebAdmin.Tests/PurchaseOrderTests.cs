@@ -60,6 +60,7 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
 
             var lines = await site.PostJson("/PurchaseOrderSystem/ReadProductsPurchase?purchaseOrderId=" + order, ("sort", "Product.ProductSKU-asc"), ("aggregate", "TotalPrice-sum"), ("page", "1"), ("pageSize", "10"));
             Assert.Equal(new[] { "CUR-001", "MED-001" }, lines["Data"].Select(l => (string)l["Product"]["ProductSKU"]));
+            Assert.Equal(new[] { 0.85m, 2.35m }, lines["Data"].Select(l => (decimal)l["ContractProduct"]["BiddingOfferSupplier"]["ProductSupplierProduct"]["Price"]));
             Assert.Equal(405m, (decimal)lines["AggregateResults"].Single()["Value"]);
             var received = await site.PostJson("/PurchaseOrderSystem/ReadProductsReceivedIndex/" + order);
             Assert.Equal(("MED-001", 40m), ((string)received["Data"].Single()["ProductSKU"], (decimal)received["Data"][0]["ReceivedQuantity"]));

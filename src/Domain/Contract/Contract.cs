@@ -42,7 +42,8 @@ namespace Indigo.Sinapsis.Core.Domain.Contract
         public decimal ContractProductQuantity { get; set; }
         public decimal Price { get; set; }
         public DateTime? ContractProductDeliveryDate { get; set; }
-        public string ContractProductComment { get; set; }
+        /// <summary>Empty where none is given: the products' grid cuts it to its first characters.</summary>
+        public string ContractProductComment { get; set; } = "";
         /// <summary>The product is blocked in this contract, and may be given to another supplier.</summary>
         public bool ContractProductLock { get; set; }
         public Guid? BiddingOfferSupplierID { get; set; }
