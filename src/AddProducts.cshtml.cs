@@ -263,7 +263,7 @@ namespace AspNetCore
                     url: ""/PurchasePlanning/getAverageInfo"",
                     method: 'POST',
                     dataType: 'json',
-                    data: { product: param, period: $(""#PlanningTime"").val(), average: $(""#AverageType"").val() }
+                    data: { product: param, period: $(""#PlanningTime"").val(), average: $(""#AverageType"").val(), plan: $(""#Domain_PurchasePlanningID"").val() }
                 });
 
                 request.done(function (result) {

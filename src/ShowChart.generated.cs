@@ -365,11 +365,11 @@ namespace AspNetCore
                             chart.setDataSource(newData);
 
                             if (result.length && (entities == undefined || entities == """") && (diagnosis == undefined || diagnosis == """")) {
-                                $('#proConsumo').text(""Consumo promedio: "" + prom);
+                                $(element == ""#chartTest"" ? '#proConsumo' : '#proConsumoProyectado').text(""Consumo promedio: "" + prom);
                                 band = { from: 0, to: prom, color: ""red"", opacity: 0.2 };
 
                             } else {
-                                $('#proConsumo').text("""");
+                                $(element == ""#chartTest"" ? '#proConsumo' : '#proConsumoProyectado').text("""");
                                 band = { from: 0, to: 0, color: ""red"", opacity: 0.2 };
 
                             }

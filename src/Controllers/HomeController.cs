@@ -24,14 +24,16 @@ namespace WebSite.Controllers
     {
         private static Dashboard<Guid> Point(string property, int value) => new Dashboard<Guid> { DashboardProperty = property, DashboardValue = value };
 
-        public IActionResult BiddingByCategories() => Json(Db.BiddingCategory.GroupBy(c => c.Category.CategoryName)
+        /// <summary>The closed biddings of each category.</summary>
+        public IActionResult BiddingByCategories() => Json(Db.BiddingCategory.Where(c => Db.Bidding.Any(b => b.BiddingID == c.BiddingID && b.BiddingStatus.BiddingStatusClosed))
+            .GroupBy(c => c.Category.CategoryName)
             .Select(g => new { g.Key, Count = g.Count() }).ToList().Select(g => Point(g.Key, g.Count)));
 
         public IActionResult BiddingByState() => Json(Db.Bidding.GroupBy(b => b.BiddingStatus.BiddingStatusName)
             .Select(g => new { g.Key, Count = g.Count() }).ToList().Select(g => Point(g.Key, g.Count)));
 
         public IActionResult PurchaseOrderBySupplier() => Json(Db.PurchaseOrder.GroupBy(o => o.Supplier.SupplierName)
-            .Select(g => new { g.Key, Count = g.Count() }).ToList().OrderByDescending(g => g.Count).Select(g => Point(g.Key, g.Count)));
+            .Select(g => new { g.Key, Count = g.Count() }).ToList().OrderByDescending(g => g.Count).Take(3).Select(g => Point(g.Key, g.Count)));
 
         public IActionResult SupplierByCategories() => Json(Db.SupplierCategory.GroupBy(c => c.Category.CategoryName)
             .Select(g => new { g.Key, Count = g.Count() }).ToList().Select(g => Point(g.Key, g.Count)));

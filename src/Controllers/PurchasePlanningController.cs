@@ -57,9 +57,10 @@ namespace WebSite.Controllers
         public IActionResult AddProducts() => PartialView("/Modules/PurchasePlanning/Views/AddProducts.cshtml", new PurchasePlanningViewModel { MemberShip = Membership.Get(Page) });
 
         /// <summary>For the products (SKUs joined by commas): [each one's monthly consumption averaged over the last full months the
-        /// averaging spans and the quantity to buy for the period's months], [those already in another plan still running], [the others].</summary>
+        /// averaging spans and the quantity to buy for the period's months], [those already in another plan still running than the
+        /// plan being edited], [the others].</summary>
         [HttpPost]
-        public IActionResult getAverageInfo(string product, int period, int average)
+        public IActionResult getAverageInfo(string product, int period, int average, Guid? plan)
         {
             var skus = (product ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries);
             var months = Months(average);
@@ -71,7 +72,7 @@ namespace WebSite.Controllers
                 Average = Math.Round(Db.ProductConsumption.Where(c => c.Product.ProductSKU == sku && c.ProductConsumptionDate >= since && c.ProductConsumptionDate < end)
                     .Select(c => c.ProductConsumptionQuantity).AsEnumerable().Sum() / months, 2),
             }).Select(a => new { a.Product, a.Average, QuantityToBuy = Math.Ceiling(a.Average * period) }).ToList();
-            var planned = Db.PurchasePlanningProduct.Where(p => skus.Contains(p.Product.ProductSKU)).Select(p => new { p.Product.ProductSKU, p.PurchasePlanning.PurchasePlanningInitDate, p.PurchasePlanning.PlanningTime })
+            var planned = Db.PurchasePlanningProduct.Where(p => skus.Contains(p.Product.ProductSKU) && p.PurchasePlanningID != plan).Select(p => new { p.Product.ProductSKU, p.PurchasePlanning.PurchasePlanningInitDate, p.PurchasePlanning.PlanningTime })
                 .AsEnumerable().Where(p => p.PurchasePlanningInitDate?.AddMonths(p.PlanningTime ?? 0) > DateTime.Today).Select(p => p.ProductSKU).Distinct().ToList();
             return Json(new object[] { averages, planned, skus.Except(planned).ToList() });
         }

@@ -43,7 +43,7 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
         public async Task DashboardCountsAndChartsComeFromTheBiddings()
         {
             var drugs = NewCategory("Antibióticos");
-            NewBidding("D-1", category: drugs);
+            NewBidding("D-1", "Finalizada", drugs);
             NewBidding("D-2", category: drugs);
             NewBidding("D-3", "Adjudicada");
             var client = site.CreateClient();
@@ -51,9 +51,19 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             var open = site.Db(db => db.Bidding.Count(b => b.BiddingStatus.BiddingStatusName == "Abierta" || b.BiddingStatus.BiddingStatusName == "En evaluación"));
             Assert.Matches(@"Ofertas Realizadas[\s\S]*?>\s*" + open + @"\s*<", await client.GetStringAsync("/"));
             var byCategory = Newtonsoft.Json.Linq.JArray.Parse(await client.GetStringAsync("/DashBoard/BiddingByCategories"));
-            Assert.Equal(2, (int)byCategory.Single(p => (string)p["DashboardProperty"] == "Antibióticos")["DashboardValue"]);
+            Assert.Equal(1, (int)byCategory.Single(p => (string)p["DashboardProperty"] == "Antibióticos")["DashboardValue"]);
             var byState = Newtonsoft.Json.Linq.JArray.Parse(await client.GetStringAsync("/DashBoard/BiddingByState"));
             Assert.True((int)byState.Single(p => (string)p["DashboardProperty"] == "Adjudicada")["DashboardValue"] >= 1);
+
+            site.Change(db =>
+            {
+                foreach (var (name, orders) in new[] { ("Top A", 4), ("Top B", 3), ("Top C", 2) })
+                    for (var i = 0; i < orders; i++)
+                        db.Add(new Indigo.Sinapsis.Core.Domain.PurchaseOrder.PurchaseOrder<Guid> { PurchaseOrderCode = name + i, ContractID = db.Contract.First().ContractID,
+                            Supplier = db.Supplier.Local.FirstOrDefault(s => s.SupplierName == name) ?? new Supplier<Guid> { SupplierName = name }, PurchaseOrderStatusID = db.PurchaseOrderStatus.First().PurchaseOrderStatusID });
+            });
+            var bySupplier = Newtonsoft.Json.Linq.JArray.Parse(await client.GetStringAsync("/DashBoard/PurchaseOrderBySupplier"));
+            Assert.Equal(new[] { "Top A", "Top B", "Top C" }, bySupplier.Select(p => (string)p["DashboardProperty"]));
         }
 
         [Fact]

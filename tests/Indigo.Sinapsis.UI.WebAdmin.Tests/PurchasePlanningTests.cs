@@ -81,6 +81,12 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
 
             var quarter = await PostArray("/PurchasePlanning/getAverageInfo", ("product", fresh.ProductSKU), ("period", "2"), ("average", "2"));
             Assert.Equal((20m, 40m), ((decimal)quarter[0][0]["Average"], (decimal)quarter[0][0]["QuantityToBuy"]));
+
+            // Editing plan PL-R, its own product may come back; one of another running plan may not.
+            var own = site.Db(db => db.PurchasePlanningProduct.Single(p => p.ProductID == planned.ProductID).PurchasePlanningID);
+            site.Change(db => db.Add(new PurchasePlanningProduct<Guid> { ProductID = fresh.ProductID, PurchasePlanning = new PurchasePlanning<Guid> { PurchasePlanningCode = "PL-O", PurchasePlanningInitDate = Month, PlanningTime = 2, AverageType = 1 } }));
+            var editing = await PostArray("/PurchasePlanning/getAverageInfo", ("product", fresh.ProductSKU + "," + planned.ProductSKU), ("period", "3"), ("average", "1"), ("plan", own.ToString()));
+            Assert.Equal((fresh.ProductSKU, planned.ProductSKU), ((string)editing[1].Single(), (string)editing[2].Single()));
         }
 
         [Fact]
