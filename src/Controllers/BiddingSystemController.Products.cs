@@ -31,7 +31,6 @@ namespace WebSite.Controllers
             if (!visible) return ViewComponent("UIMessageNoVisible");
             ViewBag.Manufacturer = Db.Manufacturer.OrderBy(m => m.ManufacturerName).ToList();
             var model = TabModel(id, changeWhenTrue);
-            model.Domain.BiddingStatus ??= Db.BiddingStatus.Find(model.Domain.BiddingStatusID);
             return PartialView(view, model);
         }
 
