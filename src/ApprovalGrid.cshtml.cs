@@ -71,9 +71,9 @@ WriteAttributeValue("", 108, Url.VersionedContent("~/js/Views/SupplierSystem/Sup
             WriteLiteral("\r\n");
             EndContext();
 // Only the first membership entry named GridSupplierPending is read. Its visibility flag decides
-// between the grid and the notice. The key is the same string as the grid's Name, so renaming one
-// means renaming the other.
-if (Model.MemberShip.Data.Where(i=>i.DomainObject.DomainObjectName.Equals("GridSupplierPending")).FirstOrDefault().DomainObjectRoleVisible)
+// between the grid and the notice, which a missing entry also shows. The key is the same string as
+// the grid's Name, so renaming one means renaming the other.
+if (Model.MemberShip.Data.Where(i=>i.DomainObject.DomainObjectName.Equals("GridSupplierPending")).FirstOrDefault()?.DomainObjectRoleVisible == true)
 {
 
 #line default

@@ -48,9 +48,8 @@ using WebSite.Models.Extender
             EndContext();
 #nullable restore
 #line 8 "F:\Proyectos_Indigo\DEMOS\Indigo.Sinapsis.UI.WebAdmin\Views\Manufacturer\GridManufacturer.cshtml"
- // The permission list must contain a "Grid" entry. If it is missing, FirstOrDefault returns null
- // and reading DomainObjectRoleVisible throws instead of showing the notice.
- if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Grid")).FirstOrDefault().DomainObjectRoleVisible)
+ // The "Grid" entry of the permission list decides; without one, the notice is shown.
+ if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Grid")).FirstOrDefault()?.DomainObjectRoleVisible == true)
 {
 #line default
 #line hidden

@@ -78,10 +78,9 @@ using Indigo.Sinapsis.Core.Domain.Bidding;
     if (Model.Error)
     {
 
-        // Needs an entry named "gridexcel2" in the membership data. Without one, FirstOrDefault
-        // yields null and reading DomainObjectRoleVisible throws, so the page fails instead of
-        // showing the message below.
-        if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("gridexcel2")).FirstOrDefault().DomainObjectRoleVisible)
+        // The entry named "gridexcel2" in the membership data decides; without one, the message
+        // below is shown.
+        if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("gridexcel2")).FirstOrDefault()?.DomainObjectRoleVisible == true)
         {
 
 
@@ -105,7 +104,7 @@ using Indigo.Sinapsis.Core.Domain.Bidding;
                 // The cell shows the first 26 characters with " ..." always appended, even to
                 // shorter text, and the tooltip title holds the full comment. Both use "#:", so
                 // the text is HTML-encoded.
-                columns.Bound(p => p.BiddingProductComment).Title("Comentario").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductComment")).FirstOrDefault().DomainObjectRoleVisible).ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: BiddingProductComment #'> #: BiddingProductComment.substring(0,26) # ...</a>");
+                columns.Bound(p => p.BiddingProductComment).Title("Comentario").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductComment")).FirstOrDefault().DomainObjectRoleVisible).ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: BiddingProductComment #'> #: (BiddingProductComment || '').substring(0,26) # ...</a>");
             }).HtmlAttributes(new { @class = "grid-scroll" })
              .Reorderable(reorder => reorder.Columns(true))
              .Sortable()

@@ -17,8 +17,8 @@ namespace AspNetCore
             WriteLiteral("\r\n");
             EndContext();
 // The role entry named "Grid" decides whether the whole grid renders or the not-visible message
-// does.
-if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Grid")).FirstOrDefault().DomainObjectRoleVisible)
+// does; without one, the message does.
+if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Grid")).FirstOrDefault()?.DomainObjectRoleVisible == true)
 {
             BeginContext(312, 3339, false);
 // Paging, sorting and filtering all run on the server, 10 rows per page. GetList must answer with

@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using Indigo.Sinapsis.Core.Domain.Membership;
 using Indigo.Sinapsis.Core.Domain.Team;
+using Microsoft.EntityFrameworkCore;
 using Xunit;
 
 namespace Indigo.Sinapsis.UI.WebAdmin.Tests
@@ -77,6 +79,24 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             Assert.DoesNotContain("kendoGrid(", manufacturers);
             Assert.Contains("no tiene permiso", manufacturers);
             Assert.Contains("id=\"btnadd\" class=\"btn btn-primary\" onclick", manufacturers);
+        }
+
+        [Fact]
+        public async Task AGridWhoseEntryTheRoleLacksShowsTheNotice()
+        {
+            // A role with Consulta's entries but those of four grids.
+            var grids = new[] { ("Manufacturer", "Grid"), ("PurchaseOrderType", "Grid"), ("SupplierSystem", "GridSupplierPending"), ("BiddingSystem", "gridexcel2") };
+            site.Change(db =>
+            {
+                var role = new Role<Guid> { RoleID = Guid.NewGuid(), RoleDescription = "Compras" };
+                foreach (var entry in db.DomainObjectRole.Include(r => r.DomainObject).ThenInclude(o => o.DomainEntity).Where(r => r.Role.RoleDescription == "Consulta").AsEnumerable()
+                    .Where(r => !grids.Contains((r.DomainObject.DomainEntity.DomainEntityAlias, r.DomainObject.DomainObjectName))).ToList())
+                    db.Add(new DomainObjectRole<Guid> { DomainObjectRoleID = Guid.NewGuid(), DomainObjectID = entry.DomainObjectID, Role = role, DomainObjectRoleVisible = true });
+            });
+            var client = site.ClientAs("Compras");
+            var bidding = site.Db(db => db.Bidding.First().BiddingID);
+            foreach (var url in new[] { "/Manufacturer", "/PurchaseOrderType", "/SupplierSystem/ApprovalGrid", "/BiddingSystem/ImportProducts/" + bidding })
+                Assert.Contains("no tiene permiso", await client.GetStringAsync(url));
         }
 
         [Fact]
