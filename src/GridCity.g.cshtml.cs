@@ -179,7 +179,7 @@ namespace AspNetCore
 #line 76 "D:\GitHub\Sinapsis\WebSite\Views\City\GridCity.cshtml"
    .Scrollable()
         .Resizable(resize => resize.Columns(true))
-        .Filterable(ftb => ftb.Mode(GridFilterMode.Menu))
+        .Filterable(ftb => ftb.Mode(GridFilterMode.Row))
         .DataSource(dataSource => dataSource
             .Custom()
             .Type("aspnetmvc-ajax")

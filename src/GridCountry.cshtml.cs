@@ -90,7 +90,7 @@ namespace AspNetCore
         .Sortable()
         .Pageable()
         .Resizable(resize => resize.Columns(true))
-        .Filterable(ftb => ftb.Mode(GridFilterMode.Menu))
+        .Filterable(ftb => ftb.Mode(GridFilterMode.Row))
         .DataSource(dataSource => dataSource
             .Custom()
             .Type("aspnetmvc-ajax")

@@ -140,13 +140,12 @@ Write(Html.Kendo()
                 .Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("PurposeName")).FirstOrDefault().DomainObjectRoleVisible)
                 .Filterable(ftb => ftb.Cell(cell => cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.Contains)));
 
-            // Filters with greater-or-equal, unlike the other columns, while suggestions still
-            // match by contains.
+            // Filters by contains, like the other columns.
             columns.Bound(o => o.PostalCode)
                 .Title("Codigo postal")
                 .Width(150)
                 .Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("PostalCode")).FirstOrDefault().DomainObjectRoleVisible)
-                .Filterable(ftb => ftb.Cell(cell => cell.Operator("gte").ShowOperators(false).SuggestionOperator(FilterType.Contains)));
+                .Filterable(ftb => ftb.Cell(cell => cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.Contains)));
 
             // Width is set twice; the later Width(176) is the one that takes effect.
             columns.Command(command =>

@@ -63,7 +63,7 @@ Write(Html.Kendo().Grid<Document<Guid>>().Name("Grid")
         .Pageable()
         .Scrollable()
         .Resizable(resize => resize.Columns(true))
-        .Filterable(ftb => ftb.Mode(GridFilterMode.Menu))
+        .Filterable(ftb => ftb.Mode(GridFilterMode.Row))
         .DataSource(dataSource => dataSource
             .Custom()
             .Type("aspnetmvc-ajax")

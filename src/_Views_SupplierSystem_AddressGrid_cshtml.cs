@@ -73,7 +73,7 @@ Write(Html.HiddenFor(__h0));
                         .Width(330);
             columns.Bound(o => o.PostalCode).Title("Codigo postal")
                         .Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("PostalCode")).FirstOrDefault().DomainObjectRoleVisible)
-                        .Filterable(ftb => ftb.Cell(cell => cell.Operator("gte").ShowOperators(false).SuggestionOperator(FilterType.Contains)))
+                        .Filterable(ftb => ftb.Cell(cell => cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.Contains)))
                         .Width(328);
         }).HtmlAttributes(new
         {

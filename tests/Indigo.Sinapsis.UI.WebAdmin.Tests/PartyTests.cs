@@ -37,7 +37,9 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             Assert.Contains("Insumos Norte", await client.GetStringAsync("/SupplierSystem/Supplier/" + id + "/True"));
             Assert.Contains("/SupplierSystem/ReadCategory?SupplierID=" + id, await client.GetStringAsync("/SupplierSystem/SupplierCategory/" + id + "/True"));
             Assert.Contains("/SupplierSystem/GetList?Guid=" + id, await client.GetStringAsync("/SupplierSystem/IndexContacts/" + id + "/True"));
-            Assert.Contains("/SupplierSystem/GetListAddress?supplierID=" + id, await client.GetStringAsync("/SupplierSystem/IndexAddress/" + id + "/True"));
+            var addresses = await client.GetStringAsync("/SupplierSystem/IndexAddress/" + id + "/True");
+            Assert.Contains("/SupplierSystem/GetListAddress?supplierID=" + id, addresses);
+            Assert.Contains("\"PostalCode\",\"title\":\"Codigo postal\",\"filterable\":{\"cell\":{\"operator\":\"contains\"", addresses);
             Assert.Contains("/SupplierSystem/GetListCertification?SupplierID=" + id, await client.GetStringAsync("/SupplierSystem/IndexCertification/" + id + "/True"));
             Assert.Contains("fianza.pdf", await client.GetStringAsync("/FileManager/GetFiles/" + id + "/True"));
             Assert.Contains("no tiene permiso", await client.GetStringAsync("/SupplierSystem/IndexContacts/" + id + "/False"));
@@ -110,6 +112,7 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
 
             var page = await site.CreateClient().GetStringAsync("/Customer/Index/" + id);
             Assert.Contains("id=\"GridCustomerAddress\"", page);
+            Assert.Contains("\"PostalCode\",\"title\":\"Codigo postal\",\"width\":150,\"filterable\":{\"cell\":{\"operator\":\"contains\"", page);
             Assert.Contains("<option value=\"" + purpose.PurposeID + "\"", page);
 
             var address = await site.PostJson("/CustomerAddress/Add", ("Domain.CustomerID", id), ("Domain.CustomerAddressDescription", "Caja"), ("Domain.PurposeID", purpose.PurposeID.ToString()));
