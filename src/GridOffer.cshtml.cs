@@ -184,7 +184,7 @@ namespace AspNetCore
 
                                    model.Field(p => p.BiddingSupplier.Supplier.SupplierName).Editable(false);
                                    model.Field(o => o.AwardedOption.AwardedOptionIcon).Editable(false);
-                                   model.Id(p => p.BiddingProduct.Product.ProductID);
+                                   model.Id(p => p.BiddingOfferSupplierID);
                                    model.Field(p => p.BiddingProduct.Product.ProductName).Editable(false);
                                    model.Field(p => p.BiddingProduct.Product.ProductSKU).Editable(false);
                                    model.Field(o => o.Comment).Editable(false);
@@ -314,7 +314,7 @@ namespace AspNetCore
 
                                                        model.Field(p => p.BiddingSupplier.Supplier.SupplierName).Editable(false);
                                                        model.Field(o => o.AwardedOption.AwardedOptionIcon).Editable(false);
-                                                       model.Id(p => p.BiddingProduct.Product.ProductID);
+                                                       model.Id(p => p.BiddingOfferSupplierID);
                                                        model.Field(p => p.BiddingProduct.Product.ProductName).Editable(false);
                                                        model.Field(p => p.BiddingProduct.Product.ProductSKU).Editable(false);
                                                        model.Field(o => o.Comment).Editable(false);

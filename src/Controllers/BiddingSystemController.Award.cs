@@ -104,7 +104,7 @@ namespace WebSite.Controllers
         public IActionResult ReadGridOffer(Guid BiddingID, Guid ProductID, [DataSourceRequest] DataSourceRequest request)
             => Json(Shown(Offers(BiddingID, ProductID).Include(o => o.BiddingProduct).ThenInclude(p => p.Product).OrderBy(o => o.Price).ToList()).ToDataSourceResult(request));
 
-        /// <summary>Saves the quality chosen for each changed offer (the batch the grid posts as models[i]).</summary>
+        /// <summary>Saves the quality chosen for each changed offer (the batch the grid posts as models[i]) and answers them in that order.</summary>
         [HttpPost]
         public IActionResult UpdateProductQuality([DataSourceRequest] DataSourceRequest request)
         {
@@ -120,7 +120,7 @@ namespace WebSite.Controllers
             }
             Db.SaveChanges();
             var ids = saved.Select(o => o.BiddingOfferSupplierID).ToList();
-            return Json(Shown(Offers().Where(o => ids.Contains(o.BiddingOfferSupplierID)).ToList()).ToDataSourceResult(request, ModelState));
+            return Json(Shown(Offers().Where(o => ids.Contains(o.BiddingOfferSupplierID)).AsEnumerable().OrderBy(o => ids.IndexOf(o.BiddingOfferSupplierID)).ToList()).ToDataSourceResult(request, ModelState));
         }
 
         /// <summary>Opens the product to a new award: its options are cleared.</summary>

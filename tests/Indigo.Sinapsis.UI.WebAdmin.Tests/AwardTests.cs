@@ -47,13 +47,17 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
         public async Task OffersAreReadCheapestFirstAndTheirQualityIsSavedInABatch()
         {
             var (bidding, product, _, cheap, _) = Offered();
-            Assert.Contains("/BiddingSystem/ReadGridOffer?BiddingID=" + bidding + "\\u0026ProductID=" + product, await site.CreateClient().GetStringAsync($"/BiddingSystem/GridOffer?BiddingID={bidding}&ProductID={product}"));
+            var grid = await site.CreateClient().GetStringAsync($"/BiddingSystem/GridOffer?BiddingID={bidding}&ProductID={product}");
+            Assert.Contains("/BiddingSystem/ReadGridOffer?BiddingID=" + bidding + "\\u0026ProductID=" + product, grid);
+            Assert.Contains("\"id\":\"BiddingOfferSupplierID\"", grid);
             var offers = (await site.PostJson($"/BiddingSystem/ReadGridOffer?BiddingID={bidding}&ProductID={product}"))["Data"];
             Assert.Equal(new[] { "Barata", "Cara" }, offers.Select(o => (string)o["BiddingSupplier"]["Supplier"]["SupplierName"]));
             Assert.Equal(0, (int)offers[0]["AwardedOption"]["AwardedOptionOrder"]);
 
-            await site.PostJson("/BiddingSystem/UpdateProductQuality", ("models[0].BiddingOfferSupplierID", (string)offers[0]["BiddingOfferSupplierID"]), ("models[0].ProductSupplierProduct.ProductQuality", "Cumple"),
-                ("models[1].BiddingOfferSupplierID", (string)offers[1]["BiddingOfferSupplierID"]), ("models[1].ProductSupplierProduct.ProductQuality.ProductQualityValue", "No cumple"));
+            // The grid takes the answer's rows in the order it posted them.
+            var saved = await site.PostJson("/BiddingSystem/UpdateProductQuality", ("models[0].BiddingOfferSupplierID", (string)offers[1]["BiddingOfferSupplierID"]), ("models[0].ProductSupplierProduct.ProductQuality.ProductQualityValue", "No cumple"),
+                ("models[1].BiddingOfferSupplierID", (string)offers[0]["BiddingOfferSupplierID"]), ("models[1].ProductSupplierProduct.ProductQuality", "Cumple"));
+            Assert.Equal(new[] { "Cara", "Barata" }, saved["Data"].Select(o => (string)o["BiddingSupplier"]["Supplier"]["SupplierName"]));
             offers = (await site.PostJson($"/BiddingSystem/ReadGridOffer?BiddingID={bidding}&ProductID={product}"))["Data"];
             Assert.Equal(new[] { "Cumple", "No cumple" }, offers.Select(o => (string)o["ProductSupplierProduct"]["ProductQuality"]["ProductQualityValue"]));
             Assert.Equal("Cumple", site.Db(db => db.ProductSupplierProduct.Where(p => p.ProductID == product && p.SupplierID == cheap.SupplierID).Select(p => p.ProductQuality.ProductQualityValue).Single()));
