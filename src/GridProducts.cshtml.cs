@@ -15,11 +15,10 @@ namespace AspNetCore
             WriteLiteral("\r\n");
             EndContext();
             BeginContext(112, 252, true);
-            // getFecha rewrites the row's delivery date in place and sends it with each update.
-            // toISOString always ends in "Z", and slice(0, -1) drops that one character, so the
-            // server receives the UTC time with no zone marker. This script must be defined before
-            // the grid, because the update transport refers to it by name.
-            WriteLiteral("\r\n<script>\r\nfunction getFecha(e) {\r\n        e.BiddingProductDeliveryDate = e.BiddingProductDeliveryDate.toISOString().slice(0, -1)\r\n        return {\r\n            BiddingProductDeliveryDate: e.BiddingProductDeliveryDate\r\n        };\r\n    }\r\n</script>\r\n\r\n");
+            // getFecha rewrites the row's delivery date in place and sends it with each update, as
+            // the local date and time the user picked, with no zone marker. This script must be
+            // defined before the grid, because the update transport refers to it by name.
+            WriteLiteral("\r\n<script>\r\nfunction getFecha(e) {\r\n        e.BiddingProductDeliveryDate = kendo.toString(e.BiddingProductDeliveryDate, \"yyyy-MM-ddTHH:mm:ss\")\r\n        return {\r\n            BiddingProductDeliveryDate: e.BiddingProductDeliveryDate\r\n        };\r\n    }\r\n</script>\r\n\r\n");
             EndContext();
             // Membership data must hold an entry named "gridexcel". If it is absent,
             // FirstOrDefault gives null and reading its visibility throws. Each column below has
@@ -46,7 +45,7 @@ namespace AspNetCore
                 columns.Bound(p => p.BiddingProductQuantity).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductQuantity")).FirstOrDefault().DomainObjectRoleVisible).Title("Cantidad").Filterable(ftb => ftb.Cell(cell => cell.Operator("contains").ShowOperators(false))).Width(80);
                 // Only the first 26 characters are shown, followed by "..." even when the comment
                 // is shorter. The full text is in the tooltip.
-                columns.Bound(p => p.BiddingProductComment).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductComment")).FirstOrDefault().DomainObjectRoleVisible).Title("Comentario").ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: BiddingProductComment #'> #: BiddingProductComment.substring(0,26) # ...</a>").Filterable(ftb => ftb.Cell(cell => cell.Operator("contains").ShowOperators(false).SuggestionOperator(Kendo.Mvc.UI.FilterType.Contains))).Width(170);
+                columns.Bound(p => p.BiddingProductComment).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductComment")).FirstOrDefault().DomainObjectRoleVisible).Title("Comentario").ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: BiddingProductComment #'> #: (BiddingProductComment || '').substring(0,26) # ...</a>").Filterable(ftb => ftb.Cell(cell => cell.Operator("contains").ShowOperators(false).SuggestionOperator(Kendo.Mvc.UI.FilterType.Contains))).Width(170);
                 // Delete calls the client handler DeleteProduct rather than the built-in destroy
                 // command.
                 columns.Command(command => { command.Edit().Text(" ").HtmlAttributes(new { title = "Editar" }).IconClass("fa fa-pencil"); command.Custom("Eliminar").Text(" ").Click("DeleteProduct").IconClass("fa fa-trash-o").HtmlAttributes(new { title = "Eliminar" }); }).HtmlAttributes(new { style = "text-align: center;" }).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible).Width(171);

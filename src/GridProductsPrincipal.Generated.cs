@@ -497,7 +497,7 @@ namespace AspNetCore
                        columns.Bound(p => p.BiddingProductDeliveryDate)
                                .Title("Fecha de Entrega").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductDeliveryDate")).FirstOrDefault().DomainObjectRoleVisible)
                                .Width(105).Format("{0:dd/MM/yyyy}").Width(135);
-                       columns.Bound(p => p.BiddingProductQuantity).Title("Cantidad").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductQuantity")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => { ftb.Cell(cell => { cell.Operator("contains").ShowOperators(false); }); }).Width(80);
+                       columns.Bound(p => p.BiddingProductQuantity).Title("Cantidad").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductQuantity")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => { ftb.Cell(cell => { cell.Operator("eq").ShowOperators(false); }); }).Width(80);
                        // The template writes checked='checked' only when ManufacturerRequired is
                        // true. The box is always disabled, so it only displays the value.
                        columns.Bound(p => p.ManufacturerRequired).ClientTemplate("<input type='checkbox' disabled='disabled' #= ManufacturerRequired ? checked='checked':'' # class='chkbx' />").Title("Obligatorio").Width(100).Filterable(false).HtmlAttributes(new { style = "text-align: center" });
@@ -506,9 +506,8 @@ namespace AspNetCore
                        // names.
                        columns.ForeignKey(p => p.ManufacturerID, (System.Collections.IEnumerable)ViewBag.Manufacturer, "ManufacturerID", "ManufacturerName").Title("Marca Fabricante").Filterable(false).Width(140);
                        // Comments are cut the same way, to 40 characters, with the full text in
-                       // the tooltip. The template calls substring on BiddingProductComment, so
-                       // every row is expected to carry a string there.
-                       columns.Bound(p => p.BiddingProductComment).Title("Comentario").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductComment")).FirstOrDefault().DomainObjectRoleVisible).ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: BiddingProductComment #'> #: BiddingProductComment.substring(0,40) # ...</a>").Filterable(ftb => { ftb.Cell(cell => { cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.StartsWith); }); }).Width(160);
+                       // the tooltip. A row without a comment is cut as an empty text.
+                       columns.Bound(p => p.BiddingProductComment).Title("Comentario").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductComment")).FirstOrDefault().DomainObjectRoleVisible).ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: BiddingProductComment #'> #: (BiddingProductComment || '').substring(0,40) # ...</a>").Filterable(ftb => { ftb.Cell(cell => { cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.StartsWith); }); }).Width(160);
                        // Each row's button gets the id "eachButton-" followed by its
                        // BiddingProductID. That id is unique per row because BiddingProductID is
                        // the model Id set in Schema. The button is rendered disabled.
@@ -596,10 +595,10 @@ namespace AspNetCore
                    columns.Bound(p => p.BiddingProductDeliveryDate)
                            .Title("Fecha de Entrega").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductDeliveryDate")).FirstOrDefault().DomainObjectRoleVisible)
                            .Width(100).Format("{0:dd/MM/yyyy}").Width(140);
-                   columns.Bound(p => p.BiddingProductQuantity).Title("Cantidad").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductQuantity")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => { ftb.Cell(cell => { cell.Operator("contains").ShowOperators(false); }); }).Width(80);
+                   columns.Bound(p => p.BiddingProductQuantity).Title("Cantidad").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductQuantity")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => { ftb.Cell(cell => { cell.Operator("eq").ShowOperators(false); }); }).Width(80);
                    columns.Bound(p => p.ManufacturerRequired).ClientTemplate("<input type='checkbox' disabled='disabled' #= ManufacturerRequired ? checked='checked':'' # class='chkbx' />").Title("Obligatorio").Width(100).Filterable(false).HtmlAttributes(new { style = "text-align: center" });
                    columns.ForeignKey(p => p.ManufacturerID, (System.Collections.IEnumerable)ViewBag.Manufacturer, "ManufacturerID", "ManufacturerName").Title("Marca Fabricante").Filterable(false).Width(150);
-                   columns.Bound(p => p.BiddingProductComment).Title("Comentario").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductComment")).FirstOrDefault().DomainObjectRoleVisible).ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: BiddingProductComment #'> #: BiddingProductComment.substring(0,40) # ...</a>").Filterable(ftb => { ftb.Cell(cell => { cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.StartsWith); }); }).Width(170);
+                   columns.Bound(p => p.BiddingProductComment).Title("Comentario").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductComment")).FirstOrDefault().DomainObjectRoleVisible).ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: BiddingProductComment #'> #: (BiddingProductComment || '').substring(0,40) # ...</a>").Filterable(ftb => { ftb.Cell(cell => { cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.StartsWith); }); }).Width(170);
                    // The award command here has no column title; its tooltip comes from the
                    // button's title attribute instead.
                    columns.Command(command =>

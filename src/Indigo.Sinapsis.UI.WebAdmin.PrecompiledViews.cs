@@ -109,7 +109,7 @@ Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.Bidding.Bidding<Guid>>().Nam
         // Always shows the first 36 characters followed by "...". For an 80-character comment the
         // cell shows characters 0 to 35 plus "...", and the full text goes, encoded by #:, into
         // the tooltip title.
-        columns.Bound(p => p.BiddingComment).Title("Comentario").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingComment")).FirstOrDefault().DomainObjectRoleVisible).ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: BiddingComment #'> #: BiddingComment.substring(0,36) # ...</a>").Filterable(ftb => { ftb.Cell(cell => { cell.Operator("contains").ShowOperators(false).SuggestionOperator(Kendo.Mvc.UI.FilterType.Contains); }); }).Width(200);
+        columns.Bound(p => p.BiddingComment).Title("Comentario").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingComment")).FirstOrDefault().DomainObjectRoleVisible).ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: BiddingComment #'> #: (BiddingComment || '').substring(0,36) # ...</a>").Filterable(ftb => { ftb.Cell(cell => { cell.Operator("contains").ShowOperators(false).SuggestionOperator(Kendo.Mvc.UI.FilterType.Contains); }); }).Width(200);
 
         columns.Bound(p => p.PurchaseMethod.PurchaseMethodName).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("PurchaseMethodName")).FirstOrDefault().DomainObjectRoleVisible).Title("Modalidad de Compra").Filterable(ftb => { ftb.Cell(cell => { cell.Operator("contains").ShowOperators(false).SuggestionOperator(Kendo.Mvc.UI.FilterType.Contains); }); }).Width(193);
 
@@ -122,7 +122,7 @@ Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.Bidding.Bidding<Guid>>().Nam
         columns.Bound(p => p.BiddingIsPrivate).Title("Es Privada").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingIsPrivate")).FirstOrDefault().DomainObjectRoleVisible).ClientTemplate("<center><label class='m-checkbox  m-checkbox--state-accent'><input type='checkbox' disabled #= BiddingIsPrivate ? checked='checked' :'' # ><span></span></label><center>").Width(100);
 
         // The date is displayed as day/month/year.
-        columns.Bound(p => p.BiddingEndDate).Title("Fecha de Finalización").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingEndDate")).FirstOrDefault().DomainObjectRoleVisible).Format("{0:dd/MM/yyyy}").Filterable(ftb => { ftb.Cell(cell => { cell.Operator("contains").ShowOperators(false).SuggestionOperator(Kendo.Mvc.UI.FilterType.Contains); }); }).Width(160);
+        columns.Bound(p => p.BiddingEndDate).Title("Fecha de Finalización").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingEndDate")).FirstOrDefault().DomainObjectRoleVisible).Format("{0:dd/MM/yyyy}").Filterable(ftb => { ftb.Cell(cell => { cell.Operator("gte").ShowOperators(false).SuggestionOperator(Kendo.Mvc.UI.FilterType.Contains); }); }).Width(160);
         
         // A single-space text leaves only the icon on the button. The title supplies the hover
         // text, and a click calls the client function showDetails.

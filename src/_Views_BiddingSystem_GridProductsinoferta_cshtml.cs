@@ -67,14 +67,13 @@ WriteAttributeValue("", 265, Url.VersionedContent("~/js/Views/BiddingSystem/Bidd
 #line hidden
             EndWriteAttribute();
             BeginContext(348, 260, true);
-            // The script's toISOString() always gives UTC with a trailing "Z", and slice(0, -1)
-            // drops only that "Z". A value "YYYY-MM-DDTHH:mm:ss.sssZ" is sent as
-            // "YYYY-MM-DDTHH:mm:ss.sss", with no zone marker. The item's own field is replaced by
-            // that string, so the function works only once on a given object.
+            // The script sends the local date and time the user picked as "YYYY-MM-DDTHH:mm:ss",
+            // with no zone marker. The item's own field is replaced by that string, so the
+            // function works only once on a given object.
             WriteLiteral(@"></script>
 <script>
 function getFecha(e) {
-        e.BiddingProductDeliveryDate = e.BiddingProductDeliveryDate.toISOString().slice(0, -1)
+        e.BiddingProductDeliveryDate = kendo.toString(e.BiddingProductDeliveryDate, ""yyyy-MM-ddTHH:mm:ss"")
         return {
             BiddingProductDeliveryDate: e.BiddingProductDeliveryDate
         };
@@ -276,9 +275,9 @@ function getFecha(e) {
                                         .Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductQuantity")).FirstOrDefault().DomainObjectRoleVisible)
                                         .Filterable(ftb => ftb.Cell(cell =>
                                         {
-                                            // Quantity gets the "contains" operator but no
-                                            // suggestion operator, unlike the text columns.
-                                            cell.Operator("contains").ShowOperators(false);
+                                            // Quantity gets the "eq" operator and no suggestion
+                                            // operator, unlike the text columns.
+                                            cell.Operator("eq").ShowOperators(false);
                                         })).Width(90);
                                         ;
                                         // In the open branch the checkbox is not disabled, so the
@@ -292,7 +291,7 @@ function getFecha(e) {
                                         columns.ForeignKey(p => p.ManufacturerID, (System.Collections.IEnumerable)ViewBag.Manufacturer, "ManufacturerID", "ManufacturerName").Width(130).Title("Marca Fabricante").Filterable(false).Width(160);
                                         columns.Bound(p => p.BiddingProductComment).Title("Comentario")
                                         .Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductComment")).FirstOrDefault().DomainObjectRoleVisible)
-                                        .ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: BiddingProductComment #'> #: BiddingProductComment.substring(0,26) # ...</a>")
+                                        .ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: BiddingProductComment #'> #: (BiddingProductComment || '').substring(0,26) # ...</a>")
                                         .Filterable(ftb => ftb.Cell(cell =>
                                         {
                                             cell.Operator("contains").ShowOperators(false).SuggestionOperator(Kendo.Mvc.UI.FilterType.Contains);
@@ -329,7 +328,7 @@ function getFecha(e) {
                                                                  .ServerSorting(true)
                                                                  .ServerFiltering(true)
                                                                  .Transport(transport => transport
-                                                                                                    .Read(read => read.Action("ReadBiddingNOT", "BiddingSystem", new { bidsTenderid = Model.BiddingID }))
+                                                                                                    .Read(read => read.Action("ReadBiddingNOT", "BiddingSystem", new { bidsTenderid = Model.Identifier }))
                                                                                                     .Update(update => update.Action("UpdateProductNotOffered", "BiddingSystem").Data("getFecha"))
                                                                                                     .Destroy(update => update.Action("DeleteProduct", "BiddingSystem"))
 
@@ -429,7 +428,7 @@ function getFecha(e) {
                                         .Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductQuantity")).FirstOrDefault().DomainObjectRoleVisible)
                                         .Filterable(ftb => ftb.Cell(cell =>
                                         {
-                                            cell.Operator("contains").ShowOperators(false);
+                                            cell.Operator("eq").ShowOperators(false);
                                         })).Width(100);
                                         // Here the checkbox carries disabled='disabled', so the
                                         // closed tender shows the flag without letting it be
@@ -438,7 +437,7 @@ function getFecha(e) {
                                         columns.ForeignKey(p => p.ManufacturerID, (System.Collections.IEnumerable)ViewBag.Manufacturer, "ManufacturerID", "ManufacturerName").Title("Marca Fabricante").Filterable(false).Width(200);
                                         columns.Bound(p => p.BiddingProductComment).Title("Comentario")
                                         .Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductComment")).FirstOrDefault().DomainObjectRoleVisible)
-                                        .ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: BiddingProductComment #'> #: BiddingProductComment.substring(0,26) # ...</a>")
+                                        .ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: BiddingProductComment #'> #: (BiddingProductComment || '').substring(0,26) # ...</a>")
                                         .Filterable(ftb => ftb.Cell(cell =>
                                         {
                                             cell.Operator("contains").ShowOperators(false).SuggestionOperator(Kendo.Mvc.UI.FilterType.Contains);

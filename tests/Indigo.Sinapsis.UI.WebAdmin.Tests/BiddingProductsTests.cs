@@ -56,8 +56,13 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
         {
             var (bidding, offered, notOffered) = NewBidding();
             var client = site.CreateClient();
-            Assert.Contains("/BiddingSystem/ReadBidding?Identifier=" + bidding.BiddingID, await client.GetStringAsync("/BiddingSystem/GridProductsPrincipal/" + bidding.BiddingID + "/True"));
-            Assert.Contains("/BiddingSystem/ReadBiddingNOT?bidsTenderid=" + bidding.BiddingID, await client.GetStringAsync("/BiddingSystem/GridProductsinoferta/" + bidding.BiddingID + "/True"));
+            var tab = await client.GetStringAsync("/BiddingSystem/GridProductsPrincipal/" + bidding.BiddingID + "/True");
+            Assert.Contains("/BiddingSystem/ReadBidding?Identifier=" + bidding.BiddingID, tab);
+            Assert.Contains("(BiddingProductComment || \\u0027\\u0027).substring", tab);
+            tab = await client.GetStringAsync("/BiddingSystem/GridProductsinoferta/" + bidding.BiddingID + "/True");
+            Assert.Contains("/BiddingSystem/ReadBiddingNOT?bidsTenderid=" + bidding.BiddingID, tab);
+            // The delivery date goes as the day the user picked, not as UTC time without its zone.
+            Assert.Contains("kendo.toString(e.BiddingProductDeliveryDate, \"yyyy-MM-ddTHH:mm:ss\")", tab);
             Assert.Contains("\"contentUrls\":[\"/BiddingSystem/GridProductsPrincipal/" + bidding.BiddingID, await client.GetStringAsync("/BiddingSystem/IndexProducts/" + bidding.BiddingID));
 
             var principal = await site.PostJson("/BiddingSystem/ReadBidding?Identifier=" + bidding.BiddingID, ("sort", "Adjudicado-desc"));

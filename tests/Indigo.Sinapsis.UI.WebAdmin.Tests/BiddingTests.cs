@@ -76,6 +76,9 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             var page = await site.CreateClient().GetStringAsync("/BiddingSystem/Biddings?BiddingStatusID=" + awarded.BiddingStatusID);
             Assert.Contains("p1=" + awarded.BiddingStatusID, page);
             Assert.Contains("\"sort\":[{\"field\":\"BiddingCode\",\"dir\":\"asc\"},{\"field\":\"BiddingStatus.BiddingStatusOrder\"", page);
+            // A bidding without a comment still draws its row, and the end date is filtered from the picked day on.
+            Assert.Contains("(BiddingComment || \\u0027\\u0027).substring", page);
+            Assert.Contains("\"filterable\":{\"cell\":{\"operator\":\"gte\"", page);
 
             var list = await site.PostJson("/BiddingSystem/ReadViewBidding?p1=" + Guid.Empty + "&p2=" + gauze.CategoryID);
             Assert.Equal(inCategory.BiddingID.ToString(), (string)list["Data"].Single()["BiddingID"]);
