@@ -125,7 +125,7 @@ namespace AspNetCore
                             required = "required",
                             validationmessage = "Dato ingresado no válido",
                             style = "width: 100%",
-                            maxlenght = "80"
+                            maxlength = "80"
                         }));
                         EndContext();
                         BeginContext(2155, 77, true);
@@ -170,7 +170,7 @@ namespace AspNetCore
                         required = "required",
                         validationmessage = "Dato ingresado no válido",
                         style = "width: 100%",
-                        maxlenght = "80"
+                        maxlength = "80"
                     }));
                     EndContext();
                     BeginContext(3319, 166, true);
@@ -519,7 +519,7 @@ namespace AspNetCore
                         placeholder = "Comentario",
                         validationmessage = "Dato ingresado no válido",
                         style = "width: 100%",
-                        maxlenght = "80"
+                        maxlength = "80"
                     }));
                     EndContext();
                     BeginContext(12617, 101, true);
@@ -739,8 +739,8 @@ namespace AspNetCore
                 EndContext();
                 // The contract button appears only when the bid's status is an award status. After
                 // that, its visibility and enablement are still decided by the "btncontract"
-                // entry. BiddingStatus is read directly at this point.
-                if (Model.Domain.BiddingStatus.BiddingStatusAward)
+                // entry. A bid without a status shows no contract button.
+                if (Model.Domain.BiddingStatus != null && Model.Domain.BiddingStatus.BiddingStatusAward)
                 {
                     if (Model.MemberShipAddBidding.Data.Where(i => i.DomainObject.DomainObjectName.Equals("btncontract")).FirstOrDefault().DomainObjectRoleVisible)
                     {
@@ -755,10 +755,9 @@ namespace AspNetCore
                 if (Model.MemberShipAddBidding.Data.Where(i => i.DomainObject.DomainObjectName.Equals("ExportBiddingtoExcel")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(24465, 607, false);
-                    // The role-based Enable is followed by Enable(true), and that later call is
-                    // the value that ends up set. Export therefore renders enabled here whenever
-                    // it is visible.
-                    Write(Html.Kendo().Button().Enable(Model.MemberShipAddBidding.Data.Where(i => i.DomainObject.DomainObjectName.Equals("ExportBiddingtoExcel")).FirstOrDefault().DomainObjectRoleEnable).Name("ExportBiddingtoExcel").Enable(true).HtmlAttributes(new { type = "button", @class = "button-generic k-primary" }).Content("<span><i class='la la-file-excel-o'></i><span>  Exportar Excel</span></span>"));
+                    // The "ExportBiddingtoExcel" entry decides whether Export is enabled, as in the
+                    // editable branch.
+                    Write(Html.Kendo().Button().Enable(Model.MemberShipAddBidding.Data.Where(i => i.DomainObject.DomainObjectName.Equals("ExportBiddingtoExcel")).FirstOrDefault().DomainObjectRoleEnable).Name("ExportBiddingtoExcel").HtmlAttributes(new { type = "button", @class = "button-generic k-primary" }).Content("<span><i class='la la-file-excel-o'></i><span>  Exportar Excel</span></span>"));
                     EndContext();
                 }
                 BeginContext(25098, 20, true);
