@@ -193,14 +193,20 @@ namespace AspNetCore
             var dataSource = grid.dataSource
             var filters = dataSource.filter();
 
-            // Gets the full set of data from the data source
-            var allData = dataSource.data();
+            // Gets the full set of data, every page of it, from the server
+            $.post(""/ProductSystem/ReadViewProducts"", dataSource.transport.parameterMap({ filter: filters }, ""read""), function (all) {
+            var allData = all.Data;
 
             // Applies the filter to the data
             var query = new kendo.data.Query(allData);
             var filteredData = query.filter(filters).data;
 
+            // Leaves out the products already in the plan and those in other active plans (not in result[2])
+            $.post(""/PurchasePlanning/getAverageInfo"", { product: $.map(filteredData, function (p) { return p.ProductSKU; }).join("",""), period: $(""#PlanningTime"").val(), average: $(""#AverageType"").val(), plan: $(""#Domain_PurchasePlanningID"").val() }, function (result) {
             $.each(filteredData, function (index, dataItem) {
+                if ($.inArray(dataItem.ProductSKU, result[2]) === -1 || dataSourcePlanning.get(dataItem.ProductID)) {
+                    return true;
+                }
 
                 var product_aux = new Object();
 
@@ -228,6 +234,8 @@ namespace AspNetCore
                 });
             });
             alert(""Producto(s) agregado(s) correctamente"");
+            });
+            });
             var win = $(""#winProducts"");
             win.data(""kendoWindow"").close();
         });

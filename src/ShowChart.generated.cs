@@ -327,6 +327,7 @@ namespace AspNetCore
             // Begin:: refresh chart 1
                 function refreshChartTest(element, promedio, entities, diagnosis, aux = 0) {
 
+                    if (!$(element).data(""kendoChart"")) return;
                     if (aux == 0) {
                         loadPreloader();
                     }
@@ -339,11 +340,11 @@ namespace AspNetCore
                     var categoryAxis = chart.options.categoryAxis;
                     var valueAxis = chart.options.valueAxis;
 
-                    var productSKU = '");
-            // The SKU is placed between single quotes inside the script and posted as `product` on
-            // every chart request, so both tabs always chart the same product.
-            Write(Model.ProductSKU);
-            WriteLiteral(@"';
+                    var productSKU = ");
+            // The SKU is written as a script string and posted as `product` on every chart
+            // request, so both tabs always chart the same product.
+            Write(Json.Serialize(Model.ProductSKU));
+            WriteLiteral(@";
                     var url = ""/PurchasePlanning/jsonDataChartProyectado"";
 
                     if (element == ""#chartTest"") {
@@ -384,6 +385,7 @@ namespace AspNetCore
                         },
                         function (error) {
                             console.log(""algo salio mal en la promesa:"" + error);
+                            $('.preloader').fadeOut();
                         });
                     //end:: PROMESA
 
@@ -463,7 +465,7 @@ namespace AspNetCore
                 });
 
                 var dropdownlist2 = $(""#ChartViewsCat2"").data(""kendoDropDownList"");
-                dropdownlist2.select(function (dataItem) {
+                if (dropdownlist2) dropdownlist2.select(function (dataItem) {
                     return dataItem.Value === promedio;
                 });
 

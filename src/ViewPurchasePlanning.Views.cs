@@ -442,6 +442,7 @@ Write(Html.Kendo().Window()
                 // si el servidor responde algun error
                 request.fail(function (jqXHR, textStatus) {
                     alert(""Request failed: "" + textStatus);
+                    $('.preloader').fadeOut();
              ");
             WriteLiteral("   });\r\n            }\r\n\r\n    }\r\n</script>\r\n\r\n<style>\r\n    span.k-tooltip {\r\n        float: left !important;\r\n    }\r\n\r\n    span.k-widget {\r\n        background-color: #f4f4f5 !important;\r\n    }\r\n</style>");
             EndContext();

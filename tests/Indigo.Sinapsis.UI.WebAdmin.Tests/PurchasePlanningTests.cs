@@ -95,6 +95,7 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             var product = ProductWithHistory();
             var chart = await site.CreateClient().GetStringAsync("/PurchasePlanning/ShowChart?product=" + product.ProductSKU);
             Assert.Contains("Clínica", chart);
+            Assert.Contains("var productSKU = \"A\\u0026B\";", await site.CreateClient().GetStringAsync("/PurchasePlanning/ShowChart?product=A%26B"));
 
             var byMonth = await PostArray("/PurchasePlanning/jsonDataChart", ("product", product.ProductSKU), ("average", "1"), ("period", "3"));
             Assert.Equal(new[] { 30m, 20m, 10m }, byMonth[1].Select(p => (decimal)p["Average"]));
