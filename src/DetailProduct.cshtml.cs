@@ -352,7 +352,7 @@ Write(Html.HiddenFor(m => m.SupplierID));
 #line 68 "C:\Compilado\SINAPSIS PROVEEDOR\Admin BO\WebSite\Views\ContractSystem\DetailProduct.cshtml"
                                    // "{0:D}" is the current culture's long date pattern, spelling
                                    // out the weekday and month name rather than digits.
-                                   Write(Html.DisplayFor(m => ((Indigo.Sinapsis.Core.Domain.Contract.ContractProduct<Guid>)Model.Domain).ContractProductDeliveryDate, "{0:D}"));
+                                   Write(string.Format("{0:D}", ((Indigo.Sinapsis.Core.Domain.Contract.ContractProduct<Guid>)Model.Domain).ContractProductDeliveryDate));
 
 #line default
 #line hidden
@@ -617,6 +617,7 @@ Write(Html.HiddenFor(m => m.SupplierID));
                             .HtmlAttributes(new { @class = "modal-responsive" })
                             .Content("Cargando Formulario")
                             .Draggable()
+                            .Visible(false)
                             .Width(900)
                             .Modal(true)
                             .Scrollable(true)

@@ -133,7 +133,7 @@ if (Find.DomainObjectRoleVisible)
                                     model.Field(p => p.ProductSupplierProduct.Price).Editable(false);
                                     model.Field(p => p.BiddingSupplier.Supplier.SupplierName).Editable(false);
                                     model.Field(p => p.AwardedOption.AwardedOptionIcon).Editable(false);
-                                    model.Id(p => p.BiddingProduct.Product.ProductID);
+                                    model.Id(p => p.BiddingOfferSupplierID);
                                     model.Field(p => p.BiddingProduct.Product.ProductName).Editable(false);
                                     model.Field(p => p.BiddingProduct.Product.ProductSKU).Editable(false);
                                 });
@@ -227,7 +227,7 @@ if (Find.DomainObjectRoleVisible)
                                     model.Field(p => p.ProductSupplierProduct.Price).Editable(false);
                                     model.Field(p => p.BiddingSupplier.Supplier.SupplierName).Editable(false);
                                     model.Field(p => p.AwardedOption.AwardedOptionIcon).Editable(false);
-                                    model.Id(p => p.BiddingProduct.Product.ProductID);
+                                    model.Id(p => p.BiddingOfferSupplierID);
                                     model.Field(p => p.BiddingProduct.Product.ProductName).Editable(false);
                                     model.Field(p => p.BiddingProduct.Product.ProductSKU).Editable(false);
                                 });

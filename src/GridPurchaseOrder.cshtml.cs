@@ -84,7 +84,7 @@ if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("gri
     }).HtmlAttributes(new { @class = "grid-scroll" }).Reorderable(reorder => reorder.Columns(true))
     .Scrollable(s => s.Height("50em"))
     .Resizable(resize => resize.Columns(true))
-    .Sortable().Pageable().Filterable(ftb => ftb.Mode(GridFilterMode.Menu))
+    .Sortable().Pageable().Filterable(ftb => ftb.Mode(GridFilterMode.Row))
         .DataSource(dataSource => dataSource.Custom()
                 .Type("aspnetmvc-ajax")
                 .Sort(sort => { sort.Add("PurchaseOrderCode").Ascending(); }).PageSize(15).ServerPaging(true).ServerSorting(true).ServerFiltering(true).Transport(transport =>

@@ -203,8 +203,8 @@ using Kendo.Mvc.UI
             // DomainObjectRoleVisible throws, so every name used here needs an entry.
             columns.Bound(p => p.Product.ProductSKU).Title("SKU Producto").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("ProductSKU")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => ftb.Cell(cell =>
 {
-    // Each filterable column uses a single "contains" filter cell with the operator menu hidden,
-    // so users can only do substring matching.
+    // Each filterable text column uses a single "contains" filter cell with the operator menu
+    // hidden, so users can only do substring matching; the price columns match the value.
     cell.Operator("contains").SuggestionOperator(FilterType.Contains).ShowOperators(false);
 })).Width(150);
             columns.Bound(p => p.Product.ProductName).Title("Nombre Producto").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("ProductName")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => ftb.Cell(cell =>
@@ -221,18 +221,18 @@ using Kendo.Mvc.UI
             columns.Bound(p => p.ContractProduct.BiddingOfferSupplier.ProductSupplierProduct.Price).Title("Precio Unitario").Format("{0:c2}")
                 .Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Price")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => ftb.Cell(cell =>
 {
-    cell.Operator("contains").SuggestionOperator(FilterType.Contains).ShowOperators(false);
+    cell.Operator("eq").SuggestionOperator(FilterType.Contains).ShowOperators(false);
 })).Width(120);
             // The footer reads a "sum" aggregate for TotalPrice, which the grid's data source has
             // to declare; without it the footer has no value to format.
             columns.Bound(p => p.TotalPrice).Title("Precio Total").ClientFooterTemplate("Total: #= kendo.format('{0:c2}', sum)#")
                 .Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("TotalPrice")).FirstOrDefault().DomainObjectRoleVisible).Format("{0:c2}").Filterable(ftb => ftb.Cell(cell =>
 {
-    cell.Operator("contains").SuggestionOperator(FilterType.Contains).ShowOperators(false);
+    cell.Operator("eq").SuggestionOperator(FilterType.Contains).ShowOperators(false);
 })).Width(150);
             columns.Bound(p => p.PurchaseOrderProductComment).Title("Comentario").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("PurchaseOrderProductComment")).FirstOrDefault().DomainObjectRoleVisible).Filterable(false).Width(196)
                 .ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: PurchaseOrderProductComment #'>" +
-                                                      " #: PurchaseOrderProductComment.substring(0,50) # ...</a>");
+                                                      " #: (PurchaseOrderProductComment || '').substring(0,50) # ...</a>");
              // The reject button has no role check, unlike the data columns, and its click runs
              // the client-side function "DeleteProducts", which must be defined on the page; the
              // blank text leaves only the icon visible.

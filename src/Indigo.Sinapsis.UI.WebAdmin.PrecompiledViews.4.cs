@@ -48,7 +48,7 @@ namespace AspNetCore
         columns.Bound(p => p.PurchaseOrderProductQuantity).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("PurchaseOrderProductQuantity")).FirstOrDefault().DomainObjectRoleVisible).Title("Cantidad Aceptada").Filterable(false).Width(145);
         // Shown for every role, since no Visible call ties it to a membership entry.
         columns.Bound(p => p.RejectionDate).Title("Fecha del Rechazo").Format("{0:G}").Filterable(false).Width(212);
-        columns.Bound(p => p.RejectionJustification).Title("Justificación del Rechazo").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("PurchaseOrderProductComment")).FirstOrDefault().DomainObjectRoleVisible).Filterable(false).Width(389).ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: RejectionJustification #'> #: RejectionJustification.substring(0,50) # ...</a>");
+        columns.Bound(p => p.RejectionJustification).Title("Justificación del Rechazo").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("PurchaseOrderProductComment")).FirstOrDefault().DomainObjectRoleVisible).Filterable(false).Width(389).ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: RejectionJustification #'> #: (RejectionJustification || '').substring(0,50) # ...</a>");
     }
     }
 }

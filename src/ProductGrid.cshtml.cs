@@ -145,11 +145,10 @@ using Microsoft.AspNetCore.Http;
                 .Filterable(false)
                 .Width(180);
 
-        // Same truncation as the name column. ContractProductComment must be a string, since
-        // substring cannot be called on null.
+        // Same truncation as the name column. A line without a comment is cut as an empty text.
         columns.Bound(p => p.ContractProductComment).Title("Comentario").Filterable(false)
                 .Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("ContractProductComment")).FirstOrDefault().DomainObjectRoleVisible)
-                .Width(180).ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: ContractProductComment #'> #: ContractProductComment.substring(0,50) # ...</a>");
+                .Width(180).ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: ContractProductComment #'> #: (ContractProductComment || '').substring(0,50) # ...</a>");
 
         // #= writes its output unencoded so that checked='checked' becomes a real attribute. The
         // #: form used elsewhere HTML-encodes values such as names and comments.

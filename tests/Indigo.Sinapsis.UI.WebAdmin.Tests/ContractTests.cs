@@ -44,6 +44,7 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             var client = site.CreateClient();
             Assert.Contains("/ContractSystem/ReadViewContract?contractStatusID=", await client.GetStringAsync("/ContractSystem/List"));
             Assert.Contains("contracttabs", await client.GetStringAsync("/ContractSystem/Index/" + contract.ContractID));
+            Assert.Contains("(ContractProductComment || \\u0027\\u0027).substring", await client.GetStringAsync("/ContractSystem/ProductGrid/" + contract.ContractID));
 
             var list = await site.PostJson("/ContractSystem/ReadViewContract?contractStatusID=" + contract.ContractStatusID, ("filter", "ContractCode~eq~'" + contract.ContractCode + "'"));
             Assert.Equal("Proveedor A", (string)list["Data"].Single()["Supplier"]["SupplierName"]);
@@ -55,7 +56,9 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             Assert.Contains("/ContractSystem/ReadGridOffer?BiddingID=" + contract.BiddingID, await client.GetStringAsync($"/ContractSystem/GridOffer?BiddingID={contract.BiddingID}&ProductID={(string)product["Product"]["ProductID"]}"));
             var offers = await site.PostJson($"/ContractSystem/ReadGridOffer?BiddingID={contract.BiddingID}&ProductID={(string)product["Product"]["ProductID"]}");
             Assert.Equal(new[] { "Proveedor A", "Proveedor B" }, offers["Data"].Select(o => (string)o["BiddingSupplier"]["Supplier"]["SupplierName"]));
-            Assert.Contains("id=\"gridoffer\"", await client.GetStringAsync("/ContractSystem/DetailProduct/" + (string)product["ContractProductID"]));
+            var detail = await client.GetStringAsync("/ContractSystem/DetailProduct/" + (string)product["ContractProductID"]);
+            Assert.Contains("id=\"gridoffer\"", detail);
+            Assert.Contains("\"title\":\"Agregar Proveedor Extra\",\"draggable\":true,\"visible\":false", detail);
         }
 
         [Fact]

@@ -57,6 +57,9 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             var page = await site.CreateClient().GetStringAsync("/PurchaseOrderSystem/Index/" + order);
             Assert.Contains("/PurchaseOrderSystem/ReadProductsPurchase?purchaseOrderId=" + order, page);
             Assert.Contains("/PurchaseOrderSystem/ReadProductsReceivedIndex/" + order, page);
+            Assert.Contains("(PurchaseOrderProductComment || \\u0027\\u0027).substring", page);
+            Assert.Contains("(RejectionJustification || \\u0027\\u0027).substring", page);
+            Assert.Contains("\"format\":\"{0:c2}\",\"filterable\":{\"cell\":{\"operator\":\"eq\"", page);
 
             var lines = await site.PostJson("/PurchaseOrderSystem/ReadProductsPurchase?purchaseOrderId=" + order, ("sort", "Product.ProductSKU-asc"), ("aggregate", "TotalPrice-sum"), ("page", "1"), ("pageSize", "10"));
             Assert.Equal(new[] { "CUR-001", "MED-001" }, lines["Data"].Select(l => (string)l["Product"]["ProductSKU"]));

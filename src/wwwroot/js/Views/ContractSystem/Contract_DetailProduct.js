@@ -33,8 +33,6 @@ function generateExtra(id) {
 // Once the page's widgets are built.
 $(function () {
     setTimeout(function () {
-        var win = $("#winSupplier").data("kendoWindow");
-        if (win) win.close();
         $("#gridoffer").load("/ContractSystem/GridOffer?BiddingID=" + $("#BiddingID").val() + "&ProductID=" + $("#Product_ProductID").val());
         $("#blockproduct").on("click", function () { openDetailWindow("winBlock", "/ContractSystem/BlockProduct/" + detailProductId()); });
         $("#addsupplierextra").on("click", function () { openDetailWindow("winSupplier", "/ContractSystem/SupplierExtra/" + detailProductId()); });
