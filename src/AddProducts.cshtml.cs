@@ -193,13 +193,9 @@ namespace AspNetCore
             var dataSource = grid.dataSource
             var filters = dataSource.filter();
 
-            // Gets the full set of data, every page of it, from the server
+            // Gets the full set of filtered data, every page of it, from the server
             $.post(""/ProductSystem/ReadViewProducts"", dataSource.transport.parameterMap({ filter: filters }, ""read""), function (all) {
-            var allData = all.Data;
-
-            // Applies the filter to the data
-            var query = new kendo.data.Query(allData);
-            var filteredData = query.filter(filters).data;
+            var filteredData = all.Data;
 
             // Leaves out the products already in the plan and those in other active plans (not in result[2])
             $.post(""/PurchasePlanning/getAverageInfo"", { product: $.map(filteredData, function (p) { return p.ProductSKU; }).join("",""), period: $(""#PlanningTime"").val(), average: $(""#AverageType"").val(), plan: $(""#Domain_PurchasePlanningID"").val() }, function (result) {
