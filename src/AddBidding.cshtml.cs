@@ -728,10 +728,8 @@ namespace AspNetCore
                 if (Model.MemberShipAddBidding.Data.Where(i => i.DomainObject.DomainObjectName.Equals("btnAddBidding")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(22707, 585, false);
-                    // Enable is called twice on this button, and the later Enable(false) is the
-                    // value that ends up set. Save therefore renders disabled here whatever the
-                    // role allows.
-                    Write(Html.Kendo().Button().Name("btnAddBidding").Enable(Model.MemberShipAddBidding.Data.Where(i => i.DomainObject.DomainObjectName.Equals("btnAddBidding")).FirstOrDefault().DomainObjectRoleEnable).HtmlAttributes(new { type = "button", @class = "button-generic k-primary" }).Enable(false).Content("<span><i class='fa fa-floppy-o '></i><span>   Guardar</span></span>"));
+                    // Save renders disabled here whatever the role allows.
+                    Write(Html.Kendo().Button().Name("btnAddBidding").HtmlAttributes(new { type = "button", @class = "button-generic k-primary" }).Enable(false).Content("<span><i class='fa fa-floppy-o '></i><span>   Guardar</span></span>"));
                     EndContext();
                 }
                 BeginContext(23316, 3, true);

@@ -265,11 +265,9 @@ namespace AspNetCore
              // clicked then depends on the tender status and the entry's enable flag below.
              if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("btnopenmassive")).FirstOrDefault().DomainObjectRoleVisible)
             {
-                // This cast requires Model.Domain to be a Bidding<Guid>; any other type throws
-                // InvalidCastException here. The permission's enable flag only applies while the
-                // tender's status is Award or Closed. In every other status the button still
-                // renders, but always disabled.
-                if (((Indigo.Sinapsis.Core.Domain.Bidding.Bidding<Guid>)Model.Domain).BiddingStatus.BiddingStatusAward || ((Indigo.Sinapsis.Core.Domain.Bidding.Bidding<Guid>)Model.Domain).BiddingStatus.BiddingStatusClosed)
+                // The permission's enable flag only applies while the tender's status is Award or
+                // Closed. In every other status the button still renders, but always disabled.
+                if (Model.Domain.BiddingStatus.BiddingStatusAward || Model.Domain.BiddingStatus.BiddingStatusClosed)
                 {
 
 #line default
@@ -335,7 +333,7 @@ namespace AspNetCore
              // "btnopenquality" entry.
              if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("btnopenquality")).FirstOrDefault().DomainObjectRoleVisible)
             {
-                if (((Indigo.Sinapsis.Core.Domain.Bidding.Bidding<Guid>)Model.Domain).BiddingStatus.BiddingStatusAward || ((Indigo.Sinapsis.Core.Domain.Bidding.Bidding<Guid>)Model.Domain).BiddingStatus.BiddingStatusClosed)
+                if (Model.Domain.BiddingStatus.BiddingStatusAward || Model.Domain.BiddingStatus.BiddingStatusClosed)
                 {
 
 #line default
@@ -347,7 +345,6 @@ namespace AspNetCore
 #line 190 "\BiddingSystem\GridProductsPrincipal.cshtml"
            Write(Html.Kendo().Button()
                         .Name("btnopenquality")
-                        .Enable(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("btnopenquality")).FirstOrDefault().DomainObjectRoleEnable)
                         .Enable(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("btnopenquality")).FirstOrDefault().DomainObjectRoleEnable)
                         .HtmlAttributes(new { type = "button", @class = "k-primary" })
                         .Content("<span><i class='la la-file-excel-o'></i><span>  Actualización Masiva</span></span>")
@@ -397,7 +394,7 @@ namespace AspNetCore
 #line 207 "\BiddingSystem\GridProductsPrincipal.cshtml"
              if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("btnopenquality")).FirstOrDefault().DomainObjectRoleVisible)
             {
-                if (((Indigo.Sinapsis.Core.Domain.Bidding.Bidding<Guid>)Model.Domain).BiddingStatus.BiddingStatusAward || ((Indigo.Sinapsis.Core.Domain.Bidding.Bidding<Guid>)Model.Domain).BiddingStatus.BiddingStatusClosed)
+                if (Model.Domain.BiddingStatus.BiddingStatusAward || Model.Domain.BiddingStatus.BiddingStatusClosed)
                 {
 
 #line default
@@ -471,7 +468,7 @@ namespace AspNetCore
                     // the same element id whichever one renders. Only the Closed variant adds
                     // inline edit mode, the "Editar Cantidad" column and a title on the award
                     // column; the other variant has none of these.
-                    if (((Indigo.Sinapsis.Core.Domain.Bidding.Bidding<Guid>)Model.Domain).BiddingStatus.BiddingStatusClosed)
+                    if (Model.Domain.BiddingStatus.BiddingStatusClosed)
                     {
 
 #line default
@@ -496,7 +493,7 @@ namespace AspNetCore
                        columns.Bound(p => p.Product.Category.CategoryName).Title("Categoría").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("CategoryName")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => { ftb.Cell(cell => { cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.StartsWith); }); }).Width(155);
                        columns.Bound(p => p.BiddingProductDeliveryDate)
                                .Title("Fecha de Entrega").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductDeliveryDate")).FirstOrDefault().DomainObjectRoleVisible)
-                               .Width(105).Format("{0:dd/MM/yyyy}").Width(135);
+                               .Format("{0:dd/MM/yyyy}").Width(135);
                        columns.Bound(p => p.BiddingProductQuantity).Title("Cantidad").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductQuantity")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => { ftb.Cell(cell => { cell.Operator("eq").ShowOperators(false); }); }).Width(80);
                        // The template writes checked='checked' only when ManufacturerRequired is
                        // true. The box is always disabled, so it only displays the value.
@@ -594,7 +591,7 @@ namespace AspNetCore
                    columns.Bound(p => p.Product.Category.CategoryName).Title("Categoría").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("CategoryName")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => { ftb.Cell(cell => { cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.StartsWith); }); }).Width(170);
                    columns.Bound(p => p.BiddingProductDeliveryDate)
                            .Title("Fecha de Entrega").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductDeliveryDate")).FirstOrDefault().DomainObjectRoleVisible)
-                           .Width(100).Format("{0:dd/MM/yyyy}").Width(140);
+                           .Format("{0:dd/MM/yyyy}").Width(140);
                    columns.Bound(p => p.BiddingProductQuantity).Title("Cantidad").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductQuantity")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => { ftb.Cell(cell => { cell.Operator("eq").ShowOperators(false); }); }).Width(80);
                    columns.Bound(p => p.ManufacturerRequired).ClientTemplate("<input type='checkbox' disabled='disabled' #= ManufacturerRequired ? checked='checked':'' # class='chkbx' />").Title("Obligatorio").Width(100).Filterable(false).HtmlAttributes(new { style = "text-align: center" });
                    columns.ForeignKey(p => p.ManufacturerID, (System.Collections.IEnumerable)ViewBag.Manufacturer, "ManufacturerID", "ManufacturerName").Title("Marca Fabricante").Filterable(false).Width(150);

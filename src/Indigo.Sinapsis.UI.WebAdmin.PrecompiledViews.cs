@@ -97,7 +97,7 @@ Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.Bidding.Bidding<Guid>>().Nam
         columns.Bound(p => p.BiddingID).Filterable(false).Hidden(true);
 
         // #= writes Semaforo without HTML encoding, so its value is shown as markup.
-        columns.Bound(p => p.Semaforo).ClientTemplate(" #=Semaforo #").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Semaforo")).FirstOrDefault().DomainObjectRoleVisible).Width(100).Title("Finaliza").Filterable(false).Width(70);
+        columns.Bound(p => p.Semaforo).ClientTemplate(" #=Semaforo #").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Semaforo")).FirstOrDefault().DomainObjectRoleVisible).Title("Finaliza").Filterable(false).Width(70);
 
         // Each column's visibility comes from the membership entry whose DomainObjectName equals
         // the given key exactly, with case-sensitive Equals.
@@ -130,7 +130,7 @@ Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.Bidding.Bidding<Guid>>().Nam
                     command.Custom("Ver Oferta").Text(" ").HtmlAttributes(new { title = "Ver Oferta" }).Click("showDetails").IconClass("fa fa-ellipsis-h");
                 }).HtmlAttributes(new { style = "text-align: center;" }).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible).Width(110);
     }).HtmlAttributes(new { @class = "grid-scroll" }).Reorderable(reorder => { reorder.Columns(true); }).Scrollable(s => { s.Height("50em"); })
-    .Resizable(resize => { resize.Columns(true); }).Sortable().Pageable().Sortable().Filterable(ftb => ftb.Mode(Kendo.Mvc.UI.GridFilterMode.Row)).DataSource(dataSource => dataSource.Custom().Type("aspnetmvc-ajax").Sort(sort => { sort.Add("BiddingCode").Ascending(); }).PageSize(10).ServerPaging(true).ServerSorting(true).ServerFiltering(true).Transport(transport => transport.Read(read => read.Action("ReadViewBidding", "BiddingSystem", new
+    .Resizable(resize => { resize.Columns(true); }).Sortable().Pageable().Filterable(ftb => ftb.Mode(Kendo.Mvc.UI.GridFilterMode.Row)).DataSource(dataSource => dataSource.Custom().Type("aspnetmvc-ajax").Sort(sort => { sort.Add("BiddingCode").Ascending(); }).PageSize(10).ServerPaging(true).ServerSorting(true).ServerFiltering(true).Transport(transport => transport.Read(read => read.Action("ReadViewBidding", "BiddingSystem", new
     {
         p1 = Model.BiddingStatusID,
         p2 = Model.CategoryID

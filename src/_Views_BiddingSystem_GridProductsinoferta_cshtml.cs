@@ -288,7 +288,7 @@ function getFecha(e) {
                                         // shows the name that matches the row's ManufacturerID.
                                         // Width is set twice, and the later call, 160, is the one
                                         // that applies.
-                                        columns.ForeignKey(p => p.ManufacturerID, (System.Collections.IEnumerable)ViewBag.Manufacturer, "ManufacturerID", "ManufacturerName").Width(130).Title("Marca Fabricante").Filterable(false).Width(160);
+                                        columns.ForeignKey(p => p.ManufacturerID, (System.Collections.IEnumerable)ViewBag.Manufacturer, "ManufacturerID", "ManufacturerName").Title("Marca Fabricante").Filterable(false).Width(160);
                                         columns.Bound(p => p.BiddingProductComment).Title("Comentario")
                                         .Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductComment")).FirstOrDefault().DomainObjectRoleVisible)
                                         .ClientTemplate("<a style='cursor: pointer;' data-toggle='tooltip' data-placement='right' title='#: BiddingProductComment #'> #: (BiddingProductComment || '').substring(0,26) # ...</a>")
