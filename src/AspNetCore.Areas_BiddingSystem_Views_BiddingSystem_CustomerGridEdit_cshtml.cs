@@ -32,7 +32,6 @@ namespace AspNetCore
     /// </summary>
     public class _Views_BiddingSystem_CustomerGridEdit_cshtml : Microsoft.AspNetCore.Mvc.Razor.RazorPage<WebSite.Models.Extender.BiddingViewModel>
     {
-        private static readonly Expression<Func<WebSite.Models.Extender.BiddingViewModel, System.Guid>> __h0 = m => m.BiddingID;
         #line hidden
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
         public IModelExpressionProvider ModelExpressionProvider { get; private set; }

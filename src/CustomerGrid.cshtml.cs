@@ -15,7 +15,6 @@ namespace AspNetCore
 
     public class _Views_BiddingSystem_CustomerGrid_cshtml : global::Microsoft.AspNetCore.Mvc.Razor.RazorPage<WebSite.Models.Extender.BiddingViewModel>
     {
-        private static readonly global::System.Linq.Expressions.Expression<global::System.Func<WebSite.Models.Extender.BiddingViewModel, System.Guid>> __h0 = (m) => m.BiddingID;
         #pragma warning disable 1998
         public async override global::System.Threading.Tasks.Task ExecuteAsync()
         {
@@ -31,7 +30,7 @@ namespace AspNetCore
             BeginContext(171, 32, false);
 // Writes BiddingID into a hidden input so that it goes back with the page and client script can
 // read it.
-Write(Html.HiddenFor(__h0));
+Write(Html.HiddenFor(m => m.BiddingID));
 
             EndContext();
             BeginContext(203, 2, true);

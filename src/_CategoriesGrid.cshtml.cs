@@ -23,7 +23,6 @@ namespace AspNetCore
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"15bc9dc4430c70a057da66c3bd97f7bc5f48e58e", @"/_ViewImports.cshtml")]
     public class _Views_BiddingSystem_CategoryGrid_cshtml : global::Microsoft.AspNetCore.Mvc.Razor.RazorPage<WebSite.Models.Extender.BiddingViewModel>
     {
-        private static readonly global::System.Linq.Expressions.Expression<global::System.Func<WebSite.Models.Extender.BiddingViewModel, System.Guid>> __h0 = m => m.BiddingID;
         #pragma warning disable 1998
         public override async global::System.Threading.Tasks.Task ExecuteAsync()
         {
@@ -39,7 +38,7 @@ namespace AspNetCore
             BeginContext(171, 32, false);
 // BiddingID is written as a hidden input before the role check, so it is on the page whether the
 // grid or the message is shown.
-Write(Html.HiddenFor(__h0));
+Write(Html.HiddenFor(m => m.BiddingID));
 
             EndContext();
             BeginContext(203, 2, true);

@@ -36,7 +36,6 @@ namespace AspNetCore
         /// The expression is built once and shared by every render of this page for the HiddenFor
         /// call.
         /// </summary>
-        private static readonly Expression<Func<WebSite.Models.Extender.BiddingProductViewModel, System.Guid>> __h0 = m => m.Identifier;
         #pragma warning disable 1998
         public override async Task ExecuteAsync()
         {
@@ -60,7 +59,7 @@ WriteAttributeValue("", 214, Url.VersionedContent("~/js/Apps/BiddingProduct.js")
 #line 4 "D:\Proyectos Galsavel\Galsavel.SinapsisHOD\SINAPSIS\src\WebSite.WebAdmin\Views\BiddingSystem\AddProduct.cshtml"
 // Puts the tender's Identifier into the page as a hidden input. It is written before the
 // permission check, so it appears even when the grid does not.
-Write(Html.HiddenFor(__h0));
+Write(Html.HiddenFor(m => m.Identifier));
 
 #line default
 #line hidden

@@ -41,7 +41,6 @@ namespace AspNetCore
         /// This expression is created once per type and reused on every render. It selects the view
         /// model's Identifier for the hidden field.
         /// </summary>
-        private static readonly global::System.Linq.Expressions.Expression<global::System.Func<WebSite.Models.Extender.BiddingViewModel, System.Guid>> __h0 = (System.Linq.Expressions.Expression<System.Func<WebSite.Models.Extender.BiddingViewModel, System.Guid>>)(m => m.Identifier);
         #pragma warning disable 1998
         /// <summary>
         /// Output depends on three checks made in this order: the sub tab's visibility, the
@@ -93,7 +92,7 @@ function getFecha(e) {
 #line 27 "C:\DS2019\Indigo.Sinapsis.UI.WebAdmin\Views\BiddingSystem\GridProductsinoferta.cshtml"
            // This writes a hidden input carrying the model's Identifier. The input is written only
            // when the sub tab is visible, before either grid branch.
-           Write(Html.HiddenFor(__h0));
+           Write(Html.HiddenFor(m => m.Identifier));
 
 #line default
 #line hidden
