@@ -32,10 +32,6 @@ namespace AspNetCore
     /// </summary>
     public class _Views_BiddingSystem_AddProduct_cshtml : Microsoft.AspNetCore.Mvc.Razor.RazorPage<WebSite.Models.Extender.BiddingProductViewModel>
     {
-        /// <summary>
-        /// The expression is built once and shared by every render of this page for the HiddenFor
-        /// call.
-        /// </summary>
         #pragma warning disable 1998
         public override async Task ExecuteAsync()
         {

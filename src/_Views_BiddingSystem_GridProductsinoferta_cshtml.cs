@@ -37,10 +37,6 @@ namespace AspNetCore
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"4d9186650047dff1edfa94bab9f77e5213c23590", @"/Views/_ViewImports.cshtml")]
     public class _Views_BiddingSystem_GridProductsinoferta_cshtml : Microsoft.AspNetCore.Mvc.Razor.RazorPage<WebSite.Models.Extender.BiddingViewModel>
     {
-        /// <summary>
-        /// This expression is created once per type and reused on every render. It selects the view
-        /// model's Identifier for the hidden field.
-        /// </summary>
         #pragma warning disable 1998
         /// <summary>
         /// Output depends on three checks made in this order: the sub tab's visibility, the
