@@ -363,10 +363,9 @@ namespace AspNetCore
                     WriteLiteral("\r\n");
                     EndContext();
                     BeginContext(8197, 383, false);
-                    // The purchase-method component takes its arguments under the names
-                    // CurrencyEnable and CurrencyID. The values here are the purchase-method
-                    // permission and PurchaseMethodID, with Guid.Empty when none is set.
-                    Write(await Component.InvokeAsync("UICBPurchaseMethod", new { CurrencyEnable = Model.MemberShipAddBidding.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBPurchaseMethod")).FirstOrDefault().DomainObjectRoleEnable, selectedValue = "PurchaseMethodID", CurrencyID = Model.Domain.PurchaseMethod == null ? Guid.Empty : Model.Domain.PurchaseMethod.PurchaseMethodID }));
+                    // The purchase-method component receives the purchase-method permission and
+                    // PurchaseMethodID, with Guid.Empty when none is set.
+                    Write(await Component.InvokeAsync("UICBPurchaseMethod", new { PurchaseMethodEnable = Model.MemberShipAddBidding.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBPurchaseMethod")).FirstOrDefault().DomainObjectRoleEnable, selectedValue = "PurchaseMethodID", PurchaseMethodID = Model.Domain.PurchaseMethod == null ? Guid.Empty : Model.Domain.PurchaseMethod.PurchaseMethodID }));
                     EndContext();
                 }
                 BeginContext(8605, 84, true);
@@ -398,10 +397,9 @@ namespace AspNetCore
                     WriteLiteral("\r\n");
                     EndContext();
                     BeginContext(9103, 377, false);
-                    // The payment-method component uses the same argument names, CurrencyEnable
-                    // and CurrencyID. It receives the payment-method permission and
+                    // The payment-method component receives the payment-method permission and
                     // PaymentMethodID, with Guid.Empty when none is set.
-                    Write(await Component.InvokeAsync("UICBPaymentMethod", new { CurrencyEnable = Model.MemberShipAddBidding.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBPaymentMethod")).FirstOrDefault().DomainObjectRoleEnable, selectedValue = "PaymentMethodID", CurrencyID = Model.Domain.PaymentMethod == null ? Guid.Empty : Model.Domain.PaymentMethod.PaymentMethodID }));
+                    Write(await Component.InvokeAsync("UICBPaymentMethod", new { PaymentMethodEnable = Model.MemberShipAddBidding.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBPaymentMethod")).FirstOrDefault().DomainObjectRoleEnable, selectedValue = "PaymentMethodID", PaymentMethodID = Model.Domain.PaymentMethod == null ? Guid.Empty : Model.Domain.PaymentMethod.PaymentMethodID }));
                     EndContext();
                 }
                 BeginContext(9505, 142, true);

@@ -49,16 +49,14 @@ namespace WebSite.ViewComponents
         public IViewComponentResult Invoke(bool CurrencyEnable, string selectedValue, Guid CurrencyID) => Select(db.Currency, selectedValue, CurrencyEnable, CurrencyID);
     }
 
-    /// <summary>Takes its arguments under the currency list's names, as the bidding form passes them.</summary>
     public class UICBPurchaseMethodViewComponent(SinapsisContext db) : SelectViewComponent
     {
-        public IViewComponentResult Invoke(bool CurrencyEnable, string selectedValue, Guid CurrencyID) => Select(db.PurchaseMethod, selectedValue, CurrencyEnable, CurrencyID);
+        public IViewComponentResult Invoke(bool PurchaseMethodEnable, string selectedValue, Guid PurchaseMethodID) => Select(db.PurchaseMethod, selectedValue, PurchaseMethodEnable, PurchaseMethodID);
     }
 
-    /// <summary>Takes its arguments under the currency list's names, as the bidding form passes them.</summary>
     public class UICBPaymentMethodViewComponent(SinapsisContext db) : SelectViewComponent
     {
-        public IViewComponentResult Invoke(bool CurrencyEnable, string selectedValue, Guid CurrencyID) => Select(db.PaymentMethod, selectedValue, CurrencyEnable, CurrencyID);
+        public IViewComponentResult Invoke(bool PaymentMethodEnable, string selectedValue, Guid PaymentMethodID) => Select(db.PaymentMethod, selectedValue, PaymentMethodEnable, PaymentMethodID);
     }
 }
 
