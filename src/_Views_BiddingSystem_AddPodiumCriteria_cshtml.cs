@@ -110,13 +110,12 @@ namespace AspNetCore
             WriteLiteral("                <div class=\"col-md-3 align-center\">\r\n\r\n                    ");
             EndContext();
             BeginContext(1328, 258, false);
-               // View receives the Enable flag, not the Visible flag. Visibility is already
-               // settled by the enclosing if, so a role that can see but not edit still gets the
-               // control.
+               // The list gets the Enable flag. Visibility is already settled by the enclosing if,
+               // so a role that can see but not edit still gets the control.
                Write(await Component.InvokeAsync("UICBPodiumCriteriaTemplate", new
                {
-                   View = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBPodiumCriteriaTemplate")).FirstOrDefault().DomainObjectRoleEnable,
-                   serverFiltering="PodiumCriteriaTemplateID"
+                   Enable = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBPodiumCriteriaTemplate")).FirstOrDefault().DomainObjectRoleEnable,
+                   propertyName = "PodiumCriteriaTemplateID"
                }));
             EndContext();
             BeginContext(1586, 26, true);
@@ -140,8 +139,8 @@ namespace AspNetCore
             BeginContext(2063, 234, false);
                Write(await Component.InvokeAsync("UICBPodiumCriteria", new
                {
-                   View = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBPodiumCriteria")).FirstOrDefault().DomainObjectRoleEnable,
-                   serverFiltering = "PodiumCriteriaID"
+                   Enable = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBPodiumCriteria")).FirstOrDefault().DomainObjectRoleEnable,
+                   propertyName = "PodiumCriteriaID"
                }));
             EndContext();
             BeginContext(2297, 26, true);

@@ -62,19 +62,19 @@ namespace WebSite.ViewComponents
 
 namespace WebSite.ViewComponents
 {
-    /// <summary>The criteria templates. Called with (View, serverFiltering) by the bidding's criteria tab and with
-    /// (isReadOnly, propertyName, value) by the wizard: the list's name is serverFiltering or propertyName.</summary>
+    /// <summary>The criteria templates, named propertyName. The bidding's criteria tab passes Enable, the wizard isReadOnly
+    /// and the chosen value.</summary>
     public class UICBPodiumCriteriaTemplateViewComponent(SinapsisContext db) : SelectViewComponent
     {
-        public IViewComponentResult Invoke(bool View = true, string serverFiltering = null, bool isReadOnly = false, string propertyName = null, Guid value = default)
-            => Select(db.PodiumCriteriaTemplate, serverFiltering ?? propertyName, View && !isReadOnly, value);
+        public IViewComponentResult Invoke(bool Enable = true, bool isReadOnly = false, string propertyName = null, Guid value = default)
+            => Select(db.PodiumCriteriaTemplate, propertyName, Enable && !isReadOnly, value);
     }
 
     /// <summary>The award criteria, called with the same two sets of arguments as the templates' list.</summary>
     public class UICBPodiumCriteriaViewComponent(SinapsisContext db) : SelectViewComponent
     {
-        public IViewComponentResult Invoke(bool View = true, string serverFiltering = null, bool isReadOnly = false, string propertyName = null, Guid value = default)
-            => Select(db.PodiumCriteria, serverFiltering ?? propertyName, View && !isReadOnly, value);
+        public IViewComponentResult Invoke(bool Enable = true, bool isReadOnly = false, string propertyName = null, Guid value = default)
+            => Select(db.PodiumCriteria, propertyName, Enable && !isReadOnly, value);
     }
 }
 
