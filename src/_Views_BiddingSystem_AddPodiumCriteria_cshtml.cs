@@ -431,7 +431,6 @@ namespace AspNetCore
                        .Sortable()
                        .Pageable()
                        .PersistSelection()
-                       .Resizable(resize => resize.Columns(true))
                        .Filterable(ftb => ftb.Mode(GridFilterMode.Row)) 
                        .DataSource(dataSource => dataSource
                            .Custom()
