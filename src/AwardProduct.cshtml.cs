@@ -13,6 +13,7 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.Rendering;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Kendo.Mvc.UI;
+    using Indigo.Sinapsis.UI.WebAdmin.Extensions;
 #line 1 "C:\Users\devuser\Documents\GitHub\Milefen\Workspace\ExtenderWebAdmin\Views\_ViewImports.cshtml"
 using WebSite;
 
@@ -214,7 +215,7 @@ using Indigo.Milefen.Correo.PlataformaOperacional.PO;
             WriteLiteral("\r\n<script");
             EndContext();
             BeginWriteAttribute("src", " src=\"", 193, "\"", 251, 1);
-            WriteAttributeValue("", 199, Indigo.Sinapsis.UI.WebAdmin.Extensions.UrlHelperExtension.VersionedContent(Url, "~/js/Apps/BiddingAwarded.js"), 199, 52, false);
+            WriteAttributeValue("", 199, Url.VersionedContent("~/js/Apps/BiddingAwarded.js"), 199, 52, false);
             EndWriteAttribute();
             BeginContext(252, 69, true);
             WriteLiteral("></script>\r\n<div class=\"center p-t-2 p-b-2\" style=\"width: 90%\">\r\n    ");
@@ -377,8 +378,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("\r\n                                    </div>\r\n\r\n                                    <div class=\"col-md-4 col-lg-4 col-xs-4\">\r\n");
                 EndContext();
 
-                var BiddingProductQuantity = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductQuantity")).FirstOrDefault();
-                if (BiddingProductQuantity.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductQuantity")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(3090, 73, true);
                     WriteLiteral("                                            <strong>Cantidad: </strong>\r\n");
@@ -391,8 +391,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("                                    </div>\r\n                                    <div class=\"col-md-4 col-lg-4 col-xs-4\">\r\n");
                 EndContext();
 
-                var CategoryName = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("CategoryName")).FirstOrDefault();
-                if (CategoryName.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("CategoryName")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(3665, 169, true);
                     WriteLiteral("                                            <strong>\r\n                                                Categoría:\r\n                                            </strong>\r\n");
@@ -405,8 +404,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("                                    </div>\r\n                                    <div class=\"col-md-2 col-lg-2 col-xs-2\">\r\n");
                 EndContext();
 
-                var BiddingProductDeliveryDate = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductDeliveryDate")).FirstOrDefault();
-                if (BiddingProductDeliveryDate.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductDeliveryDate")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(4357, 176, true);
                     WriteLiteral("                                            <strong>\r\n                                                Fecha de entrega:\r\n                                            </strong>\r\n");
@@ -442,8 +440,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("\r\n                                    </div>\r\n                                    <div class=\"col-md-4 col-lg-4 col-xs-4\">\r\n");
                 EndContext();
 
-                var BiddingProductComment = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductComment")).FirstOrDefault();
-                if (BiddingProductComment.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductComment")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(5987, 170, true);
                     WriteLiteral("                                            <strong>\r\n                                                Comentario:\r\n                                            </strong>\r\n");
@@ -470,8 +467,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
 ");
                 EndContext();
 
-                var SupplierName = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("SupplierName")).FirstOrDefault();
-                if (SupplierName.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("SupplierName")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(7261, 74, true);
                     WriteLiteral("                                            <strong>Proveedor: </strong>\r\n");
@@ -484,8 +480,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("                                    </div>\r\n                                    <div class=\"col-md-4 col-lg-4 col-xs-4\">\r\n");
                 EndContext();
 
-                var Price = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Price")).FirstOrDefault();
-                if (Price.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Price")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(7828, 71, true);
                     WriteLiteral("                                            <strong>Precio: </strong>\r\n");
@@ -498,8 +493,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("                                    </div>\r\n                                    <div class=\"col-md-2 col-lg-2 col-xs-2\">\r\n");
                 EndContext();
 
-                var Quantity = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Quantity")).FirstOrDefault();
-                if (Quantity.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Quantity")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(8400, 73, true);
                     WriteLiteral("                                            <strong>Cantidad: </strong>\r\n");
@@ -540,8 +534,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
 ");
                 EndContext();
 
-                var UICBSupplierAwarded1 = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBSupplierAwarded1")).FirstOrDefault();
-                if (UICBSupplierAwarded1.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBSupplierAwarded1")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(10069, 190, true);
                     WriteLiteral("                                                <strong>\r\n                                                    Proveedor Opción 1:\r\n                                                </strong>\r\n");
@@ -561,8 +554,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("                                        </div>\r\n                                        <div style=\"padding-left:4em;\"></div>\r\n                                        <div class=\"col-md-3 col-lg-3 col-xs-3\">\r\n");
                 EndContext();
 
-                var UICBSupplierAwarded2 = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBSupplierAwarded2")).FirstOrDefault();
-                if (UICBSupplierAwarded2.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBSupplierAwarded2")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(11106, 190, true);
                     WriteLiteral("                                                <strong>\r\n                                                    Proveedor Opción 2:\r\n                                                </strong>\r\n");
@@ -582,8 +574,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("                                        </div>\r\n                                        <div style=\"padding-left:4em;\"></div>\r\n                                        <div class=\"col-md-3 col-lg-3 col-xs-3\">\r\n");
                 EndContext();
 
-                var UICBSupplierAwarded3 = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBSupplierAwarded3")).FirstOrDefault();
-                if (UICBSupplierAwarded3.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBSupplierAwarded3")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(12143, 190, true);
                     WriteLiteral("                                                <strong>\r\n                                                    Proveedor Opción 3:\r\n                                                </strong>\r\n");
@@ -622,8 +613,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
 ");
                 EndContext();
 
-                var btnAward = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("btnAward")).FirstOrDefault();
-                if (btnAward.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("btnAward")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     if (Model.Domain.BiddingSupplier.Bidding.BiddingStatus.BiddingStatusClosed || Model.Domain.BiddingSupplier.Bidding.BiddingStatus.BiddingStatusAward)
                     {
@@ -697,8 +687,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("\r\n                                        </div>\r\n\r\n                                        <div class=\"col-md-4 col-lg-4 col-xs-4\">\r\n");
                 EndContext();
 
-                var BiddingProductQuantity = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductQuantity")).FirstOrDefault();
-                if (BiddingProductQuantity.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductQuantity")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(19875, 77, true);
                     WriteLiteral("                                                <strong>Cantidad: </strong>\r\n");
@@ -711,8 +700,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("                                        </div>\r\n                                        <div class=\"col-md-4 col-lg-4 col-xs-4\">\r\n");
                 EndContext();
 
-                var CategoryName = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("CategoryName")).FirstOrDefault();
-                if (CategoryName.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("CategoryName")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(20478, 181, true);
                     WriteLiteral("                                                <strong>\r\n                                                    Categoría:\r\n                                                </strong>\r\n");
@@ -725,8 +713,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("                                        </div>\r\n                                        <div class=\"col-md-2 col-lg-2 col-xs-2\">\r\n");
                 EndContext();
 
-                var BiddingProductDeliveryDate = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductDeliveryDate")).FirstOrDefault();
-                if (BiddingProductDeliveryDate.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductDeliveryDate")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(21206, 188, true);
                     WriteLiteral("                                                <strong>\r\n                                                    Fecha de entrega:\r\n                                                </strong>\r\n");
@@ -754,8 +741,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("\r\n                                        </div>\r\n                                        <div class=\"col-md-4 col-lg-4 col-xs-4\">\r\n");
                 EndContext();
 
-                var BiddingProductComment = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductComment")).FirstOrDefault();
-                if (BiddingProductComment.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingProductComment")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(22966, 182, true);
                     WriteLiteral("                                                <strong>\r\n                                                    Comentario:\r\n                                                </strong>\r\n");
@@ -768,8 +754,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("                                        </div>\r\n                                    </div>\r\n                                </div>\r\n                            </div>\r\n                        </div>\r\n                    \r\n\r\n                          <div class=\"col-12 p-0\">\r\n                        <div class=\"mt-element-ribbon bg-grey-steel m-portlet\">\r\n                            <div class=\"ribbon ribbon-clip ribbon-color-success uppercase\">\r\n                                <div class=\"ribbon-sub ribbon-clip\"></div> Última Compra Realizada\r\n                            </div>\r\n                            <div class=\"ribbon-content\">\r\n                                <div class=\"row\">\r\n                                    <div class=\"col-md-4 col-lg-4 col-xs-4\">\r\n");
                 EndContext();
 
-                var SupplierName = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("SupplierName")).FirstOrDefault();
-                if (SupplierName.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("SupplierName")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(24308, 74, true);
                     WriteLiteral("                                            <strong>Proveedor: </strong>\r\n");
@@ -782,8 +767,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("                                    </div>\r\n                                    <div class=\"col-md-4 col-lg-4 col-xs-4\">\r\n");
                 EndContext();
 
-                var Price = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Price")).FirstOrDefault();
-                if (Price.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Price")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(24875, 71, true);
                     WriteLiteral("                                            <strong>Precio: </strong>\r\n");
@@ -796,8 +780,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("                                    </div>\r\n                                    <div class=\"col-md-2 col-lg-2 col-xs-2\">\r\n");
                 EndContext();
 
-                var Quantity = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Quantity")).FirstOrDefault();
-                if (Quantity.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Quantity")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(25445, 73, true);
                     WriteLiteral("                                            <strong>Cantidad: </strong>\r\n");
@@ -816,8 +799,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("\r\n                                    </div>\r\n                                </div>\r\n                            </div>\r\n                        </div>\r\n                    </div>\r\n                     </div>\r\n\r\n                    <div class=\"col-12 p-0\">\r\n                        <div class=\"mt-element-ribbon bg-grey-steel m-portlet\">\r\n                            <div class=\"ribbon ribbon-clip ribbon-color-success uppercase\">\r\n                                <div class=\"ribbon-sub ribbon-clip\"></div> Cambio de Adjudicación\r\n                            </div>\r\n                            <div class=\"ribbon-content\">\r\n                                <div>\r\n                                    <div class=\"row row-padding\">\r\n                                        <div class=\"col-md-5 col-lg-5 col-xs-5\">\r\n");
                 EndContext();
 
-                var UICBSupplierAwarded1 = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBSupplierAwarded1")).FirstOrDefault();
-                if (UICBSupplierAwarded1.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBSupplierAwarded1")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(27155, 190, true);
                     WriteLiteral("                                                <strong>\r\n                                                    Proveedor Opción 1:\r\n                                                </strong>\r\n");
@@ -837,8 +819,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("                                        </div>\r\n                                        <div class=\"col-md-5 col-lg-5 col-xs-5\">\r\n");
                 EndContext();
 
-                var UICBSupplierAwarded2 = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBSupplierAwarded2")).FirstOrDefault();
-                if (UICBSupplierAwarded2.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBSupplierAwarded2")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(28113, 190, true);
                     WriteLiteral("                                                <strong>\r\n                                                    Proveedor Opción 2:\r\n                                                </strong>\r\n");
@@ -858,8 +839,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("                                        </div>\r\n                                        <div class=\"col-md-5 col-lg-5 col-xs-5\">\r\n");
                 EndContext();
 
-                var UICBSupplierAwarded3 = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBSupplierAwarded3")).FirstOrDefault();
-                if (UICBSupplierAwarded3.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBSupplierAwarded3")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(29069, 244, true);
                     WriteLiteral("                                                <br>\r\n                                                <strong>\r\n                                                    Proveedor Opción 3:\r\n                                                </strong>\r\n");
@@ -879,8 +859,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("                                        </div>\r\n                                    </div>\r\n                                    <div class=\"row ocultar row-mod\" id=\"change_div\">\r\n");
                 EndContext();
 
-                var UICBAwardChangeReason = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBAwardChangeReason")).FirstOrDefault();
-                if (UICBAwardChangeReason.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("UICBAwardChangeReason")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     BeginContext(30121, 339, true);
                     WriteLiteral("                                            <div class=\"col-md-5 col-lg-5 col-xs-5\">\r\n                                                <strong>\r\n                                                    Razón de cambio de adjudicación:\r\n                                                </strong>\r\n\r\n                                                ");
@@ -919,8 +898,7 @@ Write(Html.HiddenFor(m => m.Domain.BiddingSupplier.Bidding.BiddingStatus.Bidding
                 WriteLiteral("                                    </div>\r\n                                </div>\r\n                            </div>\r\n                            <br />\r\n                        </div>\r\n                    </div>\r\n\r\n                    <div class=\"col-12 p-0\">\r\n                        <div id=\"gridoffer\">\r\n                        </div>\r\n                        <br />\r\n                    </div>\r\n\r\n                    <div class=\"col-lg-12 p-0\">\r\n                        <div class=\"row\">\r\n                            <div class=\"col-lg-12 col-md-12 col-sm-12 col-12 align-center\">\r\n\r\n                                <!--Condicion de oferta cerrada o adjudicada-->\r\n");
                 EndContext();
 
-                var btnAward = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("btnAward")).FirstOrDefault();
-                if (btnAward.DomainObjectRoleVisible)
+                if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("btnAward")).FirstOrDefault().DomainObjectRoleVisible)
                 {
                     if (Model.Domain.BiddingSupplier.Bidding.BiddingStatus.BiddingStatusClosed || Model.Domain.BiddingSupplier.Bidding.BiddingStatus.BiddingStatusAward)
                     {
