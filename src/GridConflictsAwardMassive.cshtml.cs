@@ -11,8 +11,6 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.ViewComponents;
     public class _Views_BiddingSystem_GridConflictsAwardMassive_cshtml : Microsoft.AspNetCore.Mvc.Razor.RazorPage<WebSite.Models.Extender.BiddingViewModel>
     {
-        private static readonly System.Linq.Expressions.Expression<Func<WebSite.Models.Extender.BiddingViewModel, bool>> __o1 = m => m.HasLockProducts;
-        private static readonly System.Linq.Expressions.Expression<Func<WebSite.Models.Extender.BiddingViewModel, bool>> __o2 = m => m.HasLockProducts;
         #pragma warning disable 1998
         public async override System.Threading.Tasks.Task ExecuteAsync()
         {
@@ -22,13 +20,13 @@ namespace AspNetCore
             BeginContext(113, 38, false);
             // Writes HasLockProducts into a hidden input so the flag is on the page for client
             // script to read.
-            Write(Html.HiddenFor(__o1));
+            Write(Html.HiddenFor(m => m.HasLockProducts));
             EndContext();
             BeginContext(151, 2, true);
             WriteLiteral("\r\n");
             EndContext();
             BeginContext(208, 38, false);
-            Write(Html.HiddenFor(__o2));
+            Write(Html.HiddenFor(m => m.HasLockProducts));
             EndContext();
             BeginContext(246, 2, true);
             WriteLiteral("\r\n");
@@ -60,7 +58,7 @@ namespace AspNetCore
                .Resizable(resize => resize.Columns(true))
                 .Filterable(ftb =>
                 {
-                    ftb.Mode((GridFilterMode.Menu));
+                    ftb.Mode(GridFilterMode.Menu);
                 })
                .DataSource(dataSource => dataSource.Custom().
                     Type("aspnetmvc-ajax").

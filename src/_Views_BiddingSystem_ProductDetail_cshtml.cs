@@ -118,7 +118,7 @@ WriteAttributeValue("", 244, Url.VersionedContent("~/js/Apps/DashBoard2.js"), 24
                                            // InvalidCastException is thrown. "{0:C}" follows the
                                            // current culture: 1234.5 shows as "$1,234.50" under
                                            // en-US and "1.234,50 €" under es-ES.
-                                           Write(string.Format("{0:C}", ((BiddingOfferSupplier<System.Guid>)Model.Domain).ProductSupplierProduct.Price));
+                                           Write(string.Format("{0:C}", Model.Domain.ProductSupplierProduct.Price));
 
             EndContext();
             BeginContext(3568, 935, true);
