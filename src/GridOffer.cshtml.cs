@@ -121,7 +121,6 @@ namespace AspNetCore
 
                                      columns.Bound(p => p.ProductSupplierProduct.ProductSupplierProductID).Filterable(false).Hidden(true);
                                      columns.Bound(p => p.BiddingProduct.Bidding.BiddingID).Filterable(false).Hidden(true);
-                                     columns.Bound(p => p.ProductSupplierProduct.ProductSupplierProductID).Filterable(false).Hidden(true);
 
                                      // Brand visibility follows the "SupplierName" entry, not one
                                      // of its own, so a role that hides the supplier also hides
@@ -250,7 +249,6 @@ namespace AspNetCore
 
                                                         columns.Bound(p => p.ProductSupplierProduct.ProductSupplierProductID).Filterable(false).Hidden(true);
                                                         columns.Bound(p => p.BiddingProduct.Bidding.BiddingID).Filterable(false).Hidden(true);
-                                                        columns.Bound(p => p.ProductSupplierProduct.ProductSupplierProductID).Filterable(false).Hidden(true);
 
                                                         columns.Bound(o => o.BiddingProduct.ManufacturerName).Title("Marca").Width(130).
                                                         Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("SupplierName")).FirstOrDefault().DomainObjectRoleVisible).
