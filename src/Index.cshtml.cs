@@ -193,7 +193,7 @@ using Kendo.Mvc.UI
         /// Model.MemberShip.Data, so the model and that list must be loaded before the grid
         /// renders.
         /// </summary>
-        private void cay(Kendo.Mvc.UI.Fluent.GridColumnFactory<Indigo.Sinapsis.Core.Domain.PurchaseOrder.PurchaseOrderProduct<System.Guid>> columns)
+        private void ConfigureProductColumns(Kendo.Mvc.UI.Fluent.GridColumnFactory<Indigo.Sinapsis.Core.Domain.PurchaseOrder.PurchaseOrderProduct<System.Guid>> columns)
         {
             // The ID is bound but hidden so it stays in each row's data for client code such as
             // the reject handler.

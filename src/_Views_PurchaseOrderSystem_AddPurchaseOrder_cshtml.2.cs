@@ -20,7 +20,7 @@ namespace AspNetCore
     /// </summary>
     public partial class _Views_PurchaseOrderSystem_AddPurchaseOrder_cshtml
     {
-        private static ViewDelegates D => ViewDelegates.Instance;
+        private static ViewDelegates Delegates => ViewDelegates.Instance;
 
         private DomainObjectRole<Guid> Role(Func<DomainObjectRole<Guid>, bool> match) => Model.MemberShip.Data.Where(match).FirstOrDefault();
 
@@ -58,15 +58,15 @@ namespace AspNetCore
                 WriteLiteral("</option>");
             }
             WriteLiteral("</select></div>\r\n</div>\r\n<div class=\"row\">\r\n");
-            Field(D.IsSupplierTin, "NIT Proveedor", "SupplierTIN");
-            Field(D.IsSupplierName, "Proveedor", "SupplierName");
-            Field(D.IsContractCode1, "Código Contrato", "ContractCode");
-            Field(D.IsContractName1, "Nombre Contrato", "ContractName");
-            Field(D.IsContractStartDate1, "Inicio Contrato", "ContractStartDate");
-            Field(D.IsContractEndDate1, "Fin Contrato", "ContractEndDate");
-            Field(D.IsPurchaseOrderCode1, "Código Orden", "PurchaseOrderCode", readOnly: false);
-            Field(D.IsPurchaseOrderName1, "Nombre Orden", "PurchaseOrderName", readOnly: false);
-            var address = Role(D.IsCustomerAddress);
+            Field(Delegates.IsSupplierTin, "NIT Proveedor", "SupplierTIN");
+            Field(Delegates.IsSupplierName, "Proveedor", "SupplierName");
+            Field(Delegates.IsContractCode1, "Código Contrato", "ContractCode");
+            Field(Delegates.IsContractName1, "Nombre Contrato", "ContractName");
+            Field(Delegates.IsContractStartDate1, "Inicio Contrato", "ContractStartDate");
+            Field(Delegates.IsContractEndDate1, "Fin Contrato", "ContractEndDate");
+            Field(Delegates.IsPurchaseOrderCode1, "Código Orden", "PurchaseOrderCode", readOnly: false);
+            Field(Delegates.IsPurchaseOrderName1, "Nombre Orden", "PurchaseOrderName", readOnly: false);
+            var address = Role(Delegates.IsCustomerAddress);
             if (address.DomainObjectRoleVisible)
             {
                 WriteLiteral("<div class=\"col-md-6 form-group\"><label for=\"CustomerAddressID\">Dirección del cliente</label>");
@@ -74,26 +74,26 @@ namespace AspNetCore
                 WriteLiteral("</div>\r\n");
             }
             WriteLiteral("</div>\r\n<div class=\"mb-3\">");
-            Button(D.IsAddProductsButton1, "btnaddproducts", "fa fa-plus", "Agregar Productos");
-            Button(D.IsLoadProductsButton1, "btnloadproducts", "fa fa-download", "Cargar Productos");
+            Button(Delegates.IsAddProductsButton1, "btnaddproducts", "fa fa-plus", "Agregar Productos");
+            Button(Delegates.IsLoadProductsButton1, "btnloadproducts", "fa fa-download", "Cargar Productos");
             WriteLiteral("</div>\r\n");
-            if (Role(D.IsGridProductsFinal).DomainObjectRoleVisible)
+            if (Role(Delegates.IsGridProductsFinal).DomainObjectRoleVisible)
                 Write(Html.Kendo().Grid<PurchaseOrderProduct<Guid>>().Name("GridProductsFinal")
                     .Columns(columns =>
                     {
                         columns.Bound(p => p.ContractProductID).Hidden(true);
-                        columns.Bound(p => p.Product.ProductSKU).Title("SKU Producto").Visible(Role(D.IsProductSku).DomainObjectRoleVisible).Filterable(D.ConfigureProductSkuFilter).Width(150);
-                        columns.Bound(p => p.Product.ProductName).Title("Nombre Producto").Visible(Role(D.IsProductName).DomainObjectRoleVisible).Filterable(D.ConfigureProductNameFilter).Width(300);
-                        columns.Bound(p => p.PurchaseOrderProductQuantityAvailable).Title("Cantidad Disponible").Visible(Role(D.IsQuantityAvailable).DomainObjectRoleVisible).Filterable(false).Width(140);
-                        columns.Bound(p => p.ContractProduct.Price).Title("Precio Unitario").Format("{0:c2}").Visible(Role(D.IsPrice).DomainObjectRoleVisible).Filterable(D.ConfigurePriceFilter).Width(130);
-                        columns.Bound(p => p.PurchaseOrderProductQuantity).Title("Cantidad").Visible(Role(D.IsQuantity).DomainObjectRoleVisible).Filterable(false).Width(110);
+                        columns.Bound(p => p.Product.ProductSKU).Title("SKU Producto").Visible(Role(Delegates.IsProductSku).DomainObjectRoleVisible).Filterable(Delegates.ConfigureProductSkuFilter).Width(150);
+                        columns.Bound(p => p.Product.ProductName).Title("Nombre Producto").Visible(Role(Delegates.IsProductName).DomainObjectRoleVisible).Filterable(Delegates.ConfigureProductNameFilter).Width(300);
+                        columns.Bound(p => p.PurchaseOrderProductQuantityAvailable).Title("Cantidad Disponible").Visible(Role(Delegates.IsQuantityAvailable).DomainObjectRoleVisible).Filterable(false).Width(140);
+                        columns.Bound(p => p.ContractProduct.Price).Title("Precio Unitario").Format("{0:c2}").Visible(Role(Delegates.IsPrice).DomainObjectRoleVisible).Filterable(Delegates.ConfigurePriceFilter).Width(130);
+                        columns.Bound(p => p.PurchaseOrderProductQuantity).Title("Cantidad").Visible(Role(Delegates.IsQuantity).DomainObjectRoleVisible).Filterable(false).Width(110);
                         columns.Bound(p => p.TotalPrice).Title("Precio Total").Format("{0:c2}").ClientFooterTemplate("Total: #= kendo.format('{0:c2}', sum)#")
-                            .Visible(Role(D.IsTotalPrice).DomainObjectRoleVisible).Filterable(D.ConfigureTotalPriceFilter).Width(150);
-                        columns.Bound(p => p.PurchaseOrderProductComment).Title("Comentario").Visible(Role(D.IsComment).DomainObjectRoleVisible).Filterable(D.ConfigureCommentFilter).Width(200);
-                        columns.Command(D.ConfigureCommands).Visible(Role(D.IsCommand).DomainObjectRoleVisible).Width(90);
+                            .Visible(Role(Delegates.IsTotalPrice).DomainObjectRoleVisible).Filterable(Delegates.ConfigureTotalPriceFilter).Width(150);
+                        columns.Bound(p => p.PurchaseOrderProductComment).Title("Comentario").Visible(Role(Delegates.IsComment).DomainObjectRoleVisible).Filterable(Delegates.ConfigureCommentFilter).Width(200);
+                        columns.Command(Delegates.ConfigureCommands).Visible(Role(Delegates.IsCommand).DomainObjectRoleVisible).Width(90);
                     })
-                    .Reorderable(D.ConfigureReordering).Scrollable(D.ConfigureScrolling).Resizable(D.ConfigureResizing1).Editable(D.ConfigureEditing)
-                    .Resizable(D.ConfigureResizing2).Filterable(D.ConfigureFilterable).Pageable().DataSource(D.ConfigureDataSource));
+                    .Reorderable(Delegates.ConfigureReordering).Scrollable(Delegates.ConfigureScrolling).Resizable(Delegates.ConfigureResizing1).Editable(Delegates.ConfigureEditing)
+                    .Resizable(Delegates.ConfigureResizing2).Filterable(Delegates.ConfigureFilterable).Pageable().DataSource(Delegates.ConfigureDataSource));
             else
                 Write(await Component.InvokeAsync("UIMessageNoVisible"));
             WriteLiteral("\r\n<div class=\"mt-3 text-right\"><button type=\"button\" id=\"btnsavepurchaseorder\" class=\"btn btn-primary\"><i class=\"fa fa-save\"></i> Guardar Orden de Compra</button></div>\r\n</div></div>\r\n");
@@ -102,7 +102,7 @@ namespace AspNetCore
         private sealed partial class ViewDelegates
         {
             /// <summary>A line is keyed by its contract product; only its quantity and comment are edited.</summary>
-            internal void ltp(Kendo.Mvc.UI.Fluent.CustomDataSourceModelDescriptorFactory<PurchaseOrderProduct<Guid>> model)
+            internal void ConfigureModel(Kendo.Mvc.UI.Fluent.CustomDataSourceModelDescriptorFactory<PurchaseOrderProduct<Guid>> model)
             {
                 model.Id(p => p.ContractProductID);
                 model.Field(p => p.Product.ProductSKU).Editable(false);

@@ -573,7 +573,7 @@ namespace AspNetCore
                     // read action returns, which is the shape the "aspnetmvc-ajax" type expects.
                     // If either side is renamed, the grid shows no rows or drops server errors
                     // without a message.
-                    schema.Model(ModelCache ?? (ModelCache = ltp)).Data("Data").Total("Total").Errors("Errors");
+                    schema.Model(ModelCache ?? (ModelCache = ConfigureModel)).Data("Data").Total("Total").Errors("Errors");
                 }
                 );
             }

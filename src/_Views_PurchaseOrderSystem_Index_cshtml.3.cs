@@ -12,9 +12,9 @@ namespace AspNetCore
     using Indigo.Sinapsis.UI.WebAdmin.Extensions;
 
     /// <summary>
-    /// One purchase order: its header, its product lines (columns cay, the first grid's lambdas) with the
-    /// total price in the footer and the reject command, its rejected lines (PurchaseOrderProductsIndex, the
-    /// second grid's lambdas) and the products received, grouped by product (cav).
+    /// One purchase order: its header, its product lines (ConfigureProductColumns and the first grid's lambdas)
+    /// with the total price in the footer and the reject command, its rejected lines (PurchaseOrderProductsIndex
+    /// and the second grid's lambdas) and the products received, grouped by product (ConfigureReceivedProductsDataSource).
     /// </summary>
     public partial class _Views_PurchaseOrderSystem_Index_cshtml
     {
@@ -37,7 +37,7 @@ namespace AspNetCore
                 WriteLiteral("</dd>");
             }
             WriteLiteral("</dl>\r\n<h5>Productos</h5>\r\n");
-            Write(Html.Kendo().Grid<PurchaseOrderProduct<Guid>>().Name("gridproductspurchase").Columns(cay)
+            Write(Html.Kendo().Grid<PurchaseOrderProduct<Guid>>().Name("gridproductspurchase").Columns(ConfigureProductColumns)
                 .Editable(lambdas.ConfigureFirstEditing).Reorderable(lambdas.ConfigureFirstReordering).Resizable(lambdas.ConfigureFirstResizing)
                 .Filterable(lambdas.ConfigureFirstFiltering).Sortable().Pageable().Scrollable()
                 .DataSource(dataSource => dataSource.Custom().Type("aspnetmvc-ajax").Sort(sort => sort.Add("Product.ProductSKU").Ascending()).PageSize(10)
@@ -62,7 +62,7 @@ namespace AspNetCore
                     columns.Bound(p => p.ReceivedQuantity).Title("Cantidad Recibida").Width(145);
                     columns.Bound(p => p.ReceivedComment).Title("Comentario").Width(250);
                 })
-                .Sortable().Pageable().Scrollable().DataSource(cav));
+                .Sortable().Pageable().Scrollable().DataSource(ConfigureReceivedProductsDataSource));
             WriteLiteral(@"
 </div></div>
 <div id=""winreject"" style=""display:none"">

@@ -42,7 +42,7 @@ namespace AspNetCore
     /// Configures the grid data source for the order's received products. All rows for the order
     /// come back in one read; sorting, filtering, grouping and paging then run in the browser.
     /// </summary>
-    private void cav(DataSourceBuilder<Indigo.Sinapsis.Core.Domain.PurchaseOrder.PurchaseOrderProductDetail<global::System.Guid>> dataSource)
+    private void ConfigureReceivedProductsDataSource(DataSourceBuilder<Indigo.Sinapsis.Core.Domain.PurchaseOrder.PurchaseOrderProductDetail<global::System.Guid>> dataSource)
     { 
         
         #line 9 "..\..\Views\PurchaseOrderSystem\Index.cshtml"
