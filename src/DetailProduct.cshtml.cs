@@ -218,10 +218,7 @@ Write(Html.HiddenFor(m => m.SupplierID));
                     EndContext();
                     BeginContext(2141, 50, false);
 #line 41 "C:\Compilado\SINAPSIS PROVEEDOR\Admin BO\WebSite\Views\ContractSystem\DetailProduct.cshtml"
-                                                                                                         // Model.Domain is cast to ContractProduct<Guid> at
-                                                                                                         // every use, and any other runtime type throws
-                                                                                                         // InvalidCastException at the first cast reached.
-                                                                                                         Write(Html.DisplayFor(m => ((Indigo.Sinapsis.Core.Domain.Contract.ContractProduct<Guid>)Model.Domain).Product.ProductName));
+                                                                                                         Write(Html.DisplayFor(m => Model.Domain.Product.ProductName));
 
 #line default
 #line hidden
@@ -231,7 +228,7 @@ Write(Html.HiddenFor(m => m.SupplierID));
                     EndContext();
                     BeginContext(2202, 49, false);
 #line 41 "C:\Compilado\SINAPSIS PROVEEDOR\Admin BO\WebSite\Views\ContractSystem\DetailProduct.cshtml"
-                                                                                                                                                                                                                                     Write(Html.DisplayFor(m => ((Indigo.Sinapsis.Core.Domain.Contract.ContractProduct<Guid>)Model.Domain).Product.ProductSKU));
+                                                                                                                                                                                                                                     Write(Html.DisplayFor(m => Model.Domain.Product.ProductSKU));
 
 #line default
 #line hidden
@@ -262,6 +259,7 @@ Write(Html.HiddenFor(m => m.SupplierID));
                     EndContext();
                     BeginContext(2612, 89, false);
 #line 47 "C:\Compilado\SINAPSIS PROVEEDOR\Admin BO\WebSite\Views\ContractSystem\DetailProduct.cshtml"
+                               // The cast ends the field's name at Product.ProductID, the id the page script reads.
                                Write(Html.TextBoxFor(m => ((Indigo.Sinapsis.Core.Domain.Contract.ContractProduct<Guid>)Model.Domain).Product.ProductID, new { @class = "form-control m-input" }));
 
 #line default
@@ -295,7 +293,7 @@ Write(Html.HiddenFor(m => m.SupplierID));
                                    // offered quantity further down comes from
                                    // BiddingOfferSupplier.Quantity and is gated by a separate
                                    // "Quantity" entry, so a role can see one without the other.
-                                   Write(Html.DisplayFor(m => ((Indigo.Sinapsis.Core.Domain.Contract.ContractProduct<Guid>)Model.Domain).ContractProductQuantity));
+                                   Write(Html.DisplayFor(m => Model.Domain.ContractProductQuantity));
 
 #line default
 #line hidden
@@ -325,7 +323,7 @@ Write(Html.HiddenFor(m => m.SupplierID));
                     EndContext();
                     BeginContext(3775, 60, false);
 #line 60 "C:\Compilado\SINAPSIS PROVEEDOR\Admin BO\WebSite\Views\ContractSystem\DetailProduct.cshtml"
-                                   Write(Html.DisplayFor(m => ((Indigo.Sinapsis.Core.Domain.Contract.ContractProduct<Guid>)Model.Domain).Product.Category.CategoryName));
+                                   Write(Html.DisplayFor(m => Model.Domain.Product.Category.CategoryName));
 
 #line default
 #line hidden
@@ -352,7 +350,7 @@ Write(Html.HiddenFor(m => m.SupplierID));
 #line 68 "C:\Compilado\SINAPSIS PROVEEDOR\Admin BO\WebSite\Views\ContractSystem\DetailProduct.cshtml"
                                    // "{0:D}" is the current culture's long date pattern, spelling
                                    // out the weekday and month name rather than digits.
-                                   Write(string.Format("{0:D}", ((Indigo.Sinapsis.Core.Domain.Contract.ContractProduct<Guid>)Model.Domain).ContractProductDeliveryDate));
+                                   Write(string.Format("{0:D}", Model.Domain.ContractProductDeliveryDate));
 
 #line default
 #line hidden
@@ -387,7 +385,7 @@ Write(Html.HiddenFor(m => m.SupplierID));
                     EndContext();
                     BeginContext(5223, 53, false);
 #line 79 "C:\Compilado\SINAPSIS PROVEEDOR\Admin BO\WebSite\Views\ContractSystem\DetailProduct.cshtml"
-                                   Write(Html.DisplayFor(m => ((Indigo.Sinapsis.Core.Domain.Contract.ContractProduct<Guid>)Model.Domain).ContractProductComment));
+                                   Write(Html.DisplayFor(m => Model.Domain.ContractProductComment));
 
 #line default
 #line hidden
@@ -428,7 +426,7 @@ Write(Html.HiddenFor(m => m.SupplierID));
                                    // culture's currency format with exactly two decimals. For
                                    // example, 1234.5 becomes "$1,234.50" under en-US and "1.234,50
                                    // €" under es-ES. Writing a plain string HTML-encodes it.
-                                   Write(String.Format("{0:C2}", ((Indigo.Sinapsis.Core.Domain.Contract.ContractProduct<Guid>)Model.Domain).BiddingOfferSupplier.ProductSupplierProduct.Price ));
+                                   Write(String.Format("{0:C2}", Model.Domain.BiddingOfferSupplier.ProductSupplierProduct.Price ));
 
 #line default
 #line hidden
@@ -459,7 +457,7 @@ Write(Html.HiddenFor(m => m.SupplierID));
                     EndContext();
                     BeginContext(6813, 60, false);
 #line 102 "C:\Compilado\SINAPSIS PROVEEDOR\Admin BO\WebSite\Views\ContractSystem\DetailProduct.cshtml"
-                                   Write(Html.DisplayFor(m => ((Indigo.Sinapsis.Core.Domain.Contract.ContractProduct<Guid>)Model.Domain).BiddingOfferSupplier.Quantity));
+                                   Write(Html.DisplayFor(m => Model.Domain.BiddingOfferSupplier.Quantity));
 
 #line default
 #line hidden
@@ -489,7 +487,7 @@ Write(Html.HiddenFor(m => m.SupplierID));
                     EndContext();
                     BeginContext(7386, 60, false);
 #line 110 "C:\Compilado\SINAPSIS PROVEEDOR\Admin BO\WebSite\Views\ContractSystem\DetailProduct.cshtml"
-                                       Write(Html.DisplayFor(m => ((Indigo.Sinapsis.Core.Domain.Contract.ContractProduct<Guid>)Model.Domain).BiddingOfferSupplier.Discount));
+                                       Write(Html.DisplayFor(m => Model.Domain.BiddingOfferSupplier.Discount));
 
 #line default
 #line hidden
@@ -521,7 +519,7 @@ Write(Html.HiddenFor(m => m.SupplierID));
                     EndContext();
                     BeginContext(8016, 67, false);
 #line 117 "C:\Compilado\SINAPSIS PROVEEDOR\Admin BO\WebSite\Views\ContractSystem\DetailProduct.cshtml"
-                                       Write(Html.DisplayFor(m => ((Indigo.Sinapsis.Core.Domain.Contract.ContractProduct<Guid>)Model.Domain).BiddingOfferSupplier.MinimumQuantity));
+                                       Write(Html.DisplayFor(m => Model.Domain.BiddingOfferSupplier.MinimumQuantity));
 
 #line default
 #line hidden
@@ -552,7 +550,7 @@ Write(Html.HiddenFor(m => m.SupplierID));
                     EndContext();
                     BeginContext(10963, 102, false);
 #line 179 "C:\Compilado\SINAPSIS PROVEEDOR\Admin BO\WebSite\Views\ContractSystem\DetailProduct.cshtml"
-                                       Write(Html.DisplayFor(m => ((Indigo.Sinapsis.Core.Domain.Contract.ContractProduct<Guid>)Model.Domain).BiddingOfferSupplier.ProductSupplierProduct.TypeSaleTax.TypeSaleTaxName));
+                                       Write(Html.DisplayFor(m => Model.Domain.BiddingOfferSupplier.ProductSupplierProduct.TypeSaleTax.TypeSaleTaxName));
 
 #line default
 #line hidden
@@ -579,7 +577,7 @@ Write(Html.HiddenFor(m => m.SupplierID));
                     EndContext();
                     BeginContext(11582, 59, false);
 #line 187 "C:\Compilado\SINAPSIS PROVEEDOR\Admin BO\WebSite\Views\ContractSystem\DetailProduct.cshtml"
-                                       Write(Html.DisplayFor(m => ((Indigo.Sinapsis.Core.Domain.Contract.ContractProduct<Guid>)Model.Domain).BiddingOfferSupplier.Comment));
+                                       Write(Html.DisplayFor(m => Model.Domain.BiddingOfferSupplier.Comment));
 
 #line default
 #line hidden
@@ -652,13 +650,11 @@ Write(Html.HiddenFor(m => m.SupplierID));
                 WriteLiteral("\r\n            </div>\r\n            <div class=\"form-group m-form__group\">\r\n                <div class=\" align-center\">\r\n");
                 EndContext();
 #line 225 "C:\Compilado\SINAPSIS PROVEEDOR\Admin BO\WebSite\Views\ContractSystem\DetailProduct.cshtml"
-                     // Model.Domain is cast here even when the record is locked by another user,
-                     // so Domain must be a ContractProduct<Guid> in both branches above. The
-                     // contract button needs both conditions: ContractProductLock set on the
+                     // The contract button needs both conditions: ContractProductLock set on the
                      // product and the "addsupplierextra" entry visible. DomainObjectRoleVisible
                      // decides whether the button is rendered at all. DomainObjectRoleEnable only
                      // decides whether it is clickable.
-                     if (((Indigo.Sinapsis.Core.Domain.Contract.ContractProduct<Guid>)Model.Domain).ContractProductLock)
+                     if (Model.Domain.ContractProductLock)
                     {
                         if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("addsupplierextra")).FirstOrDefault().DomainObjectRoleVisible)
                         {
