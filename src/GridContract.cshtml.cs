@@ -71,7 +71,7 @@ WriteLiteral("\r\n");
 WriteLiteral("\r\n<div class=\"col-md-4\" style=\"display:none\">\r\n    ");
 
 
-            Write(Html.TextBoxFor(m => m.ContractStatusID, (new { @class = "form-control m-input" })));
+            Write(Html.TextBoxFor(m => m.ContractStatusID, new { @class = "form-control m-input" }));
 
 WriteLiteral("\r\n</div>\r\n");
 
@@ -102,15 +102,15 @@ WriteLiteral("\r\n</div>\r\n");
                                                         // Each filter cell matches with "contains" and hides
                                                         // the operator picker, while its suggestions match
                                                         // from the start of the text.
-                                                        columns.Bound(p => p.ContractCode).Title("Código").Visible(Model.MemberShip.Data.Where<DomainObjectRole<Guid>>(i => i.DomainObject.DomainObjectName.Equals("ContractCode")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => ftb.Cell(cell => cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.StartsWith))).Width(120);
-                                                        columns.Bound(p => p.ContractName).Title("Nombre").Visible(Model.MemberShip.Data.Where<DomainObjectRole<Guid>>(i => i.DomainObject.DomainObjectName.Equals("ContractName")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => ftb.Cell(cell => cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.StartsWith))).Width(300);                                                        
-                                                        columns.Bound(p => p.Bidding.BiddingName).Title("Oferta").Visible(Model.MemberShip.Data.Where<DomainObjectRole<Guid>>(i => i.DomainObject.DomainObjectName.Equals("BiddingName")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => ftb.Cell(cell => cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.StartsWith))).Width(300);
+                                                        columns.Bound(p => p.ContractCode).Title("Código").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("ContractCode")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => ftb.Cell(cell => cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.StartsWith))).Width(120);
+                                                        columns.Bound(p => p.ContractName).Title("Nombre").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("ContractName")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => ftb.Cell(cell => cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.StartsWith))).Width(300);                                                        
+                                                        columns.Bound(p => p.Bidding.BiddingName).Title("Oferta").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("BiddingName")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => ftb.Cell(cell => cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.StartsWith))).Width(300);
                                                         // The end date has no filter settings of its own and
                                                         // is shown as two-digit day and month with a
                                                         // four-digit year.
-                                                        columns.Bound(p => p.ContractEndDate).Title("Fecha de Finalización").Format("{0:dd/MM/yyyy}").Visible(Model.MemberShip.Data.Where<DomainObjectRole<Guid>>(i => i.DomainObject.DomainObjectName.Equals("ContractEndDate")).FirstOrDefault().DomainObjectRoleVisible).Width(180);                                                        
-                                                        columns.Bound(p => p.ContractStatus.ContractStatusName).Title("Estado").Visible(Model.MemberShip.Data.Where<DomainObjectRole<Guid>>(i => i.DomainObject.DomainObjectName.Equals("ContractStatusName")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => ftb.Cell(cell => cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.StartsWith))).Width(120);                                                        
-                                                        columns.Bound(p => p.Supplier.SupplierName).Title("Proveedor").Visible(Model.MemberShip.Data.Where<DomainObjectRole<Guid>>(i => i.DomainObject.DomainObjectName.Equals("SupplierName")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => ftb.Cell(cell => cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.StartsWith))).Width(250);
+                                                        columns.Bound(p => p.ContractEndDate).Title("Fecha de Finalización").Format("{0:dd/MM/yyyy}").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("ContractEndDate")).FirstOrDefault().DomainObjectRoleVisible).Width(180);                                                        
+                                                        columns.Bound(p => p.ContractStatus.ContractStatusName).Title("Estado").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("ContractStatusName")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => ftb.Cell(cell => cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.StartsWith))).Width(120);                                                        
+                                                        columns.Bound(p => p.Supplier.SupplierName).Title("Proveedor").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("SupplierName")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => ftb.Cell(cell => cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.StartsWith))).Width(250);
                                                         #endregion
                                                         // The command column shows only when the "Command"
                                                         // role entry is visible.
@@ -124,7 +124,7 @@ WriteLiteral("\r\n</div>\r\n");
                                                                     .HtmlAttributes(new { @Title = "Ver Contrato" })
                                                                     .Click("showDetails").IconClass("fa fa-ellipsis-h");
 
-                                                        }).HtmlAttributes(new { style = "text-align: center;" }).Visible(Model.MemberShip.Data.Where<DomainObjectRole<Guid>>(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible).Width(140);
+                                                        }).HtmlAttributes(new { style = "text-align: center;" }).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible).Width(140);
                                                     })
                                                     .HtmlAttributes(new { @class = "grid-scroll" })
                                                     .Reorderable(reorder => reorder.Columns(true))
@@ -132,7 +132,6 @@ WriteLiteral("\r\n</div>\r\n");
                                                     .Resizable(resize => resize.Columns(true))                                                    
                                                     .Sortable()
                                                     .Pageable()
-                                                    .Sortable()
                                                     .Filterable(ftb => ftb.Mode(GridFilterMode.Row))
                                                     .DataSource(dataSource => dataSource.Custom()
                                                         .Type("aspnetmvc-ajax")

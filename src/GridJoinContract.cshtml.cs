@@ -86,7 +86,6 @@ namespace AspNetCore
                         .Scrollable()
                         .Resizable(resize => resize.Columns(true))
                         .Filterable(ftb => ftb.Mode(GridFilterMode.Row))
-                        .PersistSelection()
                         .DataSource(dataSource => dataSource
                         .Custom()
                         .Type("aspnetmvc-ajax")
@@ -174,7 +173,6 @@ namespace AspNetCore
                         .Scrollable()
                         .Resizable(resize => resize.Columns(true))
                         .Filterable(ftb => ftb.Mode(GridFilterMode.Row))
-                        .PersistSelection()
                         .DataSource(dataSource => dataSource
                         .Custom()
                         .Type("aspnetmvc-ajax")

@@ -26,8 +26,6 @@ namespace AspNetCore
     /// </summary>
     public class _Views_PurchaseOrderSystem_GridPurchaseOrder_cshtml : global::Microsoft.AspNetCore.Mvc.Razor.RazorPage<WebSite.Models.Extender.PurchaseOrderViewModel>
     {
-        static readonly global::System.Linq.Expressions.Expression<global::System.Func<global::WebSite.Models.Extender.PurchaseOrderViewModel, global::System.Guid>>
-        __h0 = m => m.PurchaseOrderStatusID;
         #pragma warning disable 1998
         public override async global::System.Threading.Tasks.Task ExecuteAsync()
         {
@@ -43,7 +41,7 @@ namespace AspNetCore
             WriteLiteral("\r\n<div class=\"col-md-4\" style=\"display:none\">\r\n    ");
             EndContext();
             BeginContext(232, 86, false);
-            Write(Html.TextBoxFor(__h0, new { @class = "form-control m-input" }));
+            Write(Html.TextBoxFor(m => m.PurchaseOrderStatusID, new { @class = "form-control m-input" }));
             EndContext();
             BeginContext(318, 10, true);
             WriteLiteral("\r\n</div>  ");
