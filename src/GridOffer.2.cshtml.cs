@@ -24,10 +24,6 @@ namespace AspNetCore
 #line 4 "D:\Source\Sinapsis\Galsavel.Sinapsis.UI\Galsavel.Sinapsis.WebAdmin\Views\ContractSystem\GridOffer.cshtml"
           
             
-                // Model.MemberShip.Data must hold an entry named "GridOffer". Without one,
-                // FirstOrDefault returns null and reading DomainObjectRoleVisible below throws
-                // instead of showing the not-visible message.
-                var Find = Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("GridOffer")).FirstOrDefault();
             
             #line default
             #line hidden
@@ -52,7 +48,7 @@ Write(Html.TextBoxFor(m => m.ProductID, new { @class = "form-control m-input" })
 // Each else binds to the nearest open if. Without role visibility, only the UIMessageNoVisible
 // component is written. With it, a locked tender gets the grid without commands, and any other
 // tender gets the grid with the block button.
-if (Find.DomainObjectRoleVisible)
+if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("GridOffer")).FirstOrDefault().DomainObjectRoleVisible)
     if (Model.LockConcurrence)
     {
                     

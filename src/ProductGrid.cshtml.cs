@@ -159,7 +159,7 @@ using Microsoft.AspNetCore.Http;
 
         //Commandos
         columns.Command(command => { command.Custom("Detalle").Text(" ").HtmlAttributes(new { title = "Detalle" }).Click("open4detail").IconClass("fa fa-ellipsis-h"); })
-            .Width(180).HtmlAttributes(new { style = "text-align: center;" }).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible)
+            .HtmlAttributes(new { style = "text-align: center;" }).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible)
         .Width(135);
     })
 
