@@ -97,8 +97,6 @@ namespace AspNetCore
                                             .PersistSelection(true)
                                             .Sortable()
                                             .Pageable()
-                                            .PersistSelection()
-                                            .Resizable(resize => resize.Columns(true))
                                             .Filterable(ftb => ftb.Mode(GridFilterMode.Row))
                                             .DataSource(dataSource => dataSource
                                                 .Custom()

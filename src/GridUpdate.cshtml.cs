@@ -103,7 +103,6 @@ namespace AspNetCore
             .Resizable(resize => resize.Columns(true))
             .Sortable()
             .Pageable()
-            .Sortable()
             .Filterable(ftb => ftb.Mode(GridFilterMode.Row))
             .DataSource(dataSource => dataSource
                 .Custom()

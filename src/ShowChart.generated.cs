@@ -187,9 +187,7 @@ namespace AspNetCore
             else
             {
                 // This is shown in place of both tabs when the role may not see ChartViewsCat.
-                var MessageNoVisible = await Component.InvokeAsync("UIMessageNoVisible");
-
-                Write(MessageNoVisible);
+                Write(await Component.InvokeAsync("UIMessageNoVisible"));
             }
             // The script below reads ids rendered above (chartTest, chartProyectado,
             // ChartViewsCat, ChartViewsCat2, entities, diagnosis, chart1, chart2), so renaming one
