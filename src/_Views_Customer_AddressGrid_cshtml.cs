@@ -81,8 +81,6 @@ using Microsoft.AspNetCore.Mvc.ViewFeatures;
     /// </summary>
     public class _Views_Customer_AddressGrid_cshtml : global::Microsoft.AspNetCore.Mvc.Razor.RazorPage<WebSite.Models.Extender.CustomerAddressViewModel>
     {
-        private static readonly global::System.Linq.Expressions.Expression<global::System.Func<WebSite.Models.Extender.CustomerAddressViewModel, global::System.Guid>> __h0 = m => m.Identifier;
-
         #pragma warning disable 1998
         public async override global::System.Threading.Tasks.Task ExecuteAsync()
         {

@@ -19,7 +19,6 @@ namespace AspNetCore
     using Kendo.Mvc.UI.Fluent;
     public class _Views_SupplierSystem_AddressGrid_cshtml : Microsoft.AspNetCore.Mvc.Razor.RazorPage<WebSite.Models.Extender.SupplierAddressViewModel>
     {
-        static readonly Expression<Func<WebSite.Models.Extender.SupplierAddressViewModel, System.Guid>> __h0 = m => m.Identifier;
         public override async System.Threading.Tasks.Task ExecuteAsync()
         {
 #line 2 "..\..\Views\SupplierSystem\AddressGrid.cshtml"
@@ -34,7 +33,7 @@ namespace AspNetCore
 #line 5 "..\..\Views\SupplierSystem\AddressGrid.cshtml"
 // Writes the supplier's Identifier as a hidden input, so it is posted with the form whether or not
 // the grid is shown.
-Write(Html.HiddenFor(__h0));
+Write(Html.HiddenFor(m => m.Identifier));
 
 #line default
 #line hidden

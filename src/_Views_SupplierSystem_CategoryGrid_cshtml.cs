@@ -17,8 +17,6 @@ namespace AspNetCore
 
     public class _Views_SupplierSystem_CategoryGrid_cshtml : Microsoft.AspNetCore.Mvc.Razor.RazorPage<WebSite.Models.Extender.SupplierCategoryViewModel>
     {
-        private static readonly System.Linq.Expressions.Expression<System.Func<WebSite.Models.Extender.SupplierCategoryViewModel, System.Guid>> __h0;
-
         #pragma warning disable 1998
         public override async Task ExecuteAsync()
         {
@@ -33,7 +31,7 @@ namespace AspNetCore
             EndContext();
             BeginContext(181, 33, false);
 // Emits the supplier ID as a hidden field keyed by the SupplierID property.
-Write(Html.HiddenFor(__h0));
+Write(Html.HiddenFor(m => m.SupplierID));
 
             EndContext();
             BeginContext(214, 2, true);
@@ -111,23 +109,6 @@ Write(await Component.InvokeAsync("UIMessageNoVisible"));
 
         }
         #pragma warning restore 1998
-        /// <summary>
-        /// Builds m =&gt; m.SupplierID once per type, so every render of HiddenFor reuses one
-        /// expression.
-        /// </summary>
-        static _Views_SupplierSystem_CategoryGrid_cshtml() {
-            System.Linq.Expressions.ParameterExpression __expr__1 = System.Linq.Expressions.Expression.Parameter(typeof(WebSite.Models.Extender.SupplierCategoryViewModel), "m");
-            __h0 = System.Linq.Expressions.Expression.Lambda<System.Func<WebSite.Models.Extender.SupplierCategoryViewModel, System.Guid>>(
-                /*body*/System.Linq.Expressions.Expression.Property(__expr__1, typeof(WebSite.Models.Extender.SupplierCategoryViewModel).GetMethod("get_SupplierID", 
-                    System.Reflection.BindingFlags.Public | 
-                    System.Reflection.BindingFlags.NonPublic | 
-                    System.Reflection.BindingFlags.Instance, 
-                    null, 
-                    new System.Type[] { }, 
-                    null)), 
-                /*parameter*/__expr__1);
-        }
-
         [Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
         public Microsoft.AspNetCore.Mvc.ViewFeatures.IModelExpressionProvider ModelExpressionProvider { get; private set; }
         [Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
