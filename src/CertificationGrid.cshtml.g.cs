@@ -35,10 +35,6 @@ namespace AspNetCore
     public class _Views_SupplierSystem_CertificationGrid_cshtml : global::Microsoft.AspNetCore.Mvc.Razor.RazorPage<WebSite.Models.Extender.SupplierCertificationViewModel>
     {
         #line hidden
-        public _Views_SupplierSystem_CertificationGrid_cshtml()
-        {
-        }
-
         public override async global::System.Threading.Tasks.Task ExecuteAsync()
         {
             BeginContext(62, 2, true);
