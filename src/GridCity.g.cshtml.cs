@@ -164,7 +164,7 @@ namespace AspNetCore
             // This runs the client function Delete. Removal goes through the Destroy transport
             // below.
             command.Custom("Eliminar").Text(" ").Click("Delete").IconClass("fa fa-trash-o").HtmlAttributes(new { title = "Eliminar" });
-        }).Width(150)
+        })
         .Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible)
        .HtmlAttributes(new { style = "text-align: center;" })
         .Width(343);

@@ -35,8 +35,6 @@ namespace AspNetCore
         #pragma warning disable 1998
         public async override global::System.Threading.Tasks.Task ExecuteAsync()
         {
-            var Customgridstyle = "grid-scroll";
-
             BeginContext(57, 2, true);
             WriteLiteral("\r\n");
             EndContext();
@@ -50,7 +48,7 @@ namespace AspNetCore
                 Write(Html.Kendo().Grid<ContactType<Guid>>()
                                      .Name("ContactTypeGrid")
                                      .Columns(BuildColumns)
-                                     .HtmlAttributes(new { @class = Customgridstyle })
+                                     .HtmlAttributes(new { @class = "grid-scroll" })
                                      .Reorderable(reorder => reorder.Columns(true))
                                      .Sortable()
                                      .Pageable()
@@ -109,7 +107,6 @@ namespace AspNetCore
             // The row filter matches on "contains" and hides the operator picker.
             columns.Bound(o => o.ContactTypeName)
                     .Title("Tipo de contacto")
-                    .Width(150)
                     .Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("ContactTypeName")).FirstOrDefault().DomainObjectRoleVisible)
                     .Filterable(ftb =>
                                 ftb.Cell(cell =>
@@ -135,7 +132,6 @@ namespace AspNetCore
                     .IconClass("fa fa-trash-o")
                     .HtmlAttributes(new { title = "Eliminar" });
             })
-               .Width(150)
                .Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible)
             .HtmlAttributes(new { style = "text-align: center;" })
             .Width(710);

@@ -52,7 +52,7 @@ Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.IFF.GeographicalState<Guid>>
             command.Custom("Eliminar")
                 .Text(" ")
                 .Click("Delete").IconClass("fa fa-trash-o").HtmlAttributes(new { @title = "Eliminar" });
-        }).Width(200).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible)
+        }).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible)
         .HtmlAttributes(new { @style = "text-align: center;" }).Width(393);
     })
     .HtmlAttributes(new { @class = "grid-scroll" })

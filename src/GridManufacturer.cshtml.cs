@@ -70,7 +70,7 @@ Write(Html.Kendo().Grid<Manufacturer<Guid>>().Name("Grid")
         // shows only the icon, and the title supplies the tooltip.
         command.Custom("Editar").Text(" ").HtmlAttributes(new { title = "Editar" }).Click("open4Edit").IconClass("fa fa-pencil");
         command.Custom("Eliminar").Text(" ").Click("Delete").IconClass("fa fa-trash-o").HtmlAttributes(new { title = "Eliminar" });
-    }).Width(150).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible).HtmlAttributes(new { style = "text-align: center;" }).Width(393);
+    }).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible).HtmlAttributes(new { style = "text-align: center;" }).Width(393);
      })
 .HtmlAttributes(new { @class = "grid-scroll"})
  .Reorderable(reorder => reorder.Columns(true))

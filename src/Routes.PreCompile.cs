@@ -319,7 +319,7 @@ using System.Web.Script.Serialization;
                     // exist as such a function, and it is not the controller action of the same
                     // name bound to the Destroy transport.
                     command.Custom("Eliminar").Text(" ").Click("Delete").IconClass("fa fa-trash-o").HtmlAttributes(new { title = "Eliminar" });
-                }).Width(150)
+                })
                 .Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible)
                 .HtmlAttributes(new { style = "text-align: center;" }).Width(393);
             })
