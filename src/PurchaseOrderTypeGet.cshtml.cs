@@ -33,14 +33,8 @@ namespace AspNetCore
         private static readonly TagHelperAttribute FormStyleAttribute =
             new TagHelperAttribute("style", new HtmlString("width: 97%;"), HtmlAttributeValueStyle.DoubleQuotes);
 
-        private static readonly Expression<Func<PurchaseOrderTypeViewModel, Guid>> PurchaseOrderTypeIdExpression =
-            m => m.Domain.PurchaseOrderTypeID;
 
-        private static readonly Expression<Func<PurchaseOrderTypeViewModel, string>> PurchaseOrderTypeNameExpression =
-            m => m.Domain.PurchaseOrderTypeName;
 
-        private static readonly Expression<Func<PurchaseOrderTypeViewModel, string>> PurchaseOrderTypeNameForExpression =
-            model => model.Domain.PurchaseOrderTypeName;
 
         private readonly TagHelperRunner tagHelperRunner = new TagHelperRunner();
         private TagHelperExecutionContext executionContext;
@@ -131,7 +125,7 @@ namespace AspNetCore
             WriteLiteral("\r\n\r\n    ");
             // The ID is rendered whatever the roles say, so a post always carries it, and
             // Guid.Empty still means a new record.
-            Write(Html.HiddenFor(PurchaseOrderTypeIdExpression));
+            Write(Html.HiddenFor(m => m.Domain.PurchaseOrderTypeID));
             WriteLiteral("\r\n\r\n    <div class=\"m-portlet__body\">\r\n        <div class=\"form-group m-form__group row\">\r\n\r\n            <div class=\"col-md-11 col-lg-11 col-xs-11\">\r\n");
 
             // Hiding the name also drops its label, textbox and validation message span together.
@@ -142,7 +136,7 @@ namespace AspNetCore
                 executionContext = ScopeManager.Begin("label", TagMode.StartTagAndEndTag, "8b69bb47bed949928765895761e916f2", RenderNameLabelBodyAsync);
                 labelTagHelper = CreateTagHelper<LabelTagHelper>();
                 executionContext.Add(labelTagHelper);
-                labelTagHelper.For = ModelExpressionProvider.CreateModelExpression(ViewData, PurchaseOrderTypeNameForExpression);
+                labelTagHelper.For = ModelExpressionProvider.CreateModelExpression(ViewData, model => model.Domain.PurchaseOrderTypeName);
                 executionContext.AddTagHelperAttribute("asp-for", labelTagHelper.For, HtmlAttributeValueStyle.DoubleQuotes);
                 executionContext.AddHtmlAttribute(LabelClassAttribute);
                 await WriteTagHelperOutputAsync();
@@ -151,7 +145,7 @@ namespace AspNetCore
                 WriteLiteral("                    <span class=\"text-camp k-textbox k-space-left\">\r\n                        ");
                 // A role may show the field but disable it. The 80-character limit is enforced
                 // only in the browser through maxlength.
-                Write(Html.Kendo().TextBoxFor(PurchaseOrderTypeNameExpression)
+                Write(Html.Kendo().TextBoxFor(m => m.Domain.PurchaseOrderTypeName)
                     .Enable(GetRole("PurchaseOrderTypeName").DomainObjectRoleEnable)
                     .HtmlAttributes(new
                     {
@@ -204,7 +198,7 @@ namespace AspNetCore
             WriteLiteral("\r\n                        ");
             // The child content is not empty, so LabelTagHelper keeps this markup instead of
             // writing its own display name.
-            Write(Html.LabelFor(PurchaseOrderTypeNameExpression));
+            Write(Html.LabelFor(m => m.Domain.PurchaseOrderTypeName));
             WriteLiteral("\r\n                    ");
             return Task.CompletedTask;
         }
