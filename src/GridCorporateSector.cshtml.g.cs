@@ -184,7 +184,7 @@ using Indigo.Sinapsis.Core.Domain.IFF;
 #line hidden
             BeginContext(325, 3458, false);
 #line 7 "/CorporateSector/GridCorporateSector.cshtml"
-Write((Html.Kendo().Grid<CorporateSector<Guid>>().Name("CorporateSectorGrid").Columns(columns =>
+Write(Html.Kendo().Grid<CorporateSector<Guid>>().Name("CorporateSectorGrid").Columns(columns =>
           {
               columns.Bound(o => o.CorporateSectorID).Title("Id").Hidden();
               columns.Bound(o => o.CorporateSectorName).Title("Sector corporativo").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("CorporateSectorName")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb =>
@@ -227,7 +227,7 @@ Write((Html.Kendo().Grid<CorporateSector<Guid>>().Name("CorporateSectorGrid").Co
                         .Errors("Errors")
                 )
                 .Events(events => events.Error("grid_error(\"CorporateSectorGrid\")"))
-          )));
+          ));
 
 #line default
 #line hidden

@@ -41,7 +41,7 @@ using WebSite.Models.Extender;
                 columns.Bound(o => o.GenerateContractReasonID).Hidden(true);
                 // The name column shows only when the "GenerateContractReasonName" entry allows
                 // it, and that entry must exist. Its filter cell matches any substring.
-                columns.Bound(o => o.GenerateContractReasonName).Title("Razon").Width(700).Visible((Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("GenerateContractReasonName")).FirstOrDefault()).DomainObjectRoleVisible).Filterable(ftb => ftb.Cell(cell => { cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.Contains); }));
+                columns.Bound(o => o.GenerateContractReasonName).Title("Razon").Width(700).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("GenerateContractReasonName")).FirstOrDefault().DomainObjectRoleVisible).Filterable(ftb => ftb.Cell(cell => { cell.Operator("contains").ShowOperators(false).SuggestionOperator(FilterType.Contains); }));
                 // The edit and delete buttons share one column, shown only when the "Command"
                 // entry allows it. Their Click names refer to client-side functions.
                 columns.Command(command => { command.Custom("Editar").Text(" ").HtmlAttributes(new { @class = "Editar" }).Click("open4Edit").IconClass("fa fa-pencil"); command.Custom("Eliminar").Text(" ").Click("Delete").IconClass("fa fa-trash-o").HtmlAttributes(new { @class = "Eliminar" }); }).Width(710).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible).HtmlAttributes(new { @style = "text-align: center;" });

@@ -67,7 +67,7 @@ if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Gri
 #line 17 "C:\Users\devuser\Documents\Indigo.Sinapsis.UI.WebAdmin\AspNetCore\Views\RehabilitateReason\GridRehabilitateReason.cshtml"
 // The grid name doubles as the element id, and the same string is passed to grid_error below, so a
 // rename must change both.
-Write((Html.Kendo().Grid<RehabilitateReason<Guid>>()
+Write(Html.Kendo().Grid<RehabilitateReason<Guid>>()
         .Name("GridRehabilitateReason")
         .Columns(columns => {
             // The ID stays bound though hidden, so each row keeps its key for the edit and delete
@@ -128,7 +128,7 @@ Write((Html.Kendo().Grid<RehabilitateReason<Guid>>()
             )                   // Is required if server paging or server sorting is enabled
             .Events(events => events.Error("grid_error(\"GridRehabilitateReason\")"))
         )
-    ));
+    );
 
 #line default
 #line hidden

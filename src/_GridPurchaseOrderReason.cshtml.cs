@@ -37,7 +37,7 @@ namespace AspNetCore
 {
     BeginContext(331, 4050, false);
     // The grid name is repeated in the error handler call, so both must change together.
-    Write((Html.Kendo().Grid<PurchaseOrderReason<Guid>>()
+    Write(Html.Kendo().Grid<PurchaseOrderReason<Guid>>()
                .Name("GridPurchaseOrderReason")
                .Columns(columns =>
                {
@@ -99,7 +99,7 @@ namespace AspNetCore
                      .Model(model => model.Id(p => p.PurchaseOrderReasonID))
                      .Errors("Errors"))
              .Events(events => events.Error("grid_error(\"GridPurchaseOrderReason\")")))
-    ));
+    );
     EndContext();
 }
 else
