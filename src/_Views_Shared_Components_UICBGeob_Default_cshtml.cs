@@ -51,7 +51,7 @@ namespace AspNetCore
             // The name "Country" is also the CascadeFrom target of the state list below, so
             // renaming it here breaks the chain. Its read sends no extra data and has no
             // ServerFiltering, so the Contains filter runs on the list already loaded.
-            Write((Html.Kendo().ComboBox().Name("Country")
+            Write(Html.Kendo().ComboBox().Name("Country")
                     .HtmlAttributes(new { @class = "text-camp", required = "required", title = "Dato ingresado no válido" })
                     .Placeholder("Seleccione país...")
                     .DataTextField("CountryName")
@@ -62,7 +62,7 @@ namespace AspNetCore
                             {
                                 read.Action("GetCountries", "Country");
                             });
-                        })));
+                        }));
             EndContext();
             BeginContext(840, 72, true);
             WriteLiteral("\r\n\r\n\r\n    </div>\r\n    <div class=\"col-md-3 col-lg-3 col-xs-3\">\r\n        ");
@@ -78,7 +78,7 @@ namespace AspNetCore
             // because with no country chosen the action would be called with nothing to filter on.
             // With ServerFiltering(true), each typed filter goes to the server rather than
             // narrowing a cached list.
-            Write((Html.Kendo().ComboBox().Name("GeographicalState")
+            Write(Html.Kendo().ComboBox().Name("GeographicalState")
                     .HtmlAttributes(new { @class = "text-camp", required = "required", title = "Dato ingresado no válido" })
                     .Placeholder("Seleccione departamento...")
                     .DataTextField("GeographicalStateName")
@@ -93,7 +93,7 @@ namespace AspNetCore
                                 read.Action("GetGeographicalStateByCountry", "GeographicalState").Data("filterstates");
                             })
                             .ServerFiltering(true);
-                        }).Enable(false).AutoBind(false).CascadeFrom("Country"))
+                        }).Enable(false).AutoBind(false).CascadeFrom("Country")
                     );
             EndContext();
             BeginContext(1866, 81, true);
@@ -109,7 +109,7 @@ namespace AspNetCore
             // The field name comes from Model.NameModel, so the chosen city posts under whatever
             // name the host page's model expects. Country and state keep fixed names and post
             // under those names.
-            Write((Html.Kendo().ComboBox().Name(Model.NameModel)
+            Write(Html.Kendo().ComboBox().Name(Model.NameModel)
                     .HtmlAttributes(new { @class = "text-camp", required = "required", title = "Dato ingresado no válido" })
                     .Placeholder("Seleccione ciudad...")
                     .DataTextField("CityName")
@@ -121,7 +121,7 @@ namespace AspNetCore
                                 read.Action("GetCityByGeographicalState", "City").Data("filterCity");
                             })
                             .ServerFiltering(true);
-                        }).Enable(false).AutoBind(false).CascadeFrom("GeographicalState"))
+                        }).Enable(false).AutoBind(false).CascadeFrom("GeographicalState")
                     );
             EndContext();
             BeginContext(2794, 31, true);
