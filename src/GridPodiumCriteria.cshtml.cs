@@ -89,7 +89,7 @@ using Indigo.Sinapsis.Core.Domain.IFF;
 // The grid name is also passed to grid_error below, so a rename must change both strings.
 Write(Html.Kendo().Grid<PodiumCriteria<Guid>>()
     .Name("PodiumCriteriaGrid")
-    .Columns(cols)
+    .Columns(BuildColumns)
     .HtmlAttributes(new { @class = "grid-scroll" })
     .Reorderable(reorder => reorder.Columns(true))
     .Sortable()
@@ -153,9 +153,9 @@ Write(await Component.InvokeAsync("UIMessageNoVisible"));
                    
 
 /// <summary>
-/// This builds the columns for the grid through .Columns(cols).
+/// This builds the columns for the grid through .Columns(BuildColumns).
 /// </summary>
-void cols(GridColumnFactory<PodiumCriteria<Guid>> columns)
+void BuildColumns(GridColumnFactory<PodiumCriteria<Guid>> columns)
 {
     // The id stays bound while hidden, so the data source can still read each row's key.
     columns.Bound(o => o.PodiumCriteriaID).Title("Id").Hidden();
