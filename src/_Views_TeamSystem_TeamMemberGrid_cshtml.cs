@@ -41,11 +41,6 @@ namespace AspNetCore
     #line hidden
     public class _Views_TeamSystem_TeamMemberGrid_cshtml : Microsoft.AspNetCore.Mvc.Razor.RazorPage<WebSite.Models.Extender.TeamMemberViewModel>
     {
-        /// <summary>
-        /// This expression selects Identifier for the hidden field, so the team id is posted back
-        /// with the page.
-        /// </summary>
-        private static readonly System.Linq.Expressions.Expression<System.Func<WebSite.Models.Extender.TeamMemberViewModel, System.Guid>> __h0 = m => m.Identifier;
 
         #pragma warning disable 1998
         public override async Task ExecuteAsync()
@@ -54,7 +49,7 @@ namespace AspNetCore
             WriteLiteral("\r\n");
             EndContext();
             BeginContext(151, 33, false);
-            Write(Html.HiddenFor(__h0));
+            Write(Html.HiddenFor(m => m.Identifier));
 
             EndContext();
             BeginContext(184, 4, true);
@@ -96,7 +91,7 @@ namespace AspNetCore
                     // on the hosting page.
                     command.Custom("btnedit").Text(" ").HtmlAttributes(new { title = "Editar" }).Click("open4Edit").IconClass("fa fa-pencil");
                     command.Custom("btndelete").Text(" ").Click("Delete").IconClass("fa fa-trash-o").HtmlAttributes(new { title = "Eliminar" });
-                }).Width(150).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible).HtmlAttributes(new { style = "text-align: center;" }).Width(168);
+                }).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible).HtmlAttributes(new { style = "text-align: center;" }).Width(168);
             })
             .HtmlAttributes(new { @class = "grid-scroll" })
             .Reorderable(reorder => reorder.Columns(true))
