@@ -158,102 +158,13 @@ namespace AspNetCore
     public partial class _Views_PurchaseOrderSystem_AddPurchaseOrder_cshtml : Microsoft.AspNetCore.Mvc.Razor.RazorPage<PurchaseOrderViewModel>
     {
         #line hidden
-        [System.Serializable]
         private sealed partial class ViewDelegates
         {
             /// <summary>
-            /// Each cache starts as null and is filled on first use through the "?? (x = method)"
-            /// pattern, so the delegate is built once and then reused. If two requests fill a cache
-            /// at the same time, each stores a delegate to the same method, so the result is the
-            /// same.
-            /// </summary>
-            public static System.Func<System.Threading.Tasks.Task> AsyncSection1Cache;
-            /// <summary>
-            /// Each role predicate picks out the DomainObjectRole entry for one field. The field is
-            /// shown only when the user's roles contain a match.
-            /// </summary>
-            public static System.Func<DomainObjectRole<System.Guid>, bool> SupplierTinCache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> SupplierNameCache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> ContractCode1Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> ContractName1Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> ContractStartDate1Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> ContractEndDate1Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> ContractCode2Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> ContractName2Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> ContractStartDate2Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> ContractEndDate2Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> ContractCode3Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> ContractName3Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> ContractStartDate3Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> ContractEndDate3Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> PurchaseOrderCode1Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> PurchaseOrderCode2Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> PurchaseOrderName1Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> PurchaseOrderName2Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> CustomerAddressCache;
-            public static System.Func<System.Threading.Tasks.Task> AsyncSection2Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> AddProductsButton1Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> AddProductsButton2Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> LoadProductsButton1Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> LoadProductsButton2Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> GridProductsFinalCache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> ProductSkuCache;
-            /// <summary>
-            /// The Cell and Filter caches for one column belong together. The Filter delegate calls
-            /// the matching Cell method to set up that column's filter row.
-            /// </summary>
-            public static System.Action<Kendo.Mvc.UI.Fluent.GridColumnFilterableCellSettingsBuilder> ProductSkuCellCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.GridBoundColumnFilterableBuilder> ProductSkuFilterCache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> ProductNameCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.GridColumnFilterableCellSettingsBuilder> ProductNameCellCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.GridBoundColumnFilterableBuilder> ProductNameFilterCache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> QuantityAvailableCache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> PriceCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.GridColumnFilterableCellSettingsBuilder> PriceCellCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.GridBoundColumnFilterableBuilder> PriceFilterCache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> QuantityCache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> TotalPriceCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.GridColumnFilterableCellSettingsBuilder> TotalPriceCellCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.GridBoundColumnFilterableBuilder> TotalPriceFilterCache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> CommentCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.GridColumnFilterableCellSettingsBuilder> CommentCellCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.GridBoundColumnFilterableBuilder> CommentFilterCache;
-            /// <summary>
-            /// This holds the delete command setup for each product line.
-            /// </summary>
-            public static System.Action<Kendo.Mvc.UI.Fluent.GridActionCommandFactory<Indigo.Sinapsis.Core.Domain.PurchaseOrder.PurchaseOrderProduct<System.Guid>>> CommandsCache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> CommandCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.GridReorderingSettingsBuilder> ReorderingCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.GridScrollSettingsBuilder> ScrollingCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.GridResizingSettingsBuilder> Resizing1Cache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.GridEditingSettingsBuilder<PurchaseOrderProduct<System.Guid>>> EditingCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.GridResizingSettingsBuilder> Resizing2Cache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.GridFilterableSettingsBuilder> FilterableCache;
-            /// <summary>
-            /// The aggregates delegate is assigned lazily inside ConfigureDataSource on first use.
-            /// </summary>
-            public static System.Action<Kendo.Mvc.UI.Fluent.DataSourceAggregateDescriptorFactory<PurchaseOrderProduct<System.Guid>>> AggregatesCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.CustomCrudOperationBuilder> ReadOperationCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.CustomDataSourceTransportBuilder> TransportCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.CustomDataSourceModelDescriptorFactory<PurchaseOrderProduct<System.Guid>>> ModelCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.CustomDataSourceSchemaBuilder<PurchaseOrderProduct<System.Guid>>> SchemaCache;
-            public static System.Action<Kendo.Mvc.UI.Fluent.DataSourceBuilder<PurchaseOrderProduct<System.Guid>>> DataSourceCache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> DomainObject1Cache;
-            public static System.Func<DomainObjectRole<System.Guid>, bool> DomainObject2Cache;
-            /// <summary>
-            /// This single shared instance supplies the method targets for the cached delegates.
+            /// This single shared instance supplies the methods that configure the page's fields and grid.
             /// All pages rendered from this view use it.
             /// </summary>
-            public static readonly _Views_PurchaseOrderSystem_AddPurchaseOrder_cshtml.ViewDelegates Instance = new _Views_PurchaseOrderSystem_AddPurchaseOrder_cshtml.ViewDelegates();
-
-            /// <summary>
-            /// The constructor holds no state. All configuration lives in the methods and static
-            /// caches.
-            /// </summary>
-            public ViewDelegates()
-            {
-
-            }
+            public static readonly ViewDelegates Instance = new ViewDelegates();
 
             internal bool IsSupplierTin(DomainObjectRole<System.Guid> i)
             {
@@ -556,7 +467,7 @@ namespace AspNetCore
                 // Paging, sorting and filtering all run in the browser, so the single read must
                 // return every line of the order. PageSize(10) only splits the loaded rows into
                 // pages of ten; 25 lines show as 3 pages with no further request to the server.
-                dataSource.Custom().Type("aspnetmvc-ajax").PageSize(10).Aggregates(AggregatesCache ?? (AggregatesCache = ConfigureAggregates)).ServerPaging(false).ServerSorting(false).ServerFiltering(false).Transport(transport =>
+                dataSource.Custom().Type("aspnetmvc-ajax").PageSize(10).Aggregates(ConfigureAggregates).ServerPaging(false).ServerSorting(false).ServerFiltering(false).Transport(transport =>
                 {
                     transport.Read(read =>
                     {
@@ -573,7 +484,7 @@ namespace AspNetCore
                     // read action returns, which is the shape the "aspnetmvc-ajax" type expects.
                     // If either side is renamed, the grid shows no rows or drops server errors
                     // without a message.
-                    schema.Model(ModelCache ?? (ModelCache = ConfigureModel)).Data("Data").Total("Total").Errors("Errors");
+                    schema.Model(ConfigureModel).Data("Data").Total("Total").Errors("Errors");
                 }
                 );
             }
