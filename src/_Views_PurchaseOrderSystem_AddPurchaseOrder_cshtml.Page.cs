@@ -60,12 +60,12 @@ namespace AspNetCore
             WriteLiteral("</select></div>\r\n</div>\r\n<div class=\"row\">\r\n");
             Field(Delegates.IsSupplierTin, "NIT Proveedor", "SupplierTIN");
             Field(Delegates.IsSupplierName, "Proveedor", "SupplierName");
-            Field(Delegates.IsContractCode1, "Código Contrato", "ContractCode");
-            Field(Delegates.IsContractName1, "Nombre Contrato", "ContractName");
-            Field(Delegates.IsContractStartDate1, "Inicio Contrato", "ContractStartDate");
-            Field(Delegates.IsContractEndDate1, "Fin Contrato", "ContractEndDate");
-            Field(Delegates.IsPurchaseOrderCode1, "Código Orden", "PurchaseOrderCode", readOnly: false);
-            Field(Delegates.IsPurchaseOrderName1, "Nombre Orden", "PurchaseOrderName", readOnly: false);
+            Field(Delegates.IsContractCode, "Código Contrato", "ContractCode");
+            Field(Delegates.IsContractName, "Nombre Contrato", "ContractName");
+            Field(Delegates.IsContractStartDate, "Inicio Contrato", "ContractStartDate");
+            Field(Delegates.IsContractEndDate, "Fin Contrato", "ContractEndDate");
+            Field(Delegates.IsPurchaseOrderCode, "Código Orden", "PurchaseOrderCode", readOnly: false);
+            Field(Delegates.IsPurchaseOrderName, "Nombre Orden", "PurchaseOrderName", readOnly: false);
             var address = Role(Delegates.IsCustomerAddress);
             if (address.DomainObjectRoleVisible)
             {
@@ -74,8 +74,8 @@ namespace AspNetCore
                 WriteLiteral("</div>\r\n");
             }
             WriteLiteral("</div>\r\n<div class=\"mb-3\">");
-            Button(Delegates.IsAddProductsButton1, "btnaddproducts", "fa fa-plus", "Agregar Productos");
-            Button(Delegates.IsLoadProductsButton1, "btnloadproducts", "fa fa-download", "Cargar Productos");
+            Button(Delegates.IsAddProductsButton, "btnaddproducts", "fa fa-plus", "Agregar Productos");
+            Button(Delegates.IsLoadProductsButton, "btnloadproducts", "fa fa-download", "Cargar Productos");
             WriteLiteral("</div>\r\n");
             if (Role(Delegates.IsGridProductsFinal).DomainObjectRoleVisible)
                 Write(Html.Kendo().Grid<PurchaseOrderProduct<Guid>>().Name("GridProductsFinal")

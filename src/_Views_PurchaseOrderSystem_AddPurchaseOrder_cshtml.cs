@@ -184,82 +184,32 @@ namespace AspNetCore
             /// place where the same field is rendered, so all of them must change together if the
             /// name changes.
             /// </summary>
-            internal bool IsContractCode1(DomainObjectRole<System.Guid> i)
+            internal bool IsContractCode(DomainObjectRole<System.Guid> i)
             {
                 return i.DomainObject.DomainObjectName.Equals("ContractCode");
             }
 
-            internal bool IsContractName1(DomainObjectRole<System.Guid> i)
+            internal bool IsContractName(DomainObjectRole<System.Guid> i)
             {
                 return i.DomainObject.DomainObjectName.Equals("ContractName");
             }
 
-            internal bool IsContractStartDate1(DomainObjectRole<System.Guid> i)
+            internal bool IsContractStartDate(DomainObjectRole<System.Guid> i)
             {
                 return i.DomainObject.DomainObjectName.Equals("ContractStartDate");
             }
 
-            internal bool IsContractEndDate1(DomainObjectRole<System.Guid> i)
+            internal bool IsContractEndDate(DomainObjectRole<System.Guid> i)
             {
                 return i.DomainObject.DomainObjectName.Equals("ContractEndDate");
             }
 
-            internal bool IsContractCode2(DomainObjectRole<System.Guid> i)
-            {
-                return i.DomainObject.DomainObjectName.Equals("ContractCode");
-            }
-
-            internal bool IsContractName2(DomainObjectRole<System.Guid> i)
-            {
-                return i.DomainObject.DomainObjectName.Equals("ContractName");
-            }
-
-            internal bool IsContractStartDate2(DomainObjectRole<System.Guid> i)
-            {
-                return i.DomainObject.DomainObjectName.Equals("ContractStartDate");
-            }
-
-            internal bool IsContractEndDate2(DomainObjectRole<System.Guid> i)
-            {
-                return i.DomainObject.DomainObjectName.Equals("ContractEndDate");
-            }
-
-            internal bool IsContractCode3(DomainObjectRole<System.Guid> i)
-            {
-                return i.DomainObject.DomainObjectName.Equals("ContractCode");
-            }
-
-            internal bool IsContractName3(DomainObjectRole<System.Guid> i)
-            {
-                return i.DomainObject.DomainObjectName.Equals("ContractName");
-            }
-
-            internal bool IsContractStartDate3(DomainObjectRole<System.Guid> i)
-            {
-                return i.DomainObject.DomainObjectName.Equals("ContractStartDate");
-            }
-
-            internal bool IsContractEndDate3(DomainObjectRole<System.Guid> i)
-            {
-                return i.DomainObject.DomainObjectName.Equals("ContractEndDate");
-            }
-
-            internal bool IsPurchaseOrderCode1(DomainObjectRole<System.Guid> i)
+            internal bool IsPurchaseOrderCode(DomainObjectRole<System.Guid> i)
             {
                 return i.DomainObject.DomainObjectName.Equals("PurchaseOrderCode");
             }
 
-            internal bool IsPurchaseOrderCode2(DomainObjectRole<System.Guid> i)
-            {
-                return i.DomainObject.DomainObjectName.Equals("PurchaseOrderCode");
-            }
-
-            internal bool IsPurchaseOrderName1(DomainObjectRole<System.Guid> i)
-            {
-                return i.DomainObject.DomainObjectName.Equals("PurchaseOrderName");
-            }
-
-            internal bool IsPurchaseOrderName2(DomainObjectRole<System.Guid> i)
+            internal bool IsPurchaseOrderName(DomainObjectRole<System.Guid> i)
             {
                 return i.DomainObject.DomainObjectName.Equals("PurchaseOrderName");
             }
@@ -271,7 +221,7 @@ namespace AspNetCore
                 return i.DomainObject.DomainObjectName.Equals("UICBCustomerAddress");
             }
 
-            internal bool IsAddProductsButton1(DomainObjectRole<System.Guid> i)
+            internal bool IsAddProductsButton(DomainObjectRole<System.Guid> i)
             {
                 // The add-products button is checked against the lower-case "btnaddproducts";
                 // because the comparison is case-sensitive, a role stored as "BtnAddProducts"
@@ -279,17 +229,7 @@ namespace AspNetCore
                 return i.DomainObject.DomainObjectName.Equals("btnaddproducts");
             }
 
-            internal bool IsAddProductsButton2(DomainObjectRole<System.Guid> i)
-            {
-                return i.DomainObject.DomainObjectName.Equals("btnaddproducts");
-            }
-
-            internal bool IsLoadProductsButton1(DomainObjectRole<System.Guid> i)
-            {
-                return i.DomainObject.DomainObjectName.Equals("btnloadproducts");
-            }
-
-            internal bool IsLoadProductsButton2(DomainObjectRole<System.Guid> i)
+            internal bool IsLoadProductsButton(DomainObjectRole<System.Guid> i)
             {
                 return i.DomainObject.DomainObjectName.Equals("btnloadproducts");
             }

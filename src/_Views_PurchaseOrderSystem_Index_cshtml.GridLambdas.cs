@@ -21,70 +21,6 @@ namespace AspNetCore
     {
         private sealed partial class GridLambdas
         {
-            internal void ConfigureFilterCell(GridBoundColumnFilterableBuilder ftb) {
-                // Row-mode filter cell with the operator fixed to "contains" and the operator menu
-                // hidden, so users can only do substring matching; suggestions use the same
-                // operator so they match the applied filter.
-                ftb.Cell(cell => cell
-                                .Operator("contains")
-                                .ShowOperators(false)
-                                .SuggestionOperator(FilterType.Contains)
-                            );
-            }
-
-            internal bool IsFirstQuantityRole(DomainObjectRole<System.Guid> i) {
-                // Role predicates match DomainObjectName exactly and case-sensitively, so a
-                // renamed domain object silently stops matching. A null DomainObject or name
-                // throws here instead of returning false.
-                return i.DomainObject.DomainObjectName.Equals("PurchaseOrderProductQuantity");
-            }
-
-            /// <summary>
-            /// Same test as IsFirstQuantityRole, so both calls always agree for the same role.
-            /// </summary>
-            internal bool IsFirstQuantityRoleRepeated(DomainObjectRole<System.Guid> i) {
-                return i.DomainObject.DomainObjectName.Equals("PurchaseOrderProductQuantity");
-            }
-
-            internal bool IsFirstPriceRole(DomainObjectRole<System.Guid> i) {
-                return i.DomainObject.DomainObjectName.Equals("Price");
-            }
-
-            /// <summary>
-            /// Kept identical to the other filter cells so that all columns filter the same way.
-            /// </summary>
-            internal void ConfigureFirstPriceFilterCell(GridBoundColumnFilterableBuilder ftb) {
-                ftb.Cell(cell => cell
-                                .Operator("contains")
-                                .ShowOperators(false)
-                                .SuggestionOperator(FilterType.Contains)
-                            );
-            }
-
-            internal bool IsFirstTotalPriceRole(DomainObjectRole<System.Guid> i) {
-                return i.DomainObject.DomainObjectName.Equals("TotalPrice");
-            }
-
-            internal void ConfigureFirstTotalPriceFilterCell(GridBoundColumnFilterableBuilder ftb) {
-                ftb.Cell(cell => cell
-                                .Operator("contains")
-                                .ShowOperators(false)
-                                .SuggestionOperator(FilterType.Contains)
-                            );
-            }
-
-            internal bool IsFirstCommentRole(DomainObjectRole<System.Guid> i) {
-                return i.DomainObject.DomainObjectName.Equals("PurchaseOrderProductComment");
-            }
-
-            internal void ConfigureFirstCommands(GridActionCommandFactory<PurchaseOrderProduct<System.Guid>> command) {
-                // The command name stays as written because the grid uses it to identify the
-                // command; clicking it calls the page script function DeleteProducts. The
-                // single-space text leaves the button holding only the icon.
-                command.Custom("RechazarProductos").Text(" ").Click("DeleteProducts")
-                          .IconClass("fa fa-ellipsis-h");
-            }
-
             internal void ConfigureFirstEditing(GridEditingSettingsBuilder<PurchaseOrderProduct<System.Guid>> editable) {
                 // InCell edits one cell at a time and keeps changes on the client until the data
                 // source saves them; switching modes would change when the save and reject actions
@@ -132,44 +68,6 @@ namespace AspNetCore
             internal async System.Threading.Tasks.Task RenderEmptySection() {
             }
             #pragma warning restore 1998
-
-            internal bool IsSecondSkuRole(DomainObjectRole<System.Guid> i) {
-                return i.DomainObject.DomainObjectName.Equals("ProductSKU");
-            }
-
-            internal void ConfigureSecondSkuFilterCell(GridBoundColumnFilterableBuilder ftb) {
-                ftb.Cell(cell => cell
-                                .Operator("contains")
-                                .ShowOperators(false)
-                                .SuggestionOperator(FilterType.Contains)
-                            );
-            }
-
-            internal bool IsSecondNameRole(DomainObjectRole<System.Guid> i) {
-                return i.DomainObject.DomainObjectName.Equals("ProductName");
-            }
-
-            internal void ConfigureSecondNameFilterCell(GridBoundColumnFilterableBuilder ftb) {
-                ftb.Cell(cell => cell
-                                .Operator("contains")
-                                .ShowOperators(false)
-                                .SuggestionOperator(FilterType.Contains)
-                            );
-            }
-
-            internal bool IsSecondQuantityRole(DomainObjectRole<System.Guid> i) {
-                // Mirrors IsFirstQuantityRole for the second grid; both grids must use the same
-                // domain object names or the role checks will disagree.
-                return i.DomainObject.DomainObjectName.Equals("PurchaseOrderProductQuantity");
-            }
-
-            internal bool IsSecondQuantityRoleRepeated(DomainObjectRole<System.Guid> i) {
-                return i.DomainObject.DomainObjectName.Equals("PurchaseOrderProductQuantity");
-            }
-
-            internal bool IsSecondCommentRole(DomainObjectRole<System.Guid> i) {
-                return i.DomainObject.DomainObjectName.Equals("PurchaseOrderProductComment");
-            }
 
             internal void ConfigureSecondEditing(GridEditingSettingsBuilder<PurchaseOrderProduct<System.Guid>> editable) {
                 editable.Mode(GridEditMode.InCell);

@@ -8,26 +8,6 @@ namespace AspNetCore
 
     public partial class _Views_PurchaseOrderSystem_Index_cshtml : Microsoft.AspNetCore.Mvc.Razor.RazorPage<WebSite.Models.Extender.PurchaseOrderViewModel>
     {
-    void PurchaseOrderProductDataSourceIndex(Kendo.Mvc.UI.Fluent.DataSourceBuilder<Indigo.Sinapsis.Core.Domain.PurchaseOrder.PurchaseOrderProduct<System.Guid>> dataSource)
-    {
-        // Paging, sorting and filtering all run on the server, so the read action must apply them
-        // and return Data, Total and Errors under those exact names.
-        dataSource.Custom()
-       .Type("aspnetmvc-ajax")
-           .Sort(sort =>
-           {
-               sort.Add("ProductSKU").Ascending();
-           })
-           .PageSize(10)
-           .Aggregates(aggregates => aggregates.Add(p => p.PurchaseOrderProductQuantity).Sum().Add(p => p.AcceptedQuantity).Sum())
-           .ServerPaging(true)
-           .ServerSorting(true)
-           .ServerFiltering(true)
-           .Transport(transport => transport
-           .Read(read => read.Action("ReadProductsPurchase", "PurchaseOrderSystem", new { purchaseOrderId = Model.Identifier })))
-           .Schema(schema => schema.Model(model => model.Id(n => n.ItemIdentifier)).Data("Data").Total("Total").Errors("Errors"));
-    }
-
     /// <summary>
     /// Column order here sets the on-screen column order.
     /// </summary>
