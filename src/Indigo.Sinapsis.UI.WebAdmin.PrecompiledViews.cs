@@ -89,7 +89,7 @@ Write(Html.TextBoxFor(m => m.CategoryID, new { @class = "form-control m-input" }
             BeginContext(530, 4709, false);
 #line 16 "/Users/dev/Desktop/SinapsisINT/src/UI/WebAdmin/Views/BiddingSystem/GridBidding.cshtml"
 // Paging, sorting and filtering all run on the server, 10 rows per page. The read request carries
-// BiddingStatusID as p1 and CategoryID as p2, taken from the model when the page renders. Data,
+// BiddingStatusID and CategoryID, taken from the model when the page renders. Data,
 // Total and Errors must match the property names of the read action's response.
 Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.Bidding.Bidding<Guid>>().Name("grid").Columns(columns =>
     {
@@ -132,8 +132,8 @@ Write(Html.Kendo().Grid<Indigo.Sinapsis.Core.Domain.Bidding.Bidding<Guid>>().Nam
     }).HtmlAttributes(new { @class = "grid-scroll" }).Reorderable(reorder => { reorder.Columns(true); }).Scrollable(s => { s.Height("50em"); })
     .Resizable(resize => { resize.Columns(true); }).Sortable().Pageable().Filterable(ftb => ftb.Mode(Kendo.Mvc.UI.GridFilterMode.Row)).DataSource(dataSource => dataSource.Custom().Type("aspnetmvc-ajax").Sort(sort => { sort.Add("BiddingCode").Ascending(); }).PageSize(10).ServerPaging(true).ServerSorting(true).ServerFiltering(true).Transport(transport => transport.Read(read => read.Action("ReadViewBidding", "BiddingSystem", new
     {
-        p1 = Model.BiddingStatusID,
-        p2 = Model.CategoryID
+        BiddingStatusID = Model.BiddingStatusID,
+        CategoryID = Model.CategoryID
     })))
     .Sort(sort => sort.Add(p => p.BiddingStatus.BiddingStatusOrder))
     .Schema(schema => schema.Data("Data").Total("Total").Errors("Errors"))));

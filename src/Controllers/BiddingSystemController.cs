@@ -36,11 +36,11 @@ namespace WebSite.Controllers
             return View(new BiddingViewModel { MemberShip = Membership.Get(Page), BiddingStatusID = BiddingStatusID ?? Guid.Empty, CategoryID = CategoryID ?? Guid.Empty });
         }
 
-        /// <summary>Biddings of status p1 and category p2; an empty one does not filter.</summary>
-        public IActionResult ReadViewBidding(Guid p1, Guid p2, [DataSourceRequest] DataSourceRequest request)
+        /// <summary>Biddings of the given status and category; an empty one does not filter.</summary>
+        public IActionResult ReadViewBidding(Guid BiddingStatusID, Guid CategoryID, [DataSourceRequest] DataSourceRequest request)
         {
-            var biddings = WithHeader.Where(b => p1 == Guid.Empty || b.BiddingStatusID == p1)
-                .Where(b => p2 == Guid.Empty || Db.BiddingCategory.Any(c => c.BiddingID == b.BiddingID && c.CategoryID == p2));
+            var biddings = WithHeader.Where(b => BiddingStatusID == Guid.Empty || b.BiddingStatusID == BiddingStatusID)
+                .Where(b => CategoryID == Guid.Empty || Db.BiddingCategory.Any(c => c.BiddingID == b.BiddingID && c.CategoryID == CategoryID));
             return Json(biddings.ToDataSourceResult(request));
         }
 

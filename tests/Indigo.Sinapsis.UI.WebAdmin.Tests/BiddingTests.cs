@@ -74,15 +74,15 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             NewBidding("L-2");
             var awarded = NewBidding("L-3", "Adjudicada", NewCategory("Suturas"));
             var page = await site.CreateClient().GetStringAsync("/BiddingSystem/Biddings?BiddingStatusID=" + awarded.BiddingStatusID);
-            Assert.Contains("p1=" + awarded.BiddingStatusID, page);
+            Assert.Contains("ReadViewBidding?BiddingStatusID=" + awarded.BiddingStatusID, page);
             Assert.Contains("\"sort\":[{\"field\":\"BiddingCode\",\"dir\":\"asc\"},{\"field\":\"BiddingStatus.BiddingStatusOrder\"", page);
             // A bidding without a comment still draws its row, and the end date is filtered from the picked day on.
             Assert.Contains("(BiddingComment || \\u0027\\u0027).substring", page);
             Assert.Contains("\"filterable\":{\"cell\":{\"operator\":\"gte\"", page);
 
-            var list = await site.PostJson("/BiddingSystem/ReadViewBidding?p1=" + Guid.Empty + "&p2=" + gauze.CategoryID);
+            var list = await site.PostJson("/BiddingSystem/ReadViewBidding?BiddingStatusID=" + Guid.Empty + "&CategoryID=" + gauze.CategoryID);
             Assert.Equal(inCategory.BiddingID.ToString(), (string)list["Data"].Single()["BiddingID"]);
-            list = await site.PostJson("/BiddingSystem/ReadViewBidding?p1=" + awarded.BiddingStatusID + "&p2=" + Guid.Empty, ("filter", "BiddingCode~startswith~'L-'"));
+            list = await site.PostJson("/BiddingSystem/ReadViewBidding?BiddingStatusID=" + awarded.BiddingStatusID + "&CategoryID=" + Guid.Empty, ("filter", "BiddingCode~startswith~'L-'"));
             Assert.Equal("L-3", (string)list["Data"].Single()["BiddingCode"]);
         }
 
