@@ -323,7 +323,7 @@ function getFecha(e) {
                                                                  .ServerSorting(true)
                                                                  .ServerFiltering(true)
                                                                  .Transport(transport => transport
-                                                                                                    .Read(read => read.Action("ReadBiddingNOT", "BiddingSystem", new { bidsTenderid = Model.Identifier }))
+                                                                                                    .Read(read => read.Action("ReadBiddingNOT", "BiddingSystem", new { biddingID = Model.Identifier }))
                                                                                                     .Update(update => update.Action("UpdateProductNotOffered", "BiddingSystem").Data("getFecha"))
                                                                                                     .Destroy(update => update.Action("DeleteProduct", "BiddingSystem"))
 
@@ -454,7 +454,7 @@ function getFecha(e) {
                                                                  .ServerPaging(true)
                                                                  .ServerSorting(true)
                                                                  .ServerFiltering(true)
-                                                                 .Transport(transport => transport.Read(read => read.Action("ReadBiddingNOT", "BiddingSystem", new { bidsTenderid = Model.Identifier }))
+                                                                 .Transport(transport => transport.Read(read => read.Action("ReadBiddingNOT", "BiddingSystem", new { biddingID = Model.Identifier }))
                                                                                                     .Destroy(update => update.Action("DeleteProduct", "BiddingSystem"))
 
                                         )

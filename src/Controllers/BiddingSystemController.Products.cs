@@ -60,10 +60,10 @@ namespace WebSite.Controllers
         /// <summary>The products that no supplier has offered yet.</summary>
         public IActionResult GridProductsinoferta(Guid id, bool visible) => ProductsTab(id, visible, true, "GridProductsinoferta");
 
-        public IActionResult ReadBiddingNOT(Guid bidsTenderid, [DataSourceRequest] DataSourceRequest request)
+        public IActionResult ReadBiddingNOT(Guid biddingID, [DataSourceRequest] DataSourceRequest request)
         {
             foreach (var sort in request.Sorts.Where(s => s.Member == "ProductSKU")) sort.Member = "Product.ProductSKU";
-            return Json(Lines(bidsTenderid).Where(p => !Db.BiddingOfferSupplier.Any(o => o.BiddingProductID == p.BiddingProductID)).ToDataSourceResult(request));
+            return Json(Lines(biddingID).Where(p => !Db.BiddingOfferSupplier.Any(o => o.BiddingProductID == p.BiddingProductID)).ToDataSourceResult(request));
         }
 
         /// <summary>Saves a not offered product's row as edited inline (the delivery date comes as getFecha sends it).</summary>

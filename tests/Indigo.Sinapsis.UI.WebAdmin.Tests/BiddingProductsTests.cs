@@ -60,7 +60,7 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             Assert.Contains("/BiddingSystem/ReadBidding?Identifier=" + bidding.BiddingID, tab);
             Assert.Contains("(BiddingProductComment || \\u0027\\u0027).substring", tab);
             tab = await client.GetStringAsync("/BiddingSystem/GridProductsinoferta/" + bidding.BiddingID + "/True");
-            Assert.Contains("/BiddingSystem/ReadBiddingNOT?bidsTenderid=" + bidding.BiddingID, tab);
+            Assert.Contains("/BiddingSystem/ReadBiddingNOT?biddingID=" + bidding.BiddingID, tab);
             // The delivery date goes as the day the user picked, not as UTC time without its zone.
             Assert.Contains("kendo.toString(e.BiddingProductDeliveryDate, \"yyyy-MM-ddTHH:mm:ss\")", tab);
             Assert.Contains("\"contentUrls\":[\"/BiddingSystem/GridProductsPrincipal/" + bidding.BiddingID, await client.GetStringAsync("/BiddingSystem/IndexProducts/" + bidding.BiddingID));
@@ -69,7 +69,7 @@ namespace Indigo.Sinapsis.UI.WebAdmin.Tests
             Assert.Equal(offered.BiddingProductID.ToString(), (string)principal["Data"].Single()["BiddingProductID"]);
             var offers = await site.PostJson("/BiddingSystem/GridProductDetail?BiddingID=" + bidding.BiddingID + "&ProductID=" + offered.ProductID);
             Assert.Equal("Proveedora 900", (string)offers["Data"].Single()["BiddingSupplier"]["Supplier"]["SupplierName"]);
-            var others = await site.PostJson("/BiddingSystem/ReadBiddingNOT?bidsTenderid=" + bidding.BiddingID, ("sort", "ProductSKU-asc"));
+            var others = await site.PostJson("/BiddingSystem/ReadBiddingNOT?biddingID=" + bidding.BiddingID, ("sort", "ProductSKU-asc"));
             Assert.Equal("CUR-001", (string)others["Data"].Single()["Product"]["ProductSKU"]);
         }
 
