@@ -353,7 +353,6 @@ namespace AspNetCore
                     GetInfoChart(url, productSKU, promedio, period, entities, diagnosis)
                         .then(function (result) {
 
-                            var ageAggregates = chart.dataSource.aggregates();
                             newData = result[1];
 
                             var prom = 0
@@ -392,9 +391,7 @@ namespace AspNetCore
 
     //Begin:: obtener promedio ajax
 
-    function GetInfoChart(url, produtSKU, average, period, entities, diagnosis) {
-
-        var param = produtSKU
+    function GetInfoChart(url, productSKU, average, period, entities, diagnosis) {
 
         return new Promise(function (resolver, rechazar) {
 
@@ -402,20 +399,10 @@ namespace AspNetCore
                 url: url,
                 method: 'POST',
                 dataType: 'json',
-                data: { product: param, average: average, period: period, entities: entities, diagnosis: diagnosis}
+                data: { product: productSKU, average: average, period: period, entities: entities, diagnosis: diagnosis}
             });
             // si el servidor responde con exito
             request.done(function (result) {
-
-                var itemsAux = new Array();
-
-                if (result.length > 0) {
-                    $(result).each(function (e) {
-
-                        itemsAux[this.Product] = [this.Average, this.QuantityToBuy];
-
-                    });
-                }
                 resolver(result);
             });
             // si el servidor responde algun error
