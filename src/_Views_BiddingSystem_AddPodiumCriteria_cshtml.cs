@@ -37,11 +37,11 @@ namespace AspNetCore
         {
             get
             {
-                if (this.__backed__tagHelperScopeManager == null)
+                if (__backed__tagHelperScopeManager == null)
                 {
-                    this.__backed__tagHelperScopeManager = new Microsoft.AspNetCore.Razor.Runtime.TagHelpers.TagHelperScopeManager(StartTagHelperWritingScope, EndTagHelperWritingScope);
+                    __backed__tagHelperScopeManager = new Microsoft.AspNetCore.Razor.Runtime.TagHelpers.TagHelperScopeManager(StartTagHelperWritingScope, EndTagHelperWritingScope);
                 }
-                return this.__backed__tagHelperScopeManager;
+                return __backed__tagHelperScopeManager;
             }
         }
         private Microsoft.AspNetCore.Mvc.TagHelpers.LabelTagHelper __Microsoft_AspNetCore_Mvc_TagHelpers_LabelTagHelper;

@@ -63,7 +63,7 @@ public class _Views_BiddingSystem_BCGridSupplier_cshtml: RazorPage<WebSite.Model
             // The grid is built only when the role entry named gridsupplierBC is visible. The
             // lookup expects that entry in MemberShip.Data, and the same holds for SupplierName
             // and Command below.
-            if (this.Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("gridsupplierBC")).FirstOrDefault().DomainObjectRoleVisible)
+            if (Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("gridsupplierBC")).FirstOrDefault().DomainObjectRoleVisible)
             {
                 BeginContext(353, 3792, false);
                 Write(Html.Kendo().Grid<BiddingSupplier<Guid>>()
@@ -77,7 +77,7 @@ public class _Views_BiddingSystem_BCGridSupplier_cshtml: RazorPage<WebSite.Model
                                 columns.Bound(p => p.Supplier.SupplierID).Filterable(false).Hidden(true);
                                 // Column visibility depends on the role, but the column stays
                                 // bound and sortable.
-                                columns.Bound(p => p.Supplier.SupplierName).Title("Proveedor").Visible(this.Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("SupplierName")).FirstOrDefault().DomainObjectRoleVisible)
+                                columns.Bound(p => p.Supplier.SupplierName).Title("Proveedor").Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("SupplierName")).FirstOrDefault().DomainObjectRoleVisible)
                                 .Filterable(ftb =>
                                 {
                                     ftb.Cell(cell =>
@@ -104,7 +104,7 @@ public class _Views_BiddingSystem_BCGridSupplier_cshtml: RazorPage<WebSite.Model
                                         .Click("Delete")
                                         .IconClass("fa fa-trash-o")
                                         .HtmlAttributes(new { title = "Retirar Invitación" });
-                                }).Visible(this.Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible)
+                                }).Visible(Model.MemberShip.Data.Where(i => i.DomainObject.DomainObjectName.Equals("Command")).FirstOrDefault().DomainObjectRoleVisible)
                                 .HtmlAttributes(new { style = "text-align: center;" });
                 
                             })
