@@ -61,7 +61,7 @@ namespace AspNetCore
     /// </summary>
     public class _Views_Shared_Components_UICBGeo_Default_cshtml : Microsoft.AspNetCore.Mvc.Razor.RazorPage<WebSite.ViewComponents.ViewModelComponent<Indigo.Sinapsis.Core.Domain.IFF.Country<System.Guid>>>
     {
-        private System.String __tagHelperStringValueBuffer;
+        private string __tagHelperStringValueBuffer;
         private Microsoft.AspNetCore.Razor.Runtime.TagHelpers.TagHelperExecutionContext __tagHelperExecutionContext;
         private Microsoft.AspNetCore.Mvc.TagHelpers.OptionTagHelper __Microsoft_AspNetCore_Mvc_TagHelpers_OptionTagHelper;
         private Microsoft.AspNetCore.Razor.Runtime.TagHelpers.TagHelperRunner __tagHelperRunner = new Microsoft.AspNetCore.Razor.Runtime.TagHelpers.TagHelperRunner();
